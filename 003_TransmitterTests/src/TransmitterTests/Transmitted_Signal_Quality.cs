@@ -1,0 +1,46 @@
+namespace TransmitterTests
+{
+    /// <summary>
+    /// Base for signal-quality tests. It picks the analyser application before measuring.
+    /// </summary>
+    public abstract class Transmitted_Signal_Quality : TransmitterTestsBase
+    {
+
+        /*******************************************************************
+         *  
+         * Constructor for Test class
+         * 
+         * ****************************************************************/
+
+        public Transmitted_Signal_Quality(LTE_BS_Tx_Tests Prog)
+            : base(Prog)
+        {
+
+        }
+
+        protected override void Config()
+        {
+            base.Config();
+
+            // A BWNr of 0 or an NB-IoT setup selects the NB-IoT application. Otherwise LTE is
+            // selected.
+            if (Program.BWNr != 0 && !Program.NB_IoT)
+            {
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, SCPIans_DEMO);
+            }
+            else
+            {
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, SCPIans_DEMO);
+            }
+
+            return;
+        }
+
+        protected override void Simulation()
+        {
+            base.Simulation();
+
+            return;
+        }
+    }
+}
