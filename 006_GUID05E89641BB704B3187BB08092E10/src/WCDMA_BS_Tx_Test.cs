@@ -1,14 +1,9 @@
 using System;
-using System.ComponentModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VelreFen.TestCenter;
 using VelreFen.TestCenter.Interfaces;
 using VelreFen.TestCenter.Attributes;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.SCPI.Resources;
-using VelreFen.TestCenter.Reporting;
 using VelreFen.CMWrun.Report;  
 
 // You should not modify this guid besacuse the runtime engine need it to identify the Testcase class 
@@ -900,7 +895,6 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("Center Frequency:" + CF + " MHz");
                         Report.InfoLine("Scrambling Code:" + ScrCode);
                         Report.InfoLine("FSx Attenuation:" + FSxAtt + " dB");
-                        Report.InfoLine("BS Standard:" + FSxAtt + " dB");
                         if (NoiseCorr) { Report.InfoLine("Noise Cancellation: ON"); }
                         else { Report.InfoLine("Noise Cancellation: OFF"); }
                         if (HomeBS) { Report.InfoLine("BS Standard: Home BS"); }
@@ -951,7 +945,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("-------------------------------------------------------------------------------");
                         Report.InfoLine("General Settings:");
                         Report.InfoLine("Wanted Signal Power :" + TotalLevel + " dBm");
-                        Report.InfoLine("Interfeing Signal Power :" + CNR + TotalLevel + " dBm");
+                        Report.InfoLine("Interfeing Signal Power :" + (Convert.ToDouble(CNR) + Convert.ToDouble(TotalLevel)) + " dBm");
                         Report.InfoLine("Wanted Signal Scrambling Code:" + ScrCode);
                         Report.InfoLine("Adjacent Signal Scrambling Code:" + IntScrCode);
                         Report.InfoLine("FSx Attenuation:" + FSxAtt + " dB");
@@ -1134,28 +1128,28 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                 // from the upper adjacent result, index 2. One below CF is read
                                 // from the lower result, index 1.
                                 iSize = ACLR_Intermod(dBW[0], Math.Abs(dMeasOffset[0] - CF), out dPow_MHz, out bFailed);
-                                Report.Table("6.7 TX Intermodulation ACLR @ 2f1 - f2", "", "");
+                                Report.Table("6.6 TX Intermodulation ACLR @ 2f1 - f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range higher", "", dMeasOffset[0].ToString(), dBW[0].ToString("0.00"), "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
                                 iSize = ACLR_Intermod(dBW[1], Math.Abs(dMeasOffset[1] - CF), out dPow_MHz, out bFailed);
-                                Report.Table("6.7 TX Intermodulation ACLR @ 2f2 - f1", "", "");
+                                Report.Table("6.6 TX Intermodulation ACLR @ 2f2 - f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range lower", "", dMeasOffset[1].ToString(), dBW[1].ToString("0.00"), "", dPow_MHz[1].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
                                 iSize = ACLR_Intermod(dBW[2], Math.Abs(dMeasOffset[2] - CF), out dPow_MHz, out bFailed);
-                                Report.Table("6.7 TX Intermodulation ACLR @ 3f1 - 2f2", "", "");
+                                Report.Table("6.6 TX Intermodulation ACLR @ 3f1 - 2f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range higher", "", dMeasOffset[2].ToString(), dBW[2].ToString("0.00"), "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
                                 iSize = ACLR_Intermod(dBW[3], Math.Abs(dMeasOffset[3] - CF), out dPow_MHz, out bFailed);
-                                Report.Table("6.7 TX Intermodulation ACLR @ 3f2 - 2f1", "", "");
+                                Report.Table("6.6 TX Intermodulation ACLR @ 3f2 - 2f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range lower", "", dMeasOffset[3].ToString(), dBW[3].ToString("0.00"), "", dPow_MHz[1].ToString("0.00"), tcStatus.Passed);
@@ -1385,7 +1379,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         TxTAE(out dTAE);
 
                         Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Power", "TAE(Tc)", "", "Status");
-                        Report.TableRow("Avg RCDE ", "", CF.ToString("0.00"),
+                        Report.TableRow("Time Alignment Error ", "", CF.ToString("0.00"),
                                         dPow.ToString("0.00"), dTAE.ToString("0.0000"),
                                         "", tcStatus.Passed);
 

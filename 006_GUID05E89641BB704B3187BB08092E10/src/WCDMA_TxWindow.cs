@@ -823,7 +823,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_Trigger
             // 
             this.ck_Trigger.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_Trigger.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "Trigger", true));
+            this.ck_Trigger.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "Trigger", true));
             this.ck_Trigger.Location = new System.Drawing.Point(176, 24);
             this.ck_Trigger.Name = "ck_Trigger";
             this.ck_Trigger.Size = new System.Drawing.Size(122, 21);
@@ -834,7 +834,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_SignalGenerator
             // 
             this.ck_SignalGenerator.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_SignalGenerator.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "extRef", true));
+            this.ck_SignalGenerator.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "extRef", true));
             this.ck_SignalGenerator.Location = new System.Drawing.Point(6, 24);
             this.ck_SignalGenerator.Name = "ck_SignalGenerator";
             this.ck_SignalGenerator.Size = new System.Drawing.Size(148, 21);
@@ -845,7 +845,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // cb_resetDevices
             // 
             this.cb_resetDevices.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.cb_resetDevices.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "reset", true));
+            this.cb_resetDevices.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "reset", true));
             this.cb_resetDevices.Font = new System.Drawing.Font("Arial", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cb_resetDevices.Location = new System.Drawing.Point(176, 46);
             this.cb_resetDevices.Name = "cb_resetDevices";
@@ -857,7 +857,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_Simulation
             // 
             this.ck_Simulation.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_Simulation.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "Simulation", true));
+            this.ck_Simulation.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "Simulation", true));
             this.ck_Simulation.Location = new System.Drawing.Point(6, 46);
             this.ck_Simulation.Name = "ck_Simulation";
             this.ck_Simulation.Size = new System.Drawing.Size(148, 24);
@@ -1040,7 +1040,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_HomeBS
             // 
             this.ck_HomeBS.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_HomeBS.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "HomeBS", true));
+            this.ck_HomeBS.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "HomeBS", true));
             this.ck_HomeBS.ImageAlign = System.Drawing.ContentAlignment.MiddleRight;
             this.ck_HomeBS.Location = new System.Drawing.Point(6, 22);
             this.ck_HomeBS.Name = "ck_HomeBS";
@@ -1054,7 +1054,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_NoiseCorr
             // 
             this.ck_NoiseCorr.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_NoiseCorr.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "NoiseCorr", true));
+            this.ck_NoiseCorr.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "NoiseCorr", true));
             this.ck_NoiseCorr.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ck_NoiseCorr.Location = new System.Drawing.Point(169, 22);
             this.ck_NoiseCorr.Name = "ck_NoiseCorr";
@@ -1187,7 +1187,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // ck_HSPA
             // 
             this.ck_HSPA.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-            this.ck_HSPA.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.wCDMABSTxTestBindingSource, "EVM_HSPA", true));
+            this.ck_HSPA.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.wCDMABSTxTestBindingSource, "EVM_HSPA", true));
             this.ck_HSPA.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.ck_HSPA.Location = new System.Drawing.Point(6, 22);
             this.ck_HSPA.Name = "ck_HSPA";
