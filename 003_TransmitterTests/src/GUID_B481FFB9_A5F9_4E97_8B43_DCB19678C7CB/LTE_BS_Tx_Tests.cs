@@ -4,14 +4,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VelreFen.TestCenter;
 using VelreFen.TestCenter.Attributes;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.Report;
-using VelreFen.TestCenter.SCPI;
 using VelreFen.Devices;
-using VelreFen.Devices.GenericInterfaces;
 
 namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
 {

@@ -262,8 +262,8 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
             // in the test list.
             int temp = coB_Tx_Tests.SelectedIndex;
             tB_Comment_Box.Text = Comments[temp];
-            // The picture is chosen before the switch runs. For test 7 it reads cB_MC.Checked,
-            // which case 7 leaves as it is, so the image matches the checkbox.
+            // The picture is chosen before the switch runs. For test 8 it reads cB_MC.Checked,
+            // which case 8 leaves as it is, so the image matches the checkbox.
             UpdatePicture();
 
             // Each case sets only the controls it names. Any control it leaves out keeps whatever
@@ -607,18 +607,18 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
             {
                 lb_HomeAggr.Enabled = true;
                 tb_HomeBSPower.Enabled = true;
-                lb_Intermod_offset_MHz.Enabled = true;
+                lb_HomeAggr_dBm.Enabled = true;
             }
             else
             {
                 lb_HomeAggr.Enabled = false;
                 tb_HomeBSPower.Enabled = false;
-                lb_Intermod_offset_MHz.Enabled = false;
+                lb_HomeAggr_dBm.Enabled = false;
             }
         }
 
         /// <summary>
-        /// Shows the setup picture for the selected test. Only tests 1, 2, 3, 5, 7 and 12 have a
+        /// Shows the setup picture for the selected test. Only tests 1, 2, 3, 6, 8 and 13 have a
         /// picture of their own.
         /// </summary>
         private void UpdatePicture()
@@ -630,10 +630,10 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
                 case 1: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_26; break;
                 case 2: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_27; break;
                 case 3: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_28; break;
-                case 5: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_4; break;
-                case 7:
+                case 6: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_4; break;
+                case 8:
                     {
-                        // Test 7 uses one picture without multi-carrier and another with it. The
+                        // Test 8 uses one picture without multi-carrier and another with it. The
                         // box is read only when this method runs.
                         if (!cB_MC.Checked)
                             pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_53SC;
@@ -641,17 +641,17 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
                             pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_53CA;
                         break;
                     }
-                case 12: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_64; break;
+                case 13: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_64; break;
                 // These indices break without assigning anything, so the picture of the previously
                 // selected test stays on screen.
                 case 0: break;
                 case 4: break;
-                case 6: break;
-                case 8: break;
+                case 5: break;
+                case 7: break;
                 case 9: break;
                 case 10: break;
                 case 11: break;
-                case 13:break;
+                case 12:break;
 
                 // This catches -1 and every index from 14 upward, so test 14 shows this picture.
                 default: pB_Test_Setup.Image = global::GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources._6_2; break;

@@ -1633,7 +1633,7 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
 			// cB_Simu
 			// 
 			this.cB_Simu.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.cB_Simu.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.lTEBSTxTestsBindingSource, "simulation", true));
+			this.cB_Simu.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.lTEBSTxTestsBindingSource, "simulation", true));
 			this.cB_Simu.Font = new System.Drawing.Font("Arial", 9.75F);
 			this.cB_Simu.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.cB_Simu.Location = new System.Drawing.Point(7, 57);
@@ -1647,7 +1647,7 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
 			// cB_RST
 			// 
 			this.cB_RST.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.cB_RST.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.lTEBSTxTestsBindingSource, "reset", true));
+			this.cB_RST.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.lTEBSTxTestsBindingSource, "reset", true));
 			this.cB_RST.Font = new System.Drawing.Font("Arial", 9.25F);
 			this.cB_RST.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.cB_RST.Location = new System.Drawing.Point(7, 26);
@@ -1902,7 +1902,7 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
 			// cB_RefExt
 			// 
 			this.cB_RefExt.CheckAlign = System.Drawing.ContentAlignment.MiddleRight;
-			this.cB_RefExt.DataBindings.Add(new System.Windows.Forms.Binding("CheckState", this.lTEBSTxTestsBindingSource, "extRef", true));
+			this.cB_RefExt.DataBindings.Add(new System.Windows.Forms.Binding("Checked", this.lTEBSTxTestsBindingSource, "extRef", true));
 			this.cB_RefExt.Font = new System.Drawing.Font("Arial", 9.75F);
 			this.cB_RefExt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			this.cB_RefExt.Location = new System.Drawing.Point(7, 87);

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.Reporting;
 
 
 namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB

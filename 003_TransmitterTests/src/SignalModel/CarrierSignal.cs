@@ -1,4 +1,5 @@
 using VelreFen.Devices;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace SignalModel
 {
@@ -18,7 +19,7 @@ namespace SignalModel
         private double dBandwidth;
         private LTE_BS_Tx_Tests.Bandwidth _BWNr; // for signal creation use / not needed for limit calcluation
         private bool bNBIoT = false;
-        private LTE_BS_Tx_Tests.NBIoTDeploy bNBIoT_depl = LTE_BS_Tx_Tests.NBIoTDeploy.Stand_alone; // for signal creation use / not needed for limit calcluation
+        private LTE_BS_Tx_Tests.NBIoTDeploy bNBIoT_depl = LTE_BS_Tx_Tests.NBIoTDeploy.In; // for signal creation use / not needed for limit calcluation
         private int bNBIoT_RB = 0; // for signal creation use / not needed for limit calcluation
         #endregion
 

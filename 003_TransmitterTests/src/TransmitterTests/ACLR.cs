@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.Reporting;
 using VelreFen.CMWrun.Report;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace TransmitterTests
 {
@@ -43,7 +41,7 @@ namespace TransmitterTests
             base.Config();
             // The NB-IoT application is selected for 0.2 MHz bandwidth, the same condition RunTest
             // uses to choose ACLR_NBIoT.
-            if(Program.BWNr == LTE_BS_Tx_Tests.Bandwidth.B_0_2_MHz)
+            if(Program.BWNr == LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
             {
                 Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
             }
@@ -58,7 +56,7 @@ namespace TransmitterTests
 			base.RunTest();
             if (Program.MultiCarrier == false)
             {
-                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.B_0_2_MHz)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     AdjChannelLeakagePowerRatio();
                 }
@@ -112,37 +110,37 @@ namespace TransmitterTests
             else
             {
                 // One spacing per neighbouring carrier pair.
-                double[] dDistance = new double[(Program.Carriers.Count - 1)];
+                double[] dDistance = new double[(Carriers.Count - 1)];
                 Program.Report.InfoLine("Multi Carrier Configuration");
-                for (int i = 0; i < Program.Carriers.Count; i++)
+                for (int i = 0; i < Carriers.Count; i++)
                 {
-                    Program.Report.InfoLine("Carrier " + i + ": BW " + Program.Carriers[i].Bandwidth + " MHz,   @ " + Program.Carriers[i].CenterFrequency + " MHz");
+                    Program.Report.InfoLine("Carrier " + i + ": BW " + Carriers[i].Bandwidth + " MHz,   @ " + Carriers[i].CenterFrequency + " MHz");
                 }
                 Program.Report.InfoLine("..."); 
                 Program.Report.Table("6.6.2 ACLR");
                 Program.Report.TableHeader("Power (Range)", "", " ", " ", " ", "Level (dBm)", "Status");
 
-                for (int i = 0; i < Program.Carriers.Count; i++)
+                for (int i = 0; i < Carriers.Count; i++)
                 {
                     Program.Report.TableRow("Power Tx Channel " + i, "", "", "", "", dPower[i].ToString("0.00"), tcStatus.tsInfo);
                 }
 
-                Program.Report.TableRow("Power Adjacent Channel Lower", "", "", "", "", dPower[Program.Carriers.Count].ToString("0.00"), tcStatus.tsInfo);
-                Program.Report.TableRow("Power Adjacent Channel Higher", "", "", "", "", dPower[Program.Carriers.Count + 1].ToString("0.00"), tcStatus.tsInfo);
-                Program.Report.TableRow("Power Alternate Channel Lower", "", "", "", "", dPower[Program.Carriers.Count + 2].ToString("0.00"), tcStatus.tsInfo);
-                Program.Report.TableRow("Power Alternate Channel Higher", "", "", "", "", dPower[Program.Carriers.Count + 3].ToString("0.00"), tcStatus.tsInfo);
+                Program.Report.TableRow("Power Adjacent Channel Lower", "", "", "", "", dPower[Carriers.Count].ToString("0.00"), tcStatus.tsInfo);
+                Program.Report.TableRow("Power Adjacent Channel Higher", "", "", "", "", dPower[Carriers.Count + 1].ToString("0.00"), tcStatus.tsInfo);
+                Program.Report.TableRow("Power Alternate Channel Lower", "", "", "", "", dPower[Carriers.Count + 2].ToString("0.00"), tcStatus.tsInfo);
+                Program.Report.TableRow("Power Alternate Channel Higher", "", "", "", "", dPower[Carriers.Count + 3].ToString("0.00"), tcStatus.tsInfo);
                 // True only after a multi-carrier measurement with at least one gap of 15 MHz or
                 // more.
-                if (AnswerLength > Program.Carriers.Count + 4)
+                if (AnswerLength > Carriers.Count + 4)
                 {
                     // i2 counts only wide gaps, matching the packed order of CACLR values in
                     // dPowerCGap.
                     int i2 = 0;
-                    for (int i1 = 0; i1 < Program.Carriers.Count - 1; i1++)
+                    for (int i1 = 0; i1 < Carriers.Count - 1; i1++)
                     {
                         // Same edge-to-edge spacing as the measurement: at least 15 MHz reports
                         // adjacent rows, and at least 20 MHz also reports alternate rows.
-                        dDistance[i1] = (Program.Carriers[i1 + 1].CenterFrequency - Program.Carriers[i1].CenterFrequency) - (Program.Carriers[i1 + 1].Bandwidth / 2) - (Program.Carriers[i1].Bandwidth / 2);
+                        dDistance[i1] = (Carriers[i1 + 1].CenterFrequency - Carriers[i1].CenterFrequency) - (Carriers[i1 + 1].Bandwidth / 2) - (Carriers[i1].Bandwidth / 2);
                         if (dDistance[i1] >= 15)
                         {
 
@@ -154,12 +152,12 @@ namespace TransmitterTests
                                 Program.Report.TableRow("CACLR (Gap" + i2 + "): Higher Alternate", "", "", "", dPowerCGap[i2 * 4 + 3].ToString("0.00"), "dBc", tcStatus.tsInfo);
                             }
 
-                            Program.Report.TableRow("ACLR (Gap" + i1 + "): Lower Adjacent", "", "", "", dPowerGap[i1 * 4].ToString("0.00"), "dBc", tcStatus.tsInfo);
-                            Program.Report.TableRow("ACLR (Gap" + i1 + "):  Higher Adjacent", "", "", "", dPowerGap[i1 * 4 + 1].ToString("0.00"), "dBc", tcStatus.tsInfo);
+                            Program.Report.TableRow("ACLR (Gap" + i2 + "): Lower Adjacent", "", "", "", dPowerGap[i2 * 4].ToString("0.00"), "dBc", tcStatus.tsInfo);
+                            Program.Report.TableRow("ACLR (Gap" + i2 + "):  Higher Adjacent", "", "", "", dPowerGap[i2 * 4 + 1].ToString("0.00"), "dBc", tcStatus.tsInfo);
                             if (dDistance[i1] >= 20)
                             {
-                                Program.Report.TableRow("ACLR (Gap" + i1 + "): Lower Alternate", "", "", "", dPowerGap[i1 * 4 + 2].ToString("0.00"), "dBc", tcStatus.tsInfo);
-                                Program.Report.TableRow("ACLR (Gap" + i1 + "): Higher Alternate", "", "", "", dPowerGap[i1 * 4 + 3].ToString("0.00"), "dBc", tcStatus.tsInfo);
+                                Program.Report.TableRow("ACLR (Gap" + i2 + "): Lower Alternate", "", "", "", dPowerGap[i2 * 4 + 2].ToString("0.00"), "dBc", tcStatus.tsInfo);
+                                Program.Report.TableRow("ACLR (Gap" + i2 + "): Higher Alternate", "", "", "", dPowerGap[i2 * 4 + 3].ToString("0.00"), "dBc", tcStatus.tsInfo);
                             }
                             i2++;
                         }
@@ -173,7 +171,7 @@ namespace TransmitterTests
 
         private void AdjChannelLeakagePowerRatio()
         {
-            string[] sNeigh = new string[4] { "EUTRA", "UTRA128", "UTRA384", "UTRA768" };
+            string[] sNeigh = new string[2] { "EUTRA", "UTRA384" };
 
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ACLR");  //  "ACLR"
 
@@ -205,8 +203,8 @@ namespace TransmitterTests
                 Program.SCPI.send_Command(FSW.SessionHandle, "POW:NCOR ON");
             }
 
-            // The enum value indexes this array directly, so its order must stay EUTRA, UTRA128,
-            // UTRA384, UTRA768.
+            // The enum value indexes this array directly, so its order must stay EUTRA, UTRA384,
+            // as in ACLR_Neighbour.
             Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:AACH " + sNeigh[(int)Program.ACLRNeigh]);
 
             // Waits until the configuration is applied before limits are written.
@@ -354,7 +352,7 @@ namespace TransmitterTests
             string[] sNeigh = new string[2] { "EUTRA", "UTRA384" };
             // One entry per neighbouring carrier pair, so the list needs at least one carrier or
             // the array size is negative.
-            bool[] bGap = new bool[(Program.Carriers.Count - 1)];
+            bool[] bGap = new bool[(Carriers.Count - 1)];
             bool bIn = false;
 
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");  //  Single or continous Measurement
@@ -389,13 +387,13 @@ namespace TransmitterTests
 
             // The carrier count is set before the per-carrier settings, which address carriers as
             // CC1 to CCn.
-            Program.SCPI.send_Command(FSW.SessionHandle, "CONF:NOCC " + Program.Carriers.Count);
+            Program.SCPI.send_Command(FSW.SessionHandle, "CONF:NOCC " + Carriers.Count);
             Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");  
 
-            for (int i = 0; i < Program.Carriers.Count; i++)
+            for (int i = 0; i < Carriers.Count; i++)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1) + " " + Program.Carriers[i].CenterFrequency + "MHz");
-                Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC" + (i + 1) + ":BW " + OutputMessages.SCPI_Report.SCPI_BW(Program.Carriers[i].Bandwidth));
+                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1) + " " + Carriers[i].CenterFrequency + "MHz");
+                Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC" + (i + 1) + ":BW " + OutputMessages.SCPI_Report.SCPI_BW(Carriers[i].Bandwidth));
             }
 
             // Absolute and relative limit checking are switched on before the category limits are
@@ -447,11 +445,11 @@ namespace TransmitterTests
                     System.Threading.Thread.Sleep(200);
                     Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", ref Answer, "1");
                 } while ((int.Parse(Answer) & 0x01) == 0);
-                for (int i = 0; i < (Program.Carriers.Count - 1); i++)
+                for (int i = 0; i < (Carriers.Count - 1); i++)
                 {
                     // Edge-to-edge spacing in MHz. Example: 10 MHz carriers at 2110 and 2140 give
                     // 30 - 5 - 5 = 20, which counts as a gap.
-                    if ((Program.Carriers[i + 1].CenterFrequency - Program.Carriers[i].CenterFrequency) - (Program.Carriers[i + 1].Bandwidth / 2) - (Program.Carriers[i].Bandwidth / 2) >= 15)
+                    if ((Carriers[i + 1].CenterFrequency - Carriers[i].CenterFrequency) - (Carriers[i + 1].Bandwidth / 2) - (Carriers[i].Bandwidth / 2) >= 15)
                     {
                         bGap[i] = true;
                     }
@@ -470,7 +468,7 @@ namespace TransmitterTests
                     Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? GACL", ref Answer2, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
                 }
 
-                AnswerLength = SetMeasurementResults(Answer, Answer2, Program.Carriers.Count, bGap);
+                AnswerLength = SetMeasurementResults(Answer, Answer2, Carriers.Count, bGap);
                 Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALCulate:LIMit:ACPower:ACHannel:RESult?", ref Answer, "0");
                 if (Answer != "PASSED,PASSED")
                 {

@@ -75,11 +75,11 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
             Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
-            Report.InfoLine("Simulation with SMW...");
-            Report.InfoLine("SMx: " + ErrorCheck(SMW)+"!");
-            Report.InfoLine("\n");
-            Report.InfoLine("\n");
-            Report.InfoLine("\n");
+            Program.Report.InfoLine("Simulation with SMW...");
+            Program.Report.InfoLine("SMx: " + ErrorCheck(SMW)+"!");
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine("\n");
         }
         //--> Run Test:
         protected override void RunTest()
@@ -142,33 +142,33 @@ namespace TransmitterTests
         //--> Report
         protected override void ReportMethod()
         {
-            Report.InfoLine("************ 6.2.7 Home BS Output Power with Adjacent LTE ************");
-            Report.InfoLine("-----------------------------------------------------------------------------------------");
-            Report.InfoLine("\n");
+            Program.Report.InfoLine("************ 6.2.7 Home BS Output Power with Adjacent LTE ************");
+            Program.Report.InfoLine("-----------------------------------------------------------------------------------------");
+            Program.Report.InfoLine("\n");
 
             if (Program.Duplex == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.Duplexing.TDD)
-                Report.InfoLine("Duplex Mode: TDD");
+                Program.Report.InfoLine("Duplex Mode: TDD");
             else if (Program.Duplex == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.Duplexing.FDD)
-                Report.InfoLine("Duplex Mode: FDD");
+                Program.Report.InfoLine("Duplex Mode: FDD");
 
-            Report.InfoLine("LTE Carrier with E-TM 1.1 at Offset: " + FrequencyOffset.ToString() + " MHz");
-            Report.InfoLine("LTE Carrier Level: " + Program.H627_DL.ToString() + " dBm");
-            Report.InfoLine("AWGN Level: " + Program.H627_AWGN.ToString() + " dBm");
-            Report.InfoLine("...");
+            Program.Report.InfoLine("LTE Carrier with E-TM 1.1 at Offset: " + FrequencyOffset.ToString() + " MHz");
+            Program.Report.InfoLine("LTE Carrier Level: " + Program.H627_DL.ToString() + " dBm");
+            Program.Report.InfoLine("AWGN Level: " + Program.H627_AWGN.ToString() + " dBm");
+            Program.Report.InfoLine("...");
 
-            Report.Table("6.2.7 Home BS Output Power with Adjacent LTE", "", "");
+            Program.Report.Table("6.2.7 Home BS Output Power with Adjacent LTE", "", "");
 
-            Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "Power (dBm)", "Status");
-            Report.TableRow("Output Power", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dPower.ToString("0.00"), tcStatus.tsPASSED);
+            Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "Power (dBm)", "Status");
+            Program.Report.TableRow("Output Power", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dPower.ToString("0.00"), tcStatus.tsPASSED);
 
-            Report.Table("Additional Measurements", "", "");
+            Program.Report.Table("Additional Measurements", "", "");
 
-            Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "", "Status");
-            Report.TableRow("Frequency Error", "Hz", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dFrequencyError.ToString("0.00"), tcStatus.tsPASSED);
-            Report.TableRow("EVM", "%", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dEVM.ToString("0.00"), tcStatus.tsPASSED);
-            Report.TableRow("OSTP", "dBm", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dOSTP.ToString("0.00"), tcStatus.tsPASSED);
+            Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "", "Status");
+            Program.Report.TableRow("Frequency Error", "Hz", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dFrequencyError.ToString("0.00"), tcStatus.tsPASSED);
+            Program.Report.TableRow("EVM", "%", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dEVM.ToString("0.00"), tcStatus.tsPASSED);
+            Program.Report.TableRow("OSTP", "dBm", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dOSTP.ToString("0.00"), tcStatus.tsPASSED);
             // Reports the FSW error queue after the result tables.
-            Report.InfoLine("FSx: " + ErrorCheck(FSW) + "!");
+            Program.Report.InfoLine("FSx: " + ErrorCheck(FSW) + "!");
         }
     }
     //#####################################

@@ -4,7 +4,8 @@ using VelreFen.TestCenter.Interfaces;
 
 using System.Globalization;
 using System.Threading;
-using VelreFen.TestCenter.Reporting;
+using VelreFen.CMWrun.Report;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace TransmitterTests
 {
@@ -37,12 +38,12 @@ namespace TransmitterTests
             base.Config();
             
             // Only LTE is selected here. This test always demodulates an LTE carrier.
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, "Demo: 1");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
 
             OpenChannel(this.SMW);
             // Reading the full error queue empties it before the reset. A later ErrorCheck(SMW)
             // then reflects only this test's commands.
-            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "SYST:ERR:ALL?", out Answer, "Demo Run");
+            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "SYST:ERR:ALL?", ref Answer, "Demo Run");
             this.ResetDevice(this.SMW, Program.reset);
         }
 
@@ -73,11 +74,11 @@ namespace TransmitterTests
             
             // The test model must finish loading before the filter is set, and the filter before
             // the baseband is switched on.
-            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
             
             Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:BB:EUTRA:FILT:PAR:LTE:OPT EVM");
 
-            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
             
             // Writing*
             Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:BB:EUTR:STAT ON" + ";*OPC");    // Write*
@@ -88,7 +89,7 @@ namespace TransmitterTests
                 // Switching the baseband on starts waveform calculation. MCOD? returns its
                 // progress in percent, polled once a second until it reaches 100.
                 Thread.Sleep(1000);
-                Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", out Answer, "100");
+                Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", ref Answer, "100");
             }
             while (int.Parse(Answer) < 100);
 
@@ -108,7 +109,7 @@ namespace TransmitterTests
             // RF is switched on only after level, offset and frequency are set, so nothing is
             // emitted at earlier settings.
             Program.SCPI.send_Command(this.SMW.SessionHandle, "OUTP1 ON"); ;
-            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+            Program.SCPI.send_QueryAnswer_Demo(this.SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             
             Program.Report.InfoLine("Simulation with SMW...");
@@ -131,7 +132,7 @@ namespace TransmitterTests
             do 
             {
                 Thread.Sleep(100);
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR2:BB:PROG:MCOD?", out Answer, "100");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR2:BB:PROG:MCOD?", ref Answer, "100");
             } 
             while (int.Parse(Answer) < 100);
                                           
@@ -164,7 +165,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt);
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:freq " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             // *OPC? makes sure the interferer is on before the demodulation below starts.
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "OUTP2:STAT ON;*OPC?", out Answer, "Demo 1");
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "OUTP2:STAT ON;*OPC?", ref Answer, "Demo 1");
 
             Tx_Demodulation(Program.CF, Program.TMNr, Program.BWNr, out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP);
         }

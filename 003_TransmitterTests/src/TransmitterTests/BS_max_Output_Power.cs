@@ -1,5 +1,6 @@
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.Reporting;
+using VelreFen.CMWrun.Report;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace TransmitterTests
 {
@@ -45,13 +46,13 @@ namespace TransmitterTests
 
             // The analyzer application must match the signal: LTE for normal bandwidths, NIOT for
             // a standalone NB-IoT carrier. *OPC? blocks until the switch is complete.
-            if (Program.BWNr != BandwidthClass.BW_NIoT)
+            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
             }
             else
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
             }
         }
 
@@ -68,7 +69,7 @@ namespace TransmitterTests
             {
                 // The NB-IoT bandwidth class is checked before the NB_IoT flag. A standalone
                 // NB-IoT carrier is always demodulated as NB-IoT, whatever the flag says.
-                if (Program.BWNr != BandwidthClass.BW_NIoT)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     if (Program.NB_IoT == false)
                     {
@@ -95,9 +96,9 @@ namespace TransmitterTests
                 // than once.
                 for (int i = 0; i < Carriers.Count; i++)
                 {
-                    if (Carriers[i].BWNr != BandwidthClass.BW_NIoT)
+                    if (Carriers[i].BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                     {
-                        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, "Demo: 1");
+                        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
 
                         Program.SCPI.send_Command(FSW.SessionHandle, "LTE:DL:DEM:MCF ON");
 
@@ -113,7 +114,7 @@ namespace TransmitterTests
                     else
                     {
                         
-                        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, "Demo: 1"); // GUI-Anzeige auf NIoT ändern
+                        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1"); // GUI-Anzeige auf NIoT ändern
 
                         Program.SCPI.send_Command(FSW.SessionHandle, "LTE:DL:DEM:MCF ON");
 
@@ -144,7 +145,7 @@ namespace TransmitterTests
 
             // Label for the test model column. Standalone NB-IoT has no E-TM number, so a fixed
             // "N-TM" is used instead.
-            if (Program.BWNr != BandwidthClass.BW_NIoT)
+            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
             {
                 Measurement = OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr);
             }

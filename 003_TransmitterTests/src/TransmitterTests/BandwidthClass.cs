@@ -1,6 +1,6 @@
 namespace TransmitterTests
 {
-    using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests;
+    using static GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests;
 
     /// <summary>
     /// Class holding all methods regarding bandwidth

@@ -54,21 +54,21 @@ namespace TransmitterTests
                 { 
                     // *OPC? holds the call until the analyzer has switched application, so the
                     // demodulation commands reach LTE.
-                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, "Demo: 1");
+                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
 
                     Tx_Demodulation(Program.CF, Program.TMNr, Program.BWNr, out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP);
                 }
                 else
                 {
                     // Same wait, for the NB-IoT application.
-                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, "Demo: 1");
+                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
 
                     Tx_Demodulation_NBIoT(Program.NBIoTDeploy_Index, Program.NBIoT_RB, Program.CF, out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP);
                 }
             }
             else
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
                 Tx_Demodulation_NBIoT(Program.CF, out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP);
             }
 

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using VelreFen.TestCenter;
-using VelreFen.TestCenter.TestBase;
 using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 using VelreFen.CMWrun.Report;
 using TransmitterTests.OutputMessages;
@@ -48,7 +47,7 @@ namespace TransmitterTests
                 // A known LTE bandwidth means an LTE carrier, possibly with in-band or guard-band
                 // NB-IoT. Unknown means a standalone NB-IoT carrier, measured without deployment
                 // or RB.
-                if (Program.BWNr != LTE_BS_Tx_Tests.LTEBW.Unknown)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     if (Program.NB_IoT == false)
                     {
@@ -70,7 +69,7 @@ namespace TransmitterTests
                 for (int i = 0; i < Carriers.Count; i++)
                 {
                     // For the carrier Configuration in FSW
-                    if (Carriers[i].BWNr != LTE_BS_Tx_Tests.LTEBW.Unknown)
+                    if (Carriers[i].BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                     {
                         // The following command will open the LTE app in FSW
                         Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
@@ -127,7 +126,7 @@ namespace TransmitterTests
             }
 
             // Skipped for standalone NB-IoT, which has no LTE bandwidth.
-            if (Program.BWNr != LTE_BS_Tx_Tests.LTEBW.Unknown)
+            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 Measurement_Report.Measurement_ETM(Program.TMNr);
 
             if (Program.MultiCarrier == false)

@@ -1,11 +1,12 @@
 using System;
 using VelreFen.CMWrun.Report;
 using TransmitterTests.OutputMessages;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace TransmitterTests
 {
     /// <summary>
-    /// Measures NB-IoT RB power against the average carrier power. Only the StandAlone and Guard
+    /// Measures NB-IoT RB power against the average carrier power. Only the In-Band and Guard
     /// deployments assign any measured field. For other deployments the fields keep their values
     /// from an earlier run, or 0.
     /// </summary>
@@ -45,11 +46,11 @@ namespace TransmitterTests
             base.RunTest();
 
             //NB-IoT demodulation...
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
 
             // The NB-IoT pass runs first because the LTE pass below reassigns dPower,
             // dFrequencyError, dEVM, dOSTP and dRSTP. Only dRBPower survives from here.
-            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.StandAlone)
+            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.In)
             {
                 Tx_Demodulation_NBIoT(Program.NBIoTDeploy_Index, Program.NBIoT_RB, Program.CF,
                     out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP, out dRBPower);
@@ -61,9 +62,9 @@ namespace TransmitterTests
             }
 
             //LTE demodulation...
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
 
-            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.StandAlone)
+            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.In)
             {
                 Tx_Demodulation(Program.CF, (double)Program.NBIoT_RB,
                     out dPower, out dFrequencyError, out dEVM, out dOSTP, out dRSTP);
@@ -76,7 +77,7 @@ namespace TransmitterTests
             }
 
             //power dynamic range calculation...
-            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.StandAlone)
+            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.In)
             {
                 // Converts dBm to watts as 10^(dBm/10 - 3), then divides by 50. Example: dPower 40
                 // dBm gives 10 W / 50 = 0.2 W, which is 23.01 dBm. With dRBPower 30 dBm the range
@@ -112,7 +113,7 @@ namespace TransmitterTests
             Program.Report.Table("6.3.3 NB-IoT RB Power Dynamic Range", "", "");
             Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "Power ", "Status");
 
-            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.StandAlone)
+            if (Program.NBIoTDeploy_Index == LTE_BS_Tx_Tests.NBIoTDeploy.In)
             {
                 Program.Report.TableRow("NB-IoT Carrier excluding E-UTRA", "dBm",
                                     Program.CF.ToString(), Program.nBandwidth, Measurement_Report.Measurement_ETM(Program.TMNr), dRBPower.ToString("0.00"),

@@ -1,7 +1,6 @@
 using System.Threading;
 
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
 using TransmitterTests;
 
 namespace TransmitterTests

@@ -48,11 +48,11 @@ namespace TransmitterTests
             {
                 // Appending *OPC? makes the query return only after the application switch has
                 // finished, so later analyzer commands reach the selected application.
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
             }
             else
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
             }
 
 
@@ -67,7 +67,7 @@ namespace TransmitterTests
 
             // Reading the whole error queue empties it before the generator is reset and
             // configured.
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SYST:ERR:ALL?", out Answer, "Demo RUN");
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SYST:ERR:ALL?", ref Answer, "Demo RUN");
             ResetDevice(SMW, Program.reset);
 
 
@@ -76,10 +76,10 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:STDM LIOT");
-            // BWNr 0 sets up two coupled basebands on both RF paths in a 2x2 MIMO configuration,
-            // which gives two antenna signals. Any other BWNr sets up one path carrying an E-TM
-            // with a second aggregated cell.
-            if (Program.BWNr == 0)
+            // A single carrier sets up two coupled basebands on both RF paths in a 2x2 MIMO
+            // configuration, which gives two antenna signals. Multi carrier sets up one path
+            // carrying an E-TM with a second aggregated cell.
+            if (!Program.MultiCarrier)
             {
                 // The system configuration is preset, set up and applied only by SCON:APPL, so any
                 // new SCON setting must come before that command.
@@ -91,9 +91,9 @@ namespace TransmitterTests
 
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DUPL FDD");
-                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:BW BW0_20");
+                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:BW " + SCPI_Report.SCPI_BW_SMW(Program.BWNr));
 
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:FILT:PAR:LTE:OPT EVM");
 
@@ -109,7 +109,7 @@ namespace TransmitterTests
                 do
                 {
                     System.Threading.Thread.Sleep(100);
-                    Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", out Answer, "100");
+                    Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", ref Answer, "100");
                 } while (Int32.Parse(Answer) < 100);
 
 
@@ -124,7 +124,7 @@ namespace TransmitterTests
                 // Outputs are switched on only after level, offset and frequency are set.
                 Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
                 Program.SCPI.send_Command(SMW.SessionHandle, "OUTP2 ON");
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
             }
             else
             {
@@ -142,14 +142,14 @@ namespace TransmitterTests
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:SETT:TMOD:DL '" + SCPI_Report.SCPI_ETM(Program.TMNr) + SCPI_Report.SCPI_BW_ETM(Program.BWNr) + "'");
                 }
 
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:FILT:PAR:LTE:OPT EVM");
                 // Carrier aggregation adds CELL1 as a second carrier offset by MC_Spacing[0], so
                 // MC_Spacing must hold at least one entry.
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:STAT 1");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:DFR " + MC_Spacing[0].ToString());
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:STAT 1");
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
 
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:STAT ON;*OPC");
@@ -157,13 +157,13 @@ namespace TransmitterTests
                 do
                 {
                     System.Threading.Thread.Sleep(1000);
-                    Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", out Answer, "100");
+                    Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", ref Answer, "100");
                 } while (Int32.Parse(Answer) < 100);
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", -10) + "dbm");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.wantedAtt) + "db");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:FREQ " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
                 Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, "Demo: 1");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
             }
 
             Program.Report.InfoLine("Simulation with SMW...");
@@ -266,11 +266,11 @@ namespace TransmitterTests
             do
             {
                 System.Threading.Thread.Sleep(100);
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", out Answer, "1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", ref Answer, "1");
             } while ((Int32.Parse(Answer) & 1) == 0);
             // The reply is in seconds, so 1.5E-8 becomes 15 ns. The demo answer -999.0 becomes
             // -9.99e11 ns.
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "FETC:TAER:ANT2?", out Answer, "-999.0");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "FETC:TAER:ANT2?", ref Answer, "-999.0");
             // Only an exact "NAN" reply stores the sentinel instead of being parsed.
             if(Answer != "NAN")
             {
@@ -322,10 +322,10 @@ namespace TransmitterTests
             // Unlike the single-carrier loop, this one has no pause between *ESR? queries.
             do
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", out Answer, "1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", ref Answer, "1");
             } while ((Int32.Parse(Answer) & 1) == 0);
 
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "FETC:TAER:CC2:ANT1?", out Answer, "-999.0");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "FETC:TAER:CC2:ANT1?", ref Answer, "-999.0");
 
             // Converts seconds to nanoseconds, so 2.0E-9 gives 2 ns. Double.Parse throws on a
             // reply that is not a number.

@@ -1,8 +1,4 @@
 using System;
-using VelreFen.TestCenter.Report;
-using VelreFen.TestCenter.Hardware.FSx;
-using VelreFen.TestCenter.Hardware.SMx;
-using VelreFen.TestCenter.SCPIMinimal;
 using System.Globalization;
 using System.Windows.Forms;
 using VelreFen.TestCenter;

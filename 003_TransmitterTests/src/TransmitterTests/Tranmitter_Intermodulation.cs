@@ -124,9 +124,9 @@ namespace TransmitterTests
             OpenChannel(SMW);
             ResetDevice(SMW, Program.reset);
 
-            // The mMTC bandwidth uses the NB-IoT application on the analyzer, and every other
+            // The 0.2 MHz NB-IoT bandwidth uses the NB-IoT application on the analyzer, and every other
             // bandwidth uses LTE. RunTest branches on the same condition.
-            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_mMTC)
+            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
             {
                 Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");   // Load Getting Started preset/selection
             }
@@ -200,7 +200,7 @@ namespace TransmitterTests
 
             if (OffsetNegative)
             {
-                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_mMTC)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     // The factor (-1)^i flips the odd indices, whose windows lie on the other side
                     // of the carrier. With the worked numbers the spacings come out positive: 7.5,
@@ -222,7 +222,7 @@ namespace TransmitterTests
             }
             else
             {
-                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_mMTC)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     // In the mirror case, CF - f is positive for the even windows below the
                     // carrier, and the flip makes the odd windows above it positive too.
@@ -247,7 +247,7 @@ namespace TransmitterTests
             // the widest of all of them.
             BW = FindBiggestBW(ThirdOrderBW, FifthOrderBW);
 
-            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_mMTC)
+            if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
             {
                 // The span covers the wanted bandwidth plus the widest product window on each
                 // side. Example: 5 + 2 × 25 = 55.

@@ -3,6 +3,7 @@ using TransmitterTests.OutputMessages;
 using System;
 using System.Globalization;
 using System.Threading;
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 
 namespace TransmitterTests
 {
@@ -37,14 +38,14 @@ namespace TransmitterTests
             dTransPeriod = new double[4];
 
             // The analyser must be in the LTE application before RunTest sends LTE OOP commands.
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
         }
 
 
         protected override void Simulation()
         {
             OpenChannel(SMW);
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SYST:ERR:ALL?", out Answer, "Demo RUN");
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SYST:ERR:ALL?", ref Answer, "Demo RUN");
             ResetDevice(SMW, Program.reset);
 
             // SOUR1's offset set here is replaced by wantedAtt further down.
@@ -55,10 +56,10 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DUPL TDD");
            
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:SETT:TMOD:TDD '" + SCPI_Report.SCPI_ETM(Program.TMNr) + SCPI_Report.SCPI_BW_ETM(Program.BWNr) + "'");
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:FILT:PAR:LTE:OPT EVM");
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             if (Program.MultiCarrier)
             {
@@ -70,7 +71,7 @@ namespace TransmitterTests
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":STAT ON");
                 }
 
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:STAT ON;*OPC?", out Answer, SCPIans_DEMO);
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:STAT ON;*OPC?", ref Answer, "Demo: 1");
             }
 
             // *OPC without a query does not block. Completion is detected by polling the progress
@@ -83,7 +84,7 @@ namespace TransmitterTests
             {
                 Thread.Sleep(1000);
 
-                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", out Answer, "100");
+                Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", ref Answer, "100");
             }
             while (int.Parse(Answer) < 100);
 
@@ -103,7 +104,7 @@ namespace TransmitterTests
             }
             Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
 
-            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
             Program.Report.InfoLine("Simulation with SMW...");
             Program.Report.InfoLine("SMx: " + ErrorCheck(SMW) + "!");
             Program.Report.InfoLine("\n");
@@ -227,7 +228,7 @@ namespace TransmitterTests
                 Program.SCPI.send_Command(FSW.SessionHandle, "LTE:OOP:NCOR ON");
             }
 
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             //adjust and avarage
             Program.SCPI.send_Command(FSW.SessionHandle, "*CLS");
@@ -239,12 +240,12 @@ namespace TransmitterTests
             do
             {
                 Thread.Sleep(200);
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", out Answer, "1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", ref Answer, "1");
             }
             while ((int.Parse(Answer) & 0x01) == 0);
 
             // The demo answer holds seven fields, so only period 1 is reported in demo mode.
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC2:DATA? LIST", out Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC2:DATA? LIST", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0");
             return SetMeasurementResults(Answer);
         }
 
@@ -256,7 +257,7 @@ namespace TransmitterTests
         {
             //Preset Demodulation 
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL TDD");
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", out Answer, "Demo 1");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo 1");
 
             //configuration of OOP measurement application
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS TPOO");
@@ -281,7 +282,7 @@ namespace TransmitterTests
                 Program.SCPI.send_Command(FSW.SessionHandle, "POW:NCOR ON");
             }
 
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", out Answer, SCPIans_DEMO);
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "LTE:OOP:ATIM");
 
@@ -296,13 +297,13 @@ namespace TransmitterTests
             do
             {
                 Thread.Sleep(200);
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", out Answer, "1");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*ESR?", ref Answer, "1");
             }
             while ((int.Parse(Answer) & 0x01) == 0);
 
             // Multi-carrier results are read from TRAC1; single-carrier results are read from
             // TRAC2.
-            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC1:DATA? LIST", out Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0");
+            Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC1:DATA? LIST", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0");
 
             return SetMeasurementResults(Answer);
         }

@@ -1,3 +1,5 @@
+using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
+
 namespace TransmitterTests
 {
     /// <summary>
@@ -26,11 +28,11 @@ namespace TransmitterTests
             // selected.
             if (Program.BWNr != 0 && !Program.NB_IoT)
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", out Answer, SCPIans_DEMO);
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
             }
             else
             {
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", out Answer, SCPIans_DEMO);
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL NIOT;*OPC?", ref Answer, "Demo: 1");
             }
 
             return;

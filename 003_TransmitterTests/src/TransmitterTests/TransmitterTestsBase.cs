@@ -174,7 +174,7 @@ namespace TransmitterTests
                         Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DUPL FDD");
                         Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:BW " + SCPI_Report.SCPI_BW_SMW(Program.BWNr));
                         Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CARR1:NIOT:STAT ON");
-                        if (Program.NBIoTDeploy_Index == NBIoTDeploy.In_Band)
+                        if (Program.NBIoTDeploy_Index == NBIoTDeploy.In)
                         {
                             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CARR1:NIOT:MODE INBD");
                         }
@@ -270,7 +270,7 @@ namespace TransmitterTests
                             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:EUTR:DUPL FDD");
                             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:EUTR:DL:BW " + SCPI_Report.SCPI_BW_SMW(Carriers[i].BWNr));
                             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:EUTR:DL:CARR1:NIOT:STAT ON");
-                            if (Carriers[i].NBIoT_depl == NBIoTDeploy.In_Band)
+                            if (Carriers[i].NBIoT_depl == NBIoTDeploy.In)
                             {
                                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:EUTR:DL:CARR1:NIOT:MODE INBD");
                             }
@@ -439,11 +439,11 @@ namespace TransmitterTests
             {
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
             }
-            if (Program.NB_IoT == true && Program.NBIoTDeploy_Index == NBIoTDeploy.In_Band)
+            if (Program.NB_IoT == true && Program.NBIoTDeploy_Index == NBIoTDeploy.In)
             {
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:EINB ON");
             }
-            if (Program.NB_IoT == true && Program.NBIoTDeploy_Index == NBIoTDeploy.In_Band)
+            if (Program.NB_IoT == true && Program.NBIoTDeploy_Index == NBIoTDeploy.In)
             {
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:NRB " + NBIoT_RB.ToString());
             }
@@ -515,7 +515,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
 
-            if (Deployment == NBIoTDeploy.In_Band)
+            if (Deployment == NBIoTDeploy.In)
             {
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DEPL INB");
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:PIND " + RB.ToString());
@@ -754,8 +754,8 @@ namespace TransmitterTests
 
         public static string Get_NB_IoT_depl_string(GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.NBIoTDeploy depl)
         {
-            // Every value other than In_Band is reported as Guard Band.
-            if (depl == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.NBIoTDeploy.In_Band)
+            // Every value other than In is reported as Guard Band.
+            if (depl == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.NBIoTDeploy.In)
             {
                 return "In-Band";
             }

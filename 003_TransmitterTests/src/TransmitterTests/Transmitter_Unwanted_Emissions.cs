@@ -1,5 +1,4 @@
 using System;
-using ToolReferenceCode;
 using VelreFen.TestCenter;
 using TransmitterTests.OutputMessages;
 using CMWReport = VelreFen.CMWrun.Report;
@@ -27,15 +26,15 @@ namespace TransmitterTests
         {
             int iStrings;
             
-            // Row buffers hold 14 ranges for multi-carrier or 1.4 MHz, otherwise 12. A 1.4 MHz
-            // bandwidth is the case RunTest sends to the NB-IoT application.
+            // Row buffers hold 14 ranges for multi-carrier or 0.2 MHz, otherwise 12. The 0.2 MHz
+            // NB-IoT bandwidth is the case RunTest sends to the NB-IoT application.
             if (Program.MultiCarrier == true)
             {
                 iStrings = 14;
             }
             else
             {
-                if (Program.BWNr != LTE_BS_Tx_Tests.BW.MHz1_4)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                     iStrings = 12;
                 else
                     iStrings = 14;
@@ -61,7 +60,7 @@ namespace TransmitterTests
             // configuration, so the commands that follow go to the right application.
             if (Program.MultiCarrier == false)
             {
-                if (Program.BWNr != LTE_BS_Tx_Tests.BW.MHz1_4)
+                if (Program.BWNr != LTE_BS_Tx_Tests.Bandwidth.BW_0_2)
                 {
                     Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "INST:SEL LTE;*OPC?", ref Answer, "Demo: 1");
                     SEM();
@@ -397,10 +396,10 @@ namespace TransmitterTests
 	        Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");           // single shot mode
 	        Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");       // show measurement results
 	        Program.SCPI.send_Command(FSW.SessionHandle, "CALC1:PEAK:SUBR 1");      // peak search
-            // Start and stop limits are equal, so each range has a flat limit line. Wide Area uses
+            // Start and stop limits are equal, so each range has a flat limit line. Category A uses
             // -13 dBm on all four ranges. Other categories use -36 dBm on ranges 1 to 3 and -30
             // dBm on range 4.
-            if (Program.iCat == LTE_BS_Tx_Tests.Categories.Wide_Area)
+            if (Program.iCat == LTE_BS_Tx_Tests.Categories.A)
             {
                 Program.SCPI.send_Command(FSW.SessionHandle, "LIST:RANG1:LIM:STAR -13 dBm");
 
@@ -453,7 +452,7 @@ namespace TransmitterTests
                 bPassed = true;
             }
 
-	        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC2:DATA? LIST", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
+	        Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "TRAC2:DATA? LIST", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,999.0,99.0,9.0");
 
             return SetMeasurementResults(Answer);
         }

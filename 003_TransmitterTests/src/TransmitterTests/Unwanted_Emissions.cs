@@ -1,5 +1,4 @@
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
 using TransmitterTests;
 
 

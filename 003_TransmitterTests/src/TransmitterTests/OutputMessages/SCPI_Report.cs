@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace TransmitterTests.OutputMessages
 {
-    using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests;
+    using static GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests;
 
     /// <summary>
     /// Static Class to hold all Functions which return SCPI command String from the given short forms

@@ -1,5 +1,3 @@
-using VelreFen.SCPI;
-using VelreFen.SCPI.ExceptionWrapper;
 
 namespace VelreFen.Devices
 {
