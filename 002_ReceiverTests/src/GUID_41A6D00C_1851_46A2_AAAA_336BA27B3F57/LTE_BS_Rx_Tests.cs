@@ -521,9 +521,17 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
             return _AttCWInterferer[iIndex];
         }
         [Property(0.0)]
-        public double AttCW { get; set; }
+        public double AttCW
+        {
+            get { return _AttCWInterferer[0]; }
+            set { _AttCWInterferer[0] = value; }
+        }
         [Property(0.0)]
-        public double AttCW2 { get; set; }
+        public double AttCW2
+        {
+            get { return _AttCWInterferer[1]; }
+            set { _AttCWInterferer[1] = value; }
+        }
         #endregion
         #region InterfererAWGN
 
@@ -729,9 +737,6 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
         public void Measurement()
         {
 
-            // Each access to PropertyForm builds a new RxWindow, so this call runs on a fresh form
-            // bound to this test.
-            PropertyForm.LastConfig();
             CreateDevices();
 
             try

@@ -1,19 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.TestBase.TestObjects;
-using VelreFen.TestCenter.Interfaces.TestBase;
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.Interfaces.ExecutionFramework;
-using VelreFen.TestCenter.Interfaces.SCPI;
-using VelreFen.TestCenter.Interfaces.Utils;
-using VelreFen.TestCenter.Interfaces.Utils.Implementation;
-using VelreFen.TestCenter.Interfaces.Utils.Implementation.Frames;
-using VelreFen.TestCenter.Interfaces.Utils.Implementation.Binaries;
-using CMWAPI = VelreFen.TestCenter.Interfaces.ExecutionFramework.CMWrun;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
 using VelreFen.TestCenter.Interfaces;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57

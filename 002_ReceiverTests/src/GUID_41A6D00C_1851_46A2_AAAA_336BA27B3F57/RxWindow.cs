@@ -4,9 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using VelreFen.CMWrun;
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.TestCenter.SCPI;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
 {

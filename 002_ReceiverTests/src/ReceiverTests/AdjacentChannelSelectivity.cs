@@ -7,13 +7,13 @@ using VelreFen.Devices.Exceptions;
 using VelreFen.CMWrun.Report;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using ReceiverTests.OutputMessages;
-using TestConfigurations = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations;
 using FreqAllocation = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.FreqAllocation;
 using Deployment = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Deployment;
 using Spacing = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Spacing;
 
 namespace ReceiverTests
 {
+    using TestConfigurations = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations;
     /// <summary>
     /// Test 7.5a: one or two adjacent interferers are set on the generator beside single-carrier,
     /// multi-carrier or NB-IoT wanted signals, and the result is written to the report.
@@ -1158,7 +1158,7 @@ namespace ReceiverTests
                 {
                     FRC = "A141";
                 }
-                else if (Program.SubcarrierSpacing == Spacing.Spacing_1_25)
+                else if (Program.SubcarrierSpacing == Spacing.Spacing_3_75)
                 {
                     FRC = "A142";
                 }

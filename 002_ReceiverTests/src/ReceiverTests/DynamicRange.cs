@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using VelreFen.CMWrun.Report;
 using VelreFen.Devices.Exceptions;
 using System.IO;
-using VelreFen.TestCenter.Reporting;
 using ReceiverTests.OutputMessages;
 
 
@@ -275,7 +274,7 @@ namespace ReceiverTests
             {
                 // Default is reported as the single-carrier layout; any other Config is reported
                 // as multi-carrier.
-                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.Default)
+                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -353,7 +352,7 @@ namespace ReceiverTests
                 #region NB-IoT Standalone Report
                 // For standalone with a Config other than Default, ETC6 or ETC7, no settings or
                 // table are printed; only the error line at the end appears.
-                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.Default)
+                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -447,7 +446,7 @@ namespace ReceiverTests
             else if (Program.NBIoT_Deployment == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Deployment.In_Band)
             {
                 #region NB-IoT In Band Report
-                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.Default)
+                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -464,7 +463,7 @@ namespace ReceiverTests
                     Program.Report.InfoLine("Center Frequency: " + Program.CenterFrequency + " MHz");
                     Program.Report.InfoLine("Mean Power: " + Program.NB_IoT_Power + " dBm");
                     Program.Report.InfoLine("AWGN Interference");
-                    Program.Report.InfoLine("C/N: " + Math.Round(Program.MeanPower - Program.InterfererLevel, 2) + " dB");
+                    Program.Report.InfoLine("C/N: " + Math.Round(Program.NB_IoT_Power - Program.InterfererLevel, 2) + " dB");
                     Program.Report.InfoLine("Wanted Signal Attenuation: " + Program.AttWant1 + " dB");
                     Program.Report.InfoLine("RB Index NB-IoT Wanted Signal: " + Program.RB_Index);
                     Program.Report.InfoLine("----------------------------------------------------------------------------------------------------");
@@ -520,7 +519,7 @@ namespace ReceiverTests
             else if (Program.NBIoT_Deployment == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Deployment.Guard_Band)
             {
                 #region NB-IoT Guard Band Report
-                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.Default)
+                if (Program.Config == GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -537,7 +536,7 @@ namespace ReceiverTests
                     Program.Report.InfoLine("Center Frequency: " + Program.CenterFrequency + " MHz");
                     Program.Report.InfoLine("Mean Power: " + Program.NB_IoT_Power + " dBm");
                     Program.Report.InfoLine("AWGN Interference");
-                    Program.Report.InfoLine("C/N: " + Math.Round(Program.MeanPower - Program.InterfererLevel, 2) + " dB");
+                    Program.Report.InfoLine("C/N: " + Math.Round(Program.NB_IoT_Power - Program.InterfererLevel, 2) + " dB");
                     Program.Report.InfoLine("Wanted Signal Attenuation: " + Program.AttWant1 + " dB");
                     Program.Report.InfoLine("RB Index NB-IoT Wanted Signal: " + Program.RB_Index);
                     Program.Report.InfoLine("----------------------------------------------------------------------------------------------------");

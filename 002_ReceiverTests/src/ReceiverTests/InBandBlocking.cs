@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using VelreFen.TestCenter;
-using VelreFen.SmbvLibrary;
-using VelreFen.VisaUtil;
 using VelreFen.CMWrun;
 using CMWrun = VelreFen.CMWrun;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
@@ -161,7 +159,7 @@ namespace ReceiverTests
 
             else //NB-IoT
             {
-                if (Program.NBIoT_Deployment == Deployment.Stand_Alone)
+                if (Program.NBIoT_Deployment == Deployment.Standalone)
                 {
                     if(Program.MultiCarrier == false)
                     {
@@ -361,7 +359,7 @@ namespace ReceiverTests
 
             if (Program.NB_IoT == false) //LTE
             {
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                     Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -433,11 +431,11 @@ namespace ReceiverTests
                 Program.Report.InfoLine("\n ");
 
                 Program.Report.Table(TestName, "", "");
-                // The FRC column is labelled "FRC Model" for the single-carrier ETC8 case and
+                // The FRC column is labelled "FRC Model" for the single-carrier case and
                 // "FRC" otherwise.
-                Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8 ? "FRC Model" : "FRC", "Power (dBm)", "Status");
+                Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier ? "FRC Model" : "FRC", "Power (dBm)", "Status");
 
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.TableRow("LTE Wanted Signal ", "", Program.CenterFrequency.ToString(), Program.Bandwidth, ReportFormat.Report_FRC_Converter(getFRC(Program.BW)), Program.MeanPower.ToString(), CMWrun.Report.tcStatus.tsPassed);
                 }
@@ -458,11 +456,11 @@ namespace ReceiverTests
             }
             else //NB-IoT
             {
-                // A stand-alone configuration other than ETC8, ETC6 or ETC7 writes no settings
+                // A stand-alone configuration other than SingleCarrier, ETC6 or ETC7 writes no settings
                 // lines and no table. Only the error check line follows.
-                if (Program.NBIoT_Deployment == Deployment.Stand_Alone)
+                if (Program.NBIoT_Deployment == Deployment.Standalone)
                 {
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -562,7 +560,7 @@ namespace ReceiverTests
                 }
                 else if (Program.NBIoT_Deployment == Deployment.In_Band) //In-Band Deployment
                 {
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -617,12 +615,12 @@ namespace ReceiverTests
                     Program.Report.InfoLine("\n ");
 
                     Program.Report.Table(TestName, "", "");
-                    Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8 ? "FRC Model" : "FRC", "Power (dBm)", "Status");
+                    Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier ? "FRC Model" : "FRC", "Power (dBm)", "Status");
 
-                    // ETC8: the LTE row uses higherEdgeIndex and the NB-IoT row uses
+                    // Single carrier: the LTE row uses higherEdgeIndex and the NB-IoT row uses
                     // lowerEdgeIndex. The NB-IoT bandwidth is written as a fixed "0.2", and its
                     // power comes from NB_IoT_Power rather than from the carrier.
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.TableRow("LTE Wanted Signal", "", Carriers[higherEdgeIndex].CenterFrequency.ToString(), Carriers[higherEdgeIndex].Bandwidth.ToString(), ReportFormat.Report_FRC_Converter(getFRC(Carriers[higherEdgeIndex].Bandwidth)), Carriers[higherEdgeIndex].Power.ToString(), CMWrun.Report.tcStatus.tsPassed);
                         Program.Report.TableRow("NB-IoT In-band Signal", "", Carriers[lowerEdgeIndex].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[lowerEdgeIndex].Bandwidth)), Program.NB_IoT_Power.ToString(), CMWrun.Report.tcStatus.tsPassed);
@@ -640,7 +638,7 @@ namespace ReceiverTests
                 }
                 else if (Program.NBIoT_Deployment == Deployment.Guard_Band)
                 {
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -695,11 +693,11 @@ namespace ReceiverTests
                     Program.Report.InfoLine("\n ");
 
                     Program.Report.Table(TestName, "", "");
-                    Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8 ? "FRC Model" : "FRC", "Power (dBm)", "Status");
+                    Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier ? "FRC Model" : "FRC", "Power (dBm)", "Status");
 
-                    // Same layout as the in-band ETC8 table: LTE at higherEdgeIndex, NB-IoT at
+                    // Same layout as the in-band single-carrier table: LTE at higherEdgeIndex, NB-IoT at
                     // lowerEdgeIndex with a fixed "0.2" bandwidth.
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC8)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.TableRow("LTE Wanted Signal", "", Carriers[higherEdgeIndex].CenterFrequency.ToString(), Carriers[higherEdgeIndex].Bandwidth.ToString(), ReportFormat.Report_FRC_Converter(getFRC(Carriers[higherEdgeIndex].Bandwidth)), Carriers[higherEdgeIndex].Power.ToString(), CMWrun.Report.tcStatus.tsPassed);
                         Program.Report.TableRow("NB-IoT Guard band Signal", "", Carriers[lowerEdgeIndex].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[lowerEdgeIndex].Bandwidth)), Program.NB_IoT_Power.ToString(), CMWrun.Report.tcStatus.tsPassed);
@@ -958,7 +956,7 @@ namespace ReceiverTests
             {
                 // NB-IoT in-band and guard-band deployments pick a different FRC for 3 MHz and for
                 // 5 to 20 MHz than stand-alone or plain LTE.
-                if (Program.NB_IoT && Program.NBIoT_Deployment != Deployment.Stand_Alone)
+                if (Program.NB_IoT && Program.NBIoT_Deployment != Deployment.Standalone)
                 {
                     FRC = "A16";
                 }
@@ -967,7 +965,7 @@ namespace ReceiverTests
             }
             else if (BW == 5 || BW == 10 || BW == 15 || BW == 20)
             {
-                if (Program.NB_IoT && Program.NBIoT_Deployment != Deployment.Stand_Alone)
+                if (Program.NB_IoT && Program.NBIoT_Deployment != Deployment.Standalone)
                 {
                     FRC = "A17";
                 }

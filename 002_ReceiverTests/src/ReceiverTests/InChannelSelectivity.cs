@@ -2,6 +2,7 @@ using System;
 using VelreFen.Devices;
 using VelreFen.TestCenter;
 using VelreFen.CMWrun;
+using Report = VelreFen.CMWrun.Report;
 using VelreFen.Devices.Exceptions;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using ReceiverTests.OutputMessages;
@@ -149,7 +150,7 @@ namespace ReceiverTests
 
             if (!Program.NB_IoT)
             {
-                if (Program.Config == LTE_BS_Rx_Tests.Config.Single)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -225,7 +226,7 @@ namespace ReceiverTests
             }
             else if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band)
             {
-                if (Program.Config == LTE_BS_Rx_Tests.Config.Single)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);

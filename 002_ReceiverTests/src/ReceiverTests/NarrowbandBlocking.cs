@@ -1,17 +1,16 @@
 using System;
 using System.Collections.Generic;
-using VelreFen.TestCenter.TestBase;
 using VelreFen.TestCenter.Interfaces;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using VelreFen.Devices;
 using VelreFen.Devices.Exceptions;
-using TestConfigurations = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations;
 using FreqAllocation = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.FreqAllocation;
 using Deployment = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Deployment;
 using Spacing = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.Spacing;
 
 namespace ReceiverTests
 {
+    using TestConfigurations = GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57.LTE_BS_Rx_Tests.TestConfigurations;
     /// <summary>
     /// Runs the 7.5b narrow-band blocking test on the first SMW: it places one or two wanted
     /// carriers and one or two single-RB interferers, then writes settings and a signal table to
@@ -333,7 +332,7 @@ namespace ReceiverTests
             }
             else
             {
-                if (Program.NBIoT_Deployment == Deployment.Stand_Alone)
+                if (Program.NBIoT_Deployment == Deployment.Standalone)
                 {
                     if (Program.MultiCarrier == false)
                     {
@@ -497,7 +496,7 @@ namespace ReceiverTests
             if (Program.NB_IoT == false)
             {
                 #region LTE Mode
-                if (Program.Config == TestConfigurations.ETC1)
+                if (Program.Config == TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -643,9 +642,9 @@ namespace ReceiverTests
             else
             {
                 #region NB-IoT Mode
-                if (Program.NBIoT_Deployment == Deployment.Stand_Alone)
+                if (Program.NBIoT_Deployment == Deployment.Standalone)
                 {
-                    if (Program.Config == TestConfigurations.ETC1)
+                    if (Program.Config == TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("Generator Settings:");
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -825,7 +824,7 @@ namespace ReceiverTests
 
                 else if (Program.NBIoT_Deployment == Deployment.In_Band)
                 {
-                    if (Program.Config == TestConfigurations.ETC1)
+                    if (Program.Config == TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("Generator Settings:");
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -965,7 +964,7 @@ namespace ReceiverTests
                 }
                 else if (Program.NBIoT_Deployment == Deployment.Guard_Band)
                 {
-                    if (Program.Config == TestConfigurations.ETC1)
+                    if (Program.Config == TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("Generator Settings:");
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -1375,7 +1374,7 @@ namespace ReceiverTests
             {
                 // In-band and guard-band NB-IoT runs use the A16/A17 names. Standalone NB-IoT and
                 // plain LTE use A12/A13.
-                if (Program.NB_IoT == true && Program.NBIoT_Deployment != Deployment.Stand_Alone)
+                if (Program.NB_IoT == true && Program.NBIoT_Deployment != Deployment.Standalone)
                 {
                     FRC = "A16";
                 }
@@ -1387,7 +1386,7 @@ namespace ReceiverTests
             }
             else if (BW == 5 || BW == 10 || BW == 15 || BW == 20)
             {
-                if (Program.NB_IoT == true && Program.NBIoT_Deployment != Deployment.Stand_Alone)
+                if (Program.NB_IoT == true && Program.NBIoT_Deployment != Deployment.Standalone)
                 {
                     FRC = "A17";
                 }

@@ -231,7 +231,7 @@ namespace ReceiverTests
             {
                 // Outside NB-IoT, Standard means a single carrier, and every other configuration
                 // is reported as multi-carrier with per-edge rows.
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                     Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -322,7 +322,7 @@ namespace ReceiverTests
                 {
                     // Standalone reports only Standard, ETC6 and ETC7; any other Config writes
                     // neither settings nor a table here.
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -414,7 +414,7 @@ namespace ReceiverTests
                 //Test configuration 2 and 3
                 else if(Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band)
                 {
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -488,7 +488,7 @@ namespace ReceiverTests
                 }
                 else if(Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band)
                 {
-                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard)
+                    if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                     {
                         Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
                         Program.Report.InfoLine("Filter Optimization: " + Program.FilterOptimization);
@@ -621,7 +621,7 @@ namespace ReceiverTests
             // gets the external trigger below.
             if (Program.TriggerMode == "Auto")
             {
-                if (Program.Config != LTE_BS_Rx_Tests.TestConfigurations.Standard)
+                if (Program.Config != LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     // Only path 2 of a signal wider than the baseband bandwidth is armed here. It
                     // takes its trigger from source OBAS and so waits for the

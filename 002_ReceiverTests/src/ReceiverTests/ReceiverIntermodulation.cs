@@ -5,10 +5,7 @@ using System.Windows.Forms;
 using VelreFen.Devices;
 using VelreFen.Devices.Exceptions;
 using VelreFen.TestCenter;
-using SCPI;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.ToolReferenceBase;
 using System.Runtime.InteropServices;
 using SignalModel;
 using CMWrun = VelreFen.CMWrun;
@@ -703,7 +700,7 @@ namespace ReceiverTests
 
         /// <summary>
         /// Exactly one configuration section is chosen from NB_IoT, the deployment and Config.
-        /// NB-IoT standalone with any Config other than Standard_Bandwidth, ETC6 or ETC7 writes no
+        /// NB-IoT standalone with any Config other than SingleCarrier, ETC6 or ETC7 writes no
         /// configuration section, and the device error checks still follow.
         /// </summary>
         protected override void ReportMethod()
@@ -713,24 +710,24 @@ namespace ReceiverTests
             Program.Report.InfoLine("********** "+ TestName + " **********");
             Program.Report.InfoLine("----------------------------------------------------------------------------------------------------");
             
-            if (!Program.NB_IoT && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth) ReportMethod_LTE_SC();
-            else if (!Program.NB_IoT && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth) ReportMethod_LTE_MC();
+            if (!Program.NB_IoT && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier) ReportMethod_LTE_SC();
+            else if (!Program.NB_IoT && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier) ReportMethod_LTE_MC();
 
-            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth)
+            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 ReportMethod_NBIoT_Standalone_SC();
             else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC6)
                 ReportMethod_NBIoT_Standalone_MC_ETC6();
             else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC7)
                 ReportMethod_NBIoT_Standalone_MC_ETC7();
 
-            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth)
+            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 ReportMethod_NBIoT_InBand_SC();
-            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth)
+            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 ReportMethod_NBIoT_InBand_MC();
 
-            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth)
+            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band && Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 ReportMethod_NBIoT_GuardBand_SC();
-            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.Standard_Bandwidth)
+            else if (Program.NB_IoT && Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band && Program.Config != LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 ReportMethod_NBIoT_GuardBand_MC();
 
             // CWList[1] is queried only with a second interferer, the same condition under which
@@ -784,7 +781,7 @@ namespace ReceiverTests
         }
 
         /// <summary>
-        /// This report covers all LTE configurations other than Standard_Bandwidth. Rows for
+        /// This report covers all LTE configurations other than SingleCarrier. Rows for
         /// adjacent carriers appear only with fillCarriers.
         /// </summary>
         protected void ReportMethod_LTE_MC()
@@ -1712,7 +1709,7 @@ namespace ReceiverTests
             if (BW == 0.2)
             {
                 if(Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_15) FRC = "A141";
-                else if(Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_75) FRC = "A142";
+                else if(Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_3_75) FRC = "A142";
                 else throw new Exception("Invalid Subcarrier Spacing!");
             }
             else if (BW == 1.4) FRC = "A11";

@@ -1,6 +1,4 @@
 using VelreFen.Devices;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.SCPI;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using System;
 using System.Threading;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using VelreFen.Devices.Exceptions;
-using PrototypeCode;
 using System.Threading;
 using SignalModel;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
@@ -41,11 +40,13 @@ namespace ReceiverTests
         {
             Program = Prog;
             // A single-carrier setup forces the SingleCarrier configuration, whatever Config held
-            // before.
+            // before. A multi-carrier setup takes it again from the chosen ETC.
             if(!Program.MultiCarrier)
             {
                 Program.Config = LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier;                
             }
+            else
+                Program.ETC = Program.ETC;
         }
 
         /// <summary>
@@ -73,8 +74,8 @@ namespace ReceiverTests
             {
                 if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
-                    // Any deployment other than In_Band uses SingleCarrier_Band.
-                    if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band)
+                    // Any deployment other than Standalone uses SingleCarrier_Band.
+                    if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone)
                     {
                         TestConfigurations.SingleCarrier_NB_IoT.Configure(Program, Carriers);
                     }
@@ -733,7 +734,7 @@ namespace ReceiverTests
         /// All listed sources are switched on first. Completion is then judged only from source 1's
         /// progress, polled once a second.
         /// </summary>
-        protected void ChannelON(int SessionHandle, int[] Channels)
+        protected void ChannelON(int SessionHandle, params int[] Channels)
         {
             foreach (int i in Channels)
             {
@@ -885,7 +886,8 @@ namespace ReceiverTests
         protected abstract string getFRC(double BW);
 
 
-        protected abstract double getOffset(double Bandwidth);
+        // Only the tests that place an interferer by setInterferenceFrequency have an offset.
+        protected virtual double getOffset(double Bandwidth) { throw new NotSupportedException("No interferer offset in " + TestName); }
 
 
         /// <summary>

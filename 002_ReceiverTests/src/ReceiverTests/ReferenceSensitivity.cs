@@ -1,6 +1,5 @@
 using System;
 using System.Threading;
-using VelreFen.TestCenter.SCPI;
 using VelreFen.Devices;
 using VelreFen.Devices.Exceptions;
 using VelreFen.CMWrun.Report;
@@ -22,7 +21,7 @@ namespace ReceiverTests
         public ReferenceSensitivity(LTE_BS_Rx_Tests Program)
             : base(Program)
         {
-            TestName = "7.2 Reference Selectivity Level";
+            TestName = "7.2 Reference Sensitivity Level";
         }
 
         public override void RunTest()
@@ -185,9 +184,9 @@ namespace ReceiverTests
             Program.Report.InfoLine("----------------------------------------------------------------------------------------------------");
             if (Program.NB_IoT == false)
             {
-                // For plain LTE, ETC1 is the only single-carrier layout, and every other
+                // For plain LTE, SingleCarrier is the single-carrier layout, and every other
                 // configuration is reported as multi-carrier.
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC1)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -261,9 +260,9 @@ namespace ReceiverTests
             }   //not NB-IoT
             else if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Standalone)
             {
-                // Standalone reporting knows ETC1, ETC6 and ETC7. Any other configuration writes
+                // Standalone reporting knows SingleCarrier, ETC6 and ETC7. Any other configuration writes
                 // no settings block and no table, only the error check line at the end.
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC1)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -333,7 +332,7 @@ namespace ReceiverTests
             }   // Standalone
             else if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.In_Band)
             {
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC1)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -400,7 +399,7 @@ namespace ReceiverTests
             }   // In-band
             else if (Program.NBIoT_Deployment == LTE_BS_Rx_Tests.Deployment.Guard_Band)
             {
-                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.ETC1)
+                if (Program.Config == LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier)
                 {
                     Program.Report.InfoLine("Generator Settings:");
                     Program.Report.InfoLine("3GPP Standard: " + Program.DreiGPPStandard);
@@ -474,10 +473,10 @@ namespace ReceiverTests
             // external-trigger branch.
             if (Program.TriggerMode == "Auto")
             {
-                // All three conditions must hold. ETC1 is single carrier, and without the
+                // All three conditions must hold. A single carrier has one baseband, and without the
                 // bandwidth split there is no second baseband to follow. The bandwidth test is the
                 // same one RunTest uses to decide on the second output.
-                if ((Program.Config != LTE_BS_Rx_Tests.TestConfigurations.ETC1) && (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth) && (Channel == 2))
+                if ((Program.Config != LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier) && (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth) && (Channel == 2))
                 {
                     Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:TRIG:SEQ AAUT");
                     Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:TRIG:SOUR OBAS");
@@ -502,13 +501,13 @@ namespace ReceiverTests
         protected override string getFRC(double BW)
         {
             // 0.2 MHz is the NB-IoT carrier. Its channel depends only on the subcarrier spacing:
-            // Spacing_15 gives A141, Spacing_30 gives A142, and any other spacing throws.
+            // Spacing_15 gives A141, Spacing_3_75 gives A142, and any other spacing throws.
             if (BW == 0.2)
             {
                 if (Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_15)
                     return "A141";
                 else
-                    if (Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_30)
+                    if (Program.SubcarrierSpacing == LTE_BS_Rx_Tests.Spacing.Spacing_3_75)
                         return "A142";
                     else
                         throw new Exception("Invalid Subcarrier Spacing!");
