@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.Interfaces;
 using VelreFen.Devices;
 
 using PerformanceTest.TestConfiguration;
@@ -91,6 +89,7 @@ public class Test_8_2_1_A : PerformanceTest.PUSCH
         // The device is cleared before any configuration so that earlier commands or errors on the
         // session do not interfere with the setup.
         Program.SCPI.DeviceClear(Sig.SessionHandle);
+        PreConfigureDevice(Sig.SessionHandle);
 
         ConfigureSignalRouting(Sig.SessionHandle);
         GenerateLTEUplinkSignal(Sig.SessionHandle, 1);

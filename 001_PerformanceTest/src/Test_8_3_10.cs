@@ -6,6 +6,8 @@ using VelreFen.Devices;
 
 public class Test_8_3_10 : PUSCH
 {
+    private const int TestApplication = 1, RFConnector = 2;
+
     /// <summary>
     /// Rows are indexed by Program.BandwidthNumber and columns by Program.T8310_RepetitionNumber,
     /// so the repetition number must stay in 0..2. Row 0 gives 0 dB at every repetition level.
@@ -65,6 +67,7 @@ public class Test_8_3_10 : PUSCH
         SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true);
         // Clears the instrument's I/O state before the first setting is sent.
         Program.SCPI.DeviceClear(SMW.SessionHandle);
+        PreConfigureDevice(SMW.SessionHandle);
 
        /* Routing of the RF Connector */
             ConfigureSignalRouting(SMW.SessionHandle);
@@ -136,7 +139,7 @@ public class Test_8_3_10 : PUSCH
         // Prints the uncorrected table value; the sum actually sent to the generator is reported
         // only as its two parts.
         Program.Report.InfoLine("SNR: " + SNR[Program.BandwidthNumber, Program.T8310_RepetitionNumber] + " dB");
-        Program.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
+        Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
         Program.Report.InfoLine("\n");
         Program.Report.InfoLine("ACK/NACK Pattern (One Bit): '1'");
         Program.Report.InfoLine("Finished!");
@@ -158,11 +161,11 @@ public class Test_8_3_10 : PUSCH
     {
                       // Both members must be set before the base call because it receives only the
                       // session and channel. The applied SNR is the table value plus the
-                      // correction, e.g. -4.6 + ag[1] for bandwidth row 1 at the first repetition
+                      // correction, e.g. -4.6 + SNR_Correction_Factor[1] for bandwidth row 1 at the first repetition
                       // level.
                       NoisePower                      = AWGN_Power_Level[Program.BandwidthNumber];  
                     /* SNR[dB]                         = Signal Level - AWGN_Power_Level */
-                       SignalNoiseRatio                = SNR[Program.BandwidthNumber, Program.T8310_RepetitionNumber] + ag[Program.BandwidthNumber];          
+                       SignalNoiseRatio                = SNR[Program.BandwidthNumber, Program.T8310_RepetitionNumber] + SNR_Correction_Factor[Program.BandwidthNumber];          
 
                        base.ConfigureAWGN(SessionHandle, Channel);
     }

@@ -5,6 +5,8 @@ using VelreFen.Devices;
 
 public class Test_8_3_11 : PUSCH
 {
+    private const int TestApplication = 1, RFConnector = 2;
+
     /// <summary>
     /// Rows are indexed by Program.BandwidthNumber and columns by Program.T8311_RepetitionNumber,
     /// which must therefore stay in 0..2. Row 0 is all zeros.
@@ -64,6 +66,7 @@ public class Test_8_3_11 : PUSCH
         SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true);
         // Clears the instrument's I/O state before any setting is sent.
         Program.SCPI.DeviceClear(SMW.SessionHandle);
+        PreConfigureDevice(SMW.SessionHandle);
 
        /* Routing of the RF Connector */
             ConfigureSignalRouting(SMW.SessionHandle);
@@ -134,7 +137,7 @@ public class Test_8_3_11 : PUSCH
         // Prints the table value without the correction; the applied sum is shown only as its two
         // parts.
         Program.Report.InfoLine("SNR: " + SNR[Program.BandwidthNumber, Program.T8311_RepetitionNumber] + " dB");
-        Program.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
+        Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
         Program.Report.InfoLine("\n");
         Program.Report.InfoLine("CQI Pattern (4 Bits): '1111'");
         Program.Report.InfoLine("Finished!");
@@ -156,11 +159,11 @@ public class Test_8_3_11 : PUSCH
     {
                     // These members carry the values into the base call, which receives only
                     // session and channel, so they must be set first. The applied SNR is the table
-                    // value plus the correction, e.g. -3.5 + ag[1] for bandwidth row 1 at the
+                    // value plus the correction, e.g. -3.5 + SNR_Correction_Factor[1] for bandwidth row 1 at the
                     // first level.
                     NoisePower                      = AWGN_Power_Level[Program.BandwidthNumber];  
                 /* SNR[dB]                         = Signal Level - AWGN_Power_Level */
-                    SignalNoiseRatio                = SNR[Program.BandwidthNumber, Program.T8311_RepetitionNumber] + ag[Program.BandwidthNumber];          
+                    SignalNoiseRatio                = SNR[Program.BandwidthNumber, Program.T8311_RepetitionNumber] + SNR_Correction_Factor[Program.BandwidthNumber];          
 
                     base.ConfigureAWGN(SessionHandle, Channel);
     }

@@ -1,8 +1,4 @@
 using System;
-using VelreFen.TestCenter.ToolReferenceBase;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 using PerformanceTest;
 using PerformanceTest.TestConfiguration;
@@ -35,6 +31,7 @@ public class Test_8_3_3 : PUCCH
         vSMW.SessionHandle = Program.SCPI.open_VisaChannel(vSMW.DeviceName, true);
         // Clears the device's pending state before any configuration is sent.
         Program.SCPI.DeviceClear(vSMW.SessionHandle);
+        PreConfigureDevice(vSMW.SessionHandle);
 
         // Configure Signal Routing
         ConfigureSignalRouting(vSMW.SessionHandle);

@@ -97,6 +97,7 @@ public class Test_8_3_5 : PUCCH
         // A device clear empties the instrument's input and output buffers, so leftovers from an
         // earlier session do not mix with the commands below.
         Program.SCPI.DeviceClear(SMW.SessionHandle);
+        PreConfigureDevice(SMW.SessionHandle);
 
         ConfigureSignalRouting(SMW.SessionHandle);
 

@@ -2,32 +2,10 @@ using System;
 using System.Windows.Forms;
 
 using VelreFen.TestCenter;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.Interfaces.InterfaceToBaseTestClass.ReportInterface;
-using VelreFen.TestCenter.TestBase.InternalTypes;
 
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
 using VelreFen.CMWrun.Report;
-using VelreFen.TestCenter.InstrumentDrivers;
-using VelreFen.TestCenter.SCPI;
-using VelreFen.TestCenter.Constants.Public;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.TestCenter.BaseClasses;
-using VelreFen.TestCenter.TestBase.TestBaseSupport;
-using VelreFen.TestCenter.Utilities.Public;
-using VelreFen.TestCenter.Interfaces.InterfaceToBaseTestClass.RuntimeInformationInterface;
-using VelreFen.CMWrun.Report.Imp;
-using VelreFen.TestCenter.CommandSets.Public;
-using VelreFen.TestCenter.Configuration.Public;
-using VelreFen.TestCenter.Interfaces.InterfaceToBaseTestClass.SystemConfigurationInformationInterface;
-using VelreFen.TestCenter.TestBase.InternalTypes.Initialization;
-using VelreFen.TestCenter.TestBase.InternalTypes.Initialization.TestModules;
-using VelreFen.TestCenter.Utilities.Public.CommonMethods;
-using VelreFen.TestCenter.Configuration.Internal.AppConfigObjects;
 
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
-using VelreFen.TestCenter.Constants.Public;
 
 using PerformanceTest.TestConfiguration;
 using VelreFen.Devices;
@@ -66,6 +44,7 @@ public class Test_8_3_6 : PerformanceTest.PUCCH
         // Clears the instrument's input and output buffers before the first command on the new
         // session.
         Program.SCPI.DeviceClear(SMW200AInstance.SessionHandle);
+        PreConfigureDevice(SMW200AInstance.SessionHandle);
 
         // Configure Signal Routing
         ConfigureSignalRouting(SMW200AInstance.SessionHandle);

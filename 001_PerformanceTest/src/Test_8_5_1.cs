@@ -3,8 +3,6 @@ using VelreFen.Devices;
 using VelreFen.TestCenter;
 using PerformanceTest;
 using PerformanceTest.TestConfiguration;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.Test.Reporting;
 
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 
@@ -61,6 +59,7 @@ public class Test_8_5_1 : NB_IoT
         // Clear the instrument before any setting is sent, so leftover I/O from an earlier session
         // does not mix with this setup.
         Program.SCPI.DeviceClear(SignalGenerator.SessionHandle);
+        PreConfigureDevice(SignalGenerator.SessionHandle);
 
         ConfigureSignalRouting(SignalGenerator.SessionHandle);
 
@@ -79,7 +78,7 @@ public class Test_8_5_1 : NB_IoT
         TestUser.ConfigureFeedback(Program.eFeedbackMode, "0,2,3,1,0,2,3,1", 4, Program.AddUserDelay);
 
         // The NB-IoT FRC and transmission setup is sent only in FDD mode.
-        if (Program.eDuplexMode == LTE_BS_Px_Tests.DuplexMode.FDD)
+        if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.FDD)
         {
             NB_IoT_PUSCH(SignalGenerator.SessionHandle, 1);
         }

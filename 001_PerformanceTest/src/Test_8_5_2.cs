@@ -3,8 +3,6 @@ using VelreFen.Devices;
 using VelreFen.TestCenter;
 using PerformanceTest;
 using PerformanceTest.TestConfiguration;
-using VelreFen.TestCenter.Reporting;
-using VelreFen.Test.Reporting;
 
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 
@@ -40,6 +38,7 @@ public class Test_8_5_2 : NB_IoT
         // SG
         SignalGenerator.SessionHandle = Program.SCPI.open_VisaChannel(SignalGenerator.DeviceName, true);
         Program.SCPI.DeviceClear(SignalGenerator.SessionHandle);
+        PreConfigureDevice(SignalGenerator.SessionHandle);
 
         ConfigureSignalRouting(SignalGenerator.SessionHandle);
 
@@ -57,7 +56,7 @@ public class Test_8_5_2 : NB_IoT
         TestUser.Configure("NIOT", 0, "STD");
 
         // Spacing, transmissions and sequence length are configured only in FDD mode.
-        if (Program.eDuplexMode == LTE_BS_Px_Tests.DuplexMode.FDD)
+        if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.FDD)
         {
             NB_IoT_PUSCH(SignalGenerator.SessionHandle, 1);
         }
@@ -97,7 +96,7 @@ public class Test_8_5_2 : NB_IoT
         if (Program.T852_TestNumber == 0)
             Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor_3_75kHz_Spacing + " dB");
         if (Program.T852_TestNumber == 1)
-            Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor_15_0kHz_Spacing[Program.T852_RepetitionNumber] + " dB");
+            Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor_15_0kHz_Spacing[0] + " dB");
         Program.Report.InfoLine("Finished!");
         Program.Report.InfoLine("\n");
         Program.Report.InfoLine("R&S SMx: " + EventQueue.ToUpper());

@@ -227,7 +227,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
 
         // ===========================================
 
-        private PerformanceTest.PerformanceTest TestInstance;
+        private global::PerformanceTest.PerformanceTest TestInstance;
         /// <summary>
         /// Filled by CreateDevices. Each call appends an entry, and entries are removed only when
         /// the duplicate check finds a shared session handle.
@@ -1346,6 +1346,14 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             get { return m_T824_TestNumber; }
             set { m_T824_TestNumber = value; }
         }
+        /// <summary>
+        /// Receive antennas of the 8.2.4 test, from T824_Test: "1 Antenna, ..." (0 and 1) gives 1,
+        /// "2 Antenna, ..." (2 and 3) gives 2.
+        /// </summary>
+        public int NumberRXAntennas
+        {
+            get { return T824_TestNumber <= 1 ? 1 : 2; }
+        }
 
         [Property(false)]
         public bool T824_PUCCH
@@ -1474,7 +1482,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
                 m_T832_Test = value;
                 switch (m_T832_Test)
                 {
-                    case "Normal, EPA 5Hz":
+                    case "Normal, EVA 5Hz":
                         T832_TestNumber = 0;
                         break;
                     case "Normal, ETU 70Hz":

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.Reporting.Reports;
 
 namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
 { 
@@ -83,10 +81,10 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
                     GroupBox_Fading.Enabled = true;
                     Label_Fading_CyclicPrefix.Enabled = true;
                     ComboBox_Fading_CyclicPrefix.Enabled = true;
-                    // 8.2.1 test numbers 17 and up get the extended cyclic prefix and all lower
-                    // numbers get the normal one. For example, 16 gives "Normal" and 17 gives
-                    // "Extended". The choice comes from EditData, not from the sub-test combo.
-                    if (EditData.T821_TestNumber >= 17)
+                    // 8.2.1 test numbers 17 and 18 (ETU70Hz, FRC A4-x) get the extended cyclic
+                    // prefix and all others the normal one. For example, 16 and 19 give "Normal".
+                    // The choice comes from EditData, not from the sub-test combo.
+                    if (EditData.T821_TestNumber == 17 || EditData.T821_TestNumber == 18)
                     {
                         UpdateEditData(ComboBox_Fading_CyclicPrefix, "SelectedItem", "Extended");
                     }

@@ -3,9 +3,6 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
 	using System;
 	using System.Net.Sockets;
 	using System.Windows.Forms;
-	using VelreFen.TestCenter.Interfaces;
-	using VelreFen.CMWrun.Report;
-	using VelreFen.TestCenter.TestBase;
 
 	public partial class PxWindow : System.Windows.Forms.Form
 	{

@@ -447,12 +447,14 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             if (CheckBox_Test_8_2_1_4Antennas.Checked)
             {
                 CheckBox_Test_8_2_1_8Antennas.Enabled = false;
-                // Inserting at positions 20 and 21 needs the list to hold at least 20 items,
-                // otherwise Insert throws ArgumentOutOfRangeException. CheckedChanged fires only
-                // when the state changes, so each insert is matched by a removal by text on the
-                // next uncheck.
-                ComboBox_Test_8_2_1.Items.Insert(20, "ETU600Hz, FRC A13-x, 30%");
-                ComboBox_Test_8_2_1.Items.Insert(21, "ETU600Hz, FRC A13-x, 70%");
+                // Only the normal cyclic-prefix list holds 20 items; the extended one (2 items)
+                // gets no ETU600Hz entries. CheckedChanged fires only when the state changes, so
+                // each insert is matched by a removal by text on the next uncheck.
+                if (ComboBox_Test_8_2_1.Items.Count >= 20)
+                {
+                    ComboBox_Test_8_2_1.Items.Insert(20, "ETU600Hz, FRC A13-x, 30%");
+                    ComboBox_Test_8_2_1.Items.Insert(21, "ETU600Hz, FRC A13-x, 70%");
+                }
             }
             else
             {

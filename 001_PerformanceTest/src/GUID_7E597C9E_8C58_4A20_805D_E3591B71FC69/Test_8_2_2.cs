@@ -194,6 +194,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             VelreFen.Devices.SMW200A asmw = base.Program.SMWList[0];
             asmw.SessionHandle = base.Program.SCPI.open_VisaChannel(asmw.DeviceName, true);
             base.Program.SCPI.DeviceClear(asmw.SessionHandle);
+            this.PreConfigureDevice(asmw.SessionHandle);
             this.ConfigureSignalRouting(asmw.SessionHandle);
             this.GenerateLTEUplinkSignal(asmw.SessionHandle, 1);
             this.ConfigureFading(asmw.SessionHandle, 1);

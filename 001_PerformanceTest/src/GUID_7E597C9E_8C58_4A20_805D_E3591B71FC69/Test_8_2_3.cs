@@ -26,7 +26,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         }
 
         /// <summary>
-        /// The ag correction is added only for the listed FRC codes. With the current table only
+        /// The SNR_Correction_Factor is added only for the listed FRC codes. With the current table only
         /// A31 matches, so the A4 tests use the table SNR as is.
         /// </summary>
         public override void ConfigureAWGN(int SessionHandle, int Channel)
@@ -36,7 +36,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             string str = this.FRC[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
             if (((str == "A31") || (str == "A41")) || ((str == "A42") || (str == "A51")))
             {
-                base.SignalNoiseRatio += ag[base.Program.BandwidthNumber];
+                base.SignalNoiseRatio += SNR_Correction_Factor[base.Program.BandwidthNumber];
             }
             // Both fields are set before the base call, which receives only the handle and
             // channel.
@@ -84,9 +84,10 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             base.Program.Report.InfoLine(objArray1);
             string[] objArray2 = new string[] { string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T823_TestNumber], " dB") };
             base.Program.Report.InfoLine(objArray2);
-            // ag is printed for every test, including A4 tests where ConfigureAWGN did not add it.
-            string[] objArray3 = new string[] { string.Concat("SNR Correction: ", ag[base.Program.BandwidthNumber], " dB") };
-            base.Program.Report.InfoLine(objArray3);
+            string[] objArray3 = new string[] { string.Concat("SNR Correction: ", SNR_Correction_Factor[base.Program.BandwidthNumber], " dB") };
+            string str = this.FRC[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
+            if (((str == "A31") || (str == "A41")) || ((str == "A42") || (str == "A51")))
+                base.Program.Report.InfoLine(objArray3);
             string[] strArray10 = new string[] { "Finished!" };
             base.Program.Report.InfoLine(strArray10);
             string[] strArray11 = new string[] { "\n" };
@@ -104,6 +105,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             VelreFen.Devices.SMW200A asmw = base.Program.SMWList[0];
             asmw.SessionHandle = base.Program.SCPI.open_VisaChannel(asmw.DeviceName, true);
             base.Program.SCPI.DeviceClear(asmw.SessionHandle);
+            this.PreConfigureDevice(asmw.SessionHandle);
             this.ConfigureSignalRouting(asmw.SessionHandle);
             this.GenerateLTEUplinkSignal(asmw.SessionHandle, 1);
             this.ConfigureFading(asmw.SessionHandle, 1);

@@ -3,7 +3,6 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
     using System;
     using System.Windows.Forms;
     
-    using VelreFen.TestCenter.SCPI;
     using PerformanceTest;
     using PerformanceTest.TestConfiguration;
     
@@ -27,7 +26,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         /// </summary>
         private double[,] SNR_2Antennas = new double[2, 6] { {0.0, 0.0, 0.0, 1.8, 1.7, 1.6}, {0.0, 0.0, 0.0, 2.0, 1.8, 1.8}}; //1 PRB
         private double[,] SNR_2Antennas_2PRB = new double[2, 6] { {0.0, 0.0, 0.0, 2.3, 2.1, 2.1}, {0.0, 0.0, 0.0, 2.7, 2.6, 2.5}}; //2 PRB
-        private double[,] SNR_4Antennas = new double[2, 6] { {0.0, 0.0, 0.0, -2.4, -2.2, -2.3}, {0.0, 0.0, 0.0, 2.0, -2.4, -2.4} }; //1 PRB
+        private double[,] SNR_4Antennas = new double[2, 6] { {0.0, 0.0, 0.0, -2.4, -2.2, -2.3}, {0.0, 0.0, 0.0, -2.0, -2.4, -2.4} }; //1 PRB
         private double[,] SNR_4Antennas_2PRB = new double[2, 6] { {0.0, 0.0, 0.0, -2.4, -2.3, -2.3}, {0.0, 0.0, 0.0, -1.9, -2.1, -2.1}}; //2 PRB
         private double[,] SNR_8Antennas = new double[2, 6] { {0.0, 0.0, 0.0, -5.5, -5.5, -5.5}, {0.0, 0.0, 0.0, -5.4, -5.4, -5.5}}; //1 PRB
         private double[,] SNR_8Antennas_2PRB = new double[2, 6] { {0.0, 0.0, 0.0, -5.7, -5.6, -5.8}, {0.0, 0.0, 0.0, -5.4, -5.6, -5.6}}; //2 PRB
@@ -38,10 +37,11 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         public override void RunTest()
         {
             VelreFen.Devices.SMW200A SMW200A = Program.SMWList[0];
-            SMW200A.SessionHandle = Program.SCPI.open_VisaChannel(SMW200A.DeviceName);
+            SMW200A.SessionHandle = Program.SCPI.open_VisaChannel(SMW200A.DeviceName, true);
             // Clears the instrument over the newly opened channel before any configuration is
             // sent.
             Program.SCPI.DeviceClear(SMW200A.SessionHandle);
+            PreConfigureDevice(SMW200A.SessionHandle);
 
             ConfigureSignalRouting(SMW200A.SessionHandle);
             GenerateLTEUplinkSignal(SMW200A.SessionHandle, 1);
@@ -247,7 +247,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
                     Program.Report.InfoLine("SNR: " + SNR_2Antennas_2PRB[Program.T8312_TestNumber, Program.BandwidthNumber] + " dB");
             }
             // Printed on its own line; the SNR line above excludes it.
-            Program.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
+            Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
 
             Program.Report.InfoLine("\n");
 
@@ -371,7 +371,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             // The per-bandwidth correction is added on top of the table value. For example, a
             // table value of -2.4 dB with a correction of 0.5 dB sends -1.9 dB. The report prints
             // both parts separately, not this sum.
-            SignalNoiseRatio += ag[Program.BandwidthNumber];
+            SignalNoiseRatio += SNR_Correction_Factor[Program.BandwidthNumber];
 
             // NoisePower and SignalNoiseRatio are assigned before the base call, so it runs with
             // this test's values. Every channel, 1 to 8, recomputes and gets the same SNR.

@@ -58,6 +58,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             // Clears any pending input and output on the session before the first command, so
             // earlier runs do not leave replies in the buffer.
             Program.SCPI.DeviceClear(SMW.SessionHandle);
+            PreConfigureDevice(SMW.SessionHandle);
 
             // Config Signalling Routing
             ConfigureSignalRouting(SMW.SessionHandle);

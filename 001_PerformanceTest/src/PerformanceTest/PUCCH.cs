@@ -14,11 +14,10 @@ namespace PerformanceTest
 	
 	using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 	
-	using PerformanceTest.TestConfiguration;
+	using global::PerformanceTest.TestConfiguration;
 	
 	using VelreFen.TestCenter;
 	
-	using VelreFen.TestCenter.Reporting;
 	
 	
 	
@@ -62,6 +61,7 @@ namespace PerformanceTest
 			var instrument = this.Program.SMWList[0];
 			instrument.SessionHandle = this.Program.SCPI.open_VisaChannel(instrument.DeviceName, true);
 			this.Program.SCPI.DeviceClear(instrument.SessionHandle);
+			this.PreConfigureDevice(instrument.SessionHandle);
 			this.ConfigureSignalRouting(instrument.SessionHandle);
 			this.GenerateLTEUplinkSignal(instrument.SessionHandle, 1);
 			this.ConfigureFading(instrument.SessionHandle, 1);
@@ -326,6 +326,7 @@ namespace PerformanceTest
 			var instrument = this.Program.SMWList[0];
 			instrument.SessionHandle = this.Program.SCPI.open_VisaChannel(instrument.DeviceName, true);
 			this.Program.SCPI.DeviceClear(instrument.SessionHandle);
+			this.PreConfigureDevice(instrument.SessionHandle);
 			this.ConfigureSignalRouting(instrument.SessionHandle);
 			this.GenerateLTEUplinkSignal(instrument.SessionHandle, 1);
 			this.ConfigureFading(instrument.SessionHandle, 1);

@@ -1,14 +1,4 @@
 using System;
-using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.ParameterDevice;
-using VelreFen.TestCenter.SCPI.PowerMeter.NRVS2;
-using VelreFen.TestCenter.SCPI.PowerMeter.NRPx;
-using VelreFen.TestCenter.SCPI.VectorSignalAnalyzer.RSA5000;
-using VelreFen.TestCenter.SCPI.VectorSignalAnalyzer.RSA5000_Mixer;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.Reporting.TestSession;
-using VelreFen.TestCenter.SCPI;
 using System.Windows.Forms;
 using PerformanceTest;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
@@ -139,8 +129,9 @@ namespace PerformanceTest
 			SMW200A SMW = Program.SMWList[0];
 			// The session opened here is used by every step below and is closed only after
 			// reporting.
-			SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, bPerfTest);
+			SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true);
 			Program.SCPI.DeviceClear(SMW.SessionHandle);
+			PreConfigureDevice(SMW.SessionHandle);
 
 			//Performs Signal Routing
 			ConfigureSignalRouting(SMW.SessionHandle);
@@ -170,9 +161,9 @@ namespace PerformanceTest
 			// instrument to finish before channels and outputs are switched on.
 			if (Program.T821_2CC)
 			{
-				Program.SCPI.send_Query(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:STAT ON");
-				Program.SCPI.send_Query(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:BW " + Bandwidth.SCPI_BW(Program.T821_2CC_BW));
-				Program.SCPI.send_Query(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + Program.T821_2CC_Offset);
+				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:STAT ON");
+				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:BW " + Bandwidth.SCPI_BW(Program.T821_2CC_BW));
+				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + Program.T821_2CC_Offset);
 				Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
 			}
 			///////////////////////////////////////////////
@@ -268,7 +259,7 @@ namespace PerformanceTest
 				case "A41":
 				case "A42":
 				case "A51":
-					Program.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
+					Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
 					break;
 			}
 			if (Program.T821_2CC)
@@ -384,9 +375,9 @@ namespace PerformanceTest
 				SignalNoiseRatio = SNR_2Antennas[Program.BandwidthNumber, Program.T821_TestNumber];
 			}
 			
-			// These FRCs are the ones with a non-zero OffsetVRB. For them, ag[BandwidthNumber] is
+			// These FRCs are the ones with a non-zero OffsetVRB. For them, SNR_Correction_Factor[BandwidthNumber] is
 			// added on top of the table SNR. With 2 antennas, bandwidth 0 and test 4, that gives
-			// -2.1 dB + ag[0].
+			// -2.1 dB + SNR_Correction_Factor[0].
 			string sName = FRC[Program.BandwidthNumber, Program.T821_TestNumber];
 			switch (sName)
 			{
@@ -396,7 +387,7 @@ namespace PerformanceTest
 				case "A51":
 					// SignalNoiseRatio is reassigned above on every call, so this addition does
 					// not build up across channels.
-					SignalNoiseRatio += ag[Program.BandwidthNumber];
+					SignalNoiseRatio += SNR_Correction_Factor[Program.BandwidthNumber];
 					break;
 			}
 			// The base class reads NoisePower and SignalNoiseRatio, so both must be set before

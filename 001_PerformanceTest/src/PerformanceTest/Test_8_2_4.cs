@@ -59,12 +59,11 @@ namespace PerformanceTest
             // Only the first generator in SMWList is used, so the list must not be empty.
             SMW200A SMW = Program.SMWList[0];
 
-            // The handle is stored both on the device and on Program, so helpers that read either
-            // one use the same VISA session.
-            Program.SessionHandle = SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true); // Open the session
+            SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true); // Open the session
 
             /* Configure the VS */
             Program.SCPI.DeviceClear(SMW.SessionHandle);            // Clears SMW200A
+            PreConfigureDevice(SMW.SessionHandle);
             ConfigureSignalRouting(SMW.SessionHandle);              // Configures the signal routing
             // Channel 1 carries the uplink signal. Channel 2 is used only as the second noise and
             // output path in the two-antenna tests.
@@ -90,15 +89,15 @@ namespace PerformanceTest
 
             // Configure UserEquipment
             if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.FDD)
-                UE.Configure(Direction: "LADV", DMRS: 0, Sounding: "STD", NumberTXAntennas: 1, NumberRXAntennas: Program.NumberRXAntennas);    // FDD TX1-RX2
+                UE.Configure(Release: "LADV", ID: 0, Mode: "STD", PUCCH: 1, PUSCH: Program.NumberRXAntennas);    // FDD TX1-RX2
             else
-                UE.Configure(Direction: "LADV", DMRS: 0, Sounding: "STD", NumberTXAntennas: 4, NumberRXAntennas: Program.NumberRXAntennas);   // TDD
+                UE.Configure(Release: "LADV", ID: 0, Mode: "STD", PUCCH: 4, PUSCH: Program.NumberRXAntennas);   // TDD
 
-            UE.ConfigureFeedback(FeedbackMode: Program.eFeedbackMode, ACK_NACK_B: "0,2,3,1,0,2,3,1", ACK_NACK_KMIN: 4, Timing: Program.AddUserDelay);    // Configures HARQ feedback
+            UE.ConfigureFeedback(Mode: Program.eFeedbackMode, RVSequence: "0,2,3,1,0,2,3,1", Transmissions: 4, UserDelay: Program.AddUserDelay);    // Configures HARQ feedback
 
             // The FRC depends on both bandwidth and test number, for example row 2 (5 MHz) with
             // test 0 gives A34.
-            UE.ConfigureFRC(FRC: FRC[Program.BandwidthNumber, Program.T824_TestNumber]);                                                               // Configures the Fixed Reference Channel
+            UE.ConfigureFRC(FRC: FRC[Program.BandwidthNumber, Program.T824_TestNumber], OffsetVRB: 0);                                                               // Configures the Fixed Reference Channel
 
             /* Subframe Setup */
             if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.FDD)                                                                            // FDD

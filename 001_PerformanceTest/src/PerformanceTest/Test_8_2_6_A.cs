@@ -1,5 +1,4 @@
 using System;
-using VelreFen.TestCenter.TestBase;
 
 
 namespace PerformanceTest

@@ -34,7 +34,7 @@ namespace PerformanceTest
                                         { "A3-2", "A3-1" },    };
 
         /// <summary>
-        /// Base SNR in dB per bandwidth row and test column, before any ag correction. Row 0 holds
+        /// Base SNR in dB per bandwidth row and test column, before any SNR_Correction_Factor. Row 0 holds
         /// 0 dB for both tests.
         /// </summary>
         private double[,] SNR = { {  0,  0 },
@@ -67,6 +67,7 @@ namespace PerformanceTest
             SMW200A SMW = Program.SMWList[0];
             SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true);
             Program.SCPI.DeviceClear(SMW.SessionHandle);
+            PreConfigureDevice(SMW.SessionHandle);
 
             //Configure
             ConfigureSignalRouting(SMW.SessionHandle);
@@ -181,7 +182,7 @@ namespace PerformanceTest
                 case "A41":
                 case "A42":
                 case "A51":
-                    Program.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
+                    Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
                     break;
                 default:
                     break;
@@ -215,7 +216,7 @@ namespace PerformanceTest
         {
             // Both values are rebuilt from the tables on every call, so the += below does not pile
             // up across the calls for channels 1 and 2. Example: bandwidth row 1, test 1 gives FRC
-            // A31, so SNR = -14.4 + ag[1] dB.
+            // A31, so SNR = -14.4 + SNR_Correction_Factor[1] dB.
             NoisePower = AWGN_Power_Level[Program.BandwidthNumber];
             SignalNoiseRatio = SNR[Program.BandwidthNumber, Program.T827_TestNumber];
             #region *** Check FRC
@@ -227,7 +228,7 @@ namespace PerformanceTest
                 case "A41":
                 case "A42":
                 case "A51":
-                    SignalNoiseRatio += ag[Program.BandwidthNumber];
+                    SignalNoiseRatio += SNR_Correction_Factor[Program.BandwidthNumber];
                     break;
                 default:
                     break;

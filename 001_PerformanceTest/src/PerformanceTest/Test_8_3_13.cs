@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using VelreFen.TestCenter;
-using SCPI_Mappings;
-using VelreFen.TestCenter.TestBase;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 using PerformanceTest.TestConfiguration;
 
@@ -16,7 +14,7 @@ namespace PerformanceTest
     {
         /// <summary>
         /// In all three tables the first three bandwidth columns hold 0, so those bandwidth indexes
-        /// get an SNR of 0 dB before the ag correction is added.
+        /// get an SNR of 0 dB before the SNR_Correction_Factor is added.
         /// </summary>
         private double[,] SNR_2Antennas = new double[2, 6]{{0,0,0,2.2,1.9,1.9},	
                                                    {0,0,0,2.2,2.1,2.1}};
@@ -41,11 +39,12 @@ namespace PerformanceTest
             // The first generator in SMWList drives all paths of this test.
             LTESignalGenerator = Program.SMWList[0];
 
-            LTESignalGenerator.SessionHandle = ToolRef.SCPI.open_VisaChannel(LTESignalGenerator.DeviceName, true);
+            LTESignalGenerator.SessionHandle = Program.SCPI.open_VisaChannel(LTESignalGenerator.DeviceName, true);
 
             // The instrument is cleared right after the session opens, before any configuration is
             // sent.
-            ToolRef.SCPI.DeviceClear(LTESignalGenerator.SessionHandle);
+            Program.SCPI.DeviceClear(LTESignalGenerator.SessionHandle);
+            PreConfigureDevice(LTESignalGenerator.SessionHandle);
 
             ConfigureSignalRouting(LTESignalGenerator.SessionHandle);
 
@@ -170,7 +169,7 @@ namespace PerformanceTest
             // EventQueue, and the session is closed only afterwards.
             ReportMethod();
 
-            ToolRef.SCPI.close_VisaChannel(LTESignalGenerator.SessionHandle);
+            Program.SCPI.close_VisaChannel(LTESignalGenerator.SessionHandle);
         }
 
 
@@ -180,41 +179,41 @@ namespace PerformanceTest
         {
             base.ReportMethod();
 
-            ToolRef.Report.InfoLine("******* Performance Tests *******");
-            ToolRef.Report.InfoLine("\n");
-            ToolRef.Report.InfoLine(TestName);
+            Program.Report.InfoLine("******* Performance Tests *******");
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine(TestName);
 
             // When both flags are set, 8 antennas is the count reported here.
-            if (Program.T8313_8RX) { ToolRef.Report.InfoLine("with 8RX Antennas."); }
-            else if (Program.T8313_4RX) { ToolRef.Report.InfoLine("with 4RX Antennas."); }
-            else { ToolRef.Report.InfoLine("with 2RX Antennas."); }
+            if (Program.T8313_8RX) { Program.Report.InfoLine("with 8RX Antennas."); }
+            else if (Program.T8313_4RX) { Program.Report.InfoLine("with 4RX Antennas."); }
+            else { Program.Report.InfoLine("with 2RX Antennas."); }
 
-            ToolRef.Report.InfoLine("\n");
-            ToolRef.Report.InfoLine("Bandwidth: " + Program.Bandwidth + " MHz");
-            ToolRef.Report.InfoLine("Duplex Mode: " + Program.DuplexMode);
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine("Bandwidth: " + Program.Bandwidth + " MHz");
+            Program.Report.InfoLine("Duplex Mode: " + Program.DuplexMode);
             if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
             {
-                ToolRef.Report.InfoLine("UL/DL Configuration: " + Program.TDDConfiguration);
-                ToolRef.Report.InfoLine("Special Subframe Configuration: " + Program.SpecialSubframe);
+                Program.Report.InfoLine("UL/DL Configuration: " + Program.TDDConfiguration);
+                Program.Report.InfoLine("Special Subframe Configuration: " + Program.SpecialSubframe);
             }
 
-            ToolRef.Report.InfoLine("Fading: " + Program.PropagationCondition + Program.PropagationFrequency + "Hz " + Program.FadingProfile);
+            Program.Report.InfoLine("Fading: " + Program.PropagationCondition + Program.PropagationFrequency + "Hz " + Program.FadingProfile);
 
-            ToolRef.Report.InfoLine("AWGN: " + AWGN_Power_Level[Program.BandwidthNumber] + " dBm");
+            Program.Report.InfoLine("AWGN: " + AWGN_Power_Level[Program.BandwidthNumber] + " dBm");
 
             // The flags are checked in the same order as in ConfigureAWGN, so the reported SNR
             // matches the one applied. The antenna line above checks 8RX first instead.
-            if (Program.T8313_4RX) { ToolRef.Report.InfoLine("SNR: " + SNR_4Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
-            else if (Program.T8313_8RX) { ToolRef.Report.InfoLine("SNR: " + SNR_8Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
-            else { ToolRef.Report.InfoLine("SNR: " + SNR_2Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
+            if (Program.T8313_4RX) { Program.Report.InfoLine("SNR: " + SNR_4Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
+            else if (Program.T8313_8RX) { Program.Report.InfoLine("SNR: " + SNR_8Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
+            else { Program.Report.InfoLine("SNR: " + SNR_2Antennas[Program.T8313_TestNumber, Program.BandwidthNumber] + " dB"); }
 
-            // ag[BandwidthNumber] is the same value that ConfigureAWGN adds to the table SNR.
-            ToolRef.Report.InfoLine("SNR Correction: " + ag[Program.BandwidthNumber] + " dB");
-            ToolRef.Report.InfoLine("\n");
-            ToolRef.Report.InfoLine("A/N + SR + CSI Pattern (24 Bits): '1111 1111 1111 1111 1111 1111'");
-            ToolRef.Report.InfoLine("Finished!");
-            ToolRef.Report.InfoLine("\n");
-            ToolRef.Report.InfoLine("R&S SMx: " + this.EventQueue.ToUpper());
+            // SNR_Correction_Factor[BandwidthNumber] is the same value that ConfigureAWGN adds to the table SNR.
+            Program.Report.InfoLine("SNR Correction: " + SNR_Correction_Factor[Program.BandwidthNumber] + " dB");
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine("A/N + SR + CSI Pattern (24 Bits): '1111 1111 1111 1111 1111 1111'");
+            Program.Report.InfoLine("Finished!");
+            Program.Report.InfoLine("\n");
+            Program.Report.InfoLine("R&S SMx: " + this.EventQueue.ToUpper());
         }
 
         public override void ConfigureSignalRouting(int SessionHandle)
@@ -226,55 +225,55 @@ namespace PerformanceTest
             if (Program.T8313_4RX)
             {
                 //SCON:MODE ADVanced
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:MODE ADV");
+                Program.SCPI.send_Command(SessionHandle, "SCON:MODE ADV");
 
                 //SCON:FAD MIMO1X4
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO1X4");
+                Program.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO1X4");
 
                 //SCON:BAS:SOUR SEParated
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP");
+                Program.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP");
 
                 //SCON:APPLy
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:APPL");
+                Program.SCPI.send_Command(SessionHandle, "SCON:APPL");
                 // *OPC? blocks until the instrument has finished applying the new system
                 // configuration. The output mapping commands that follow are sent only after that.
-                ToolRef.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
 
                 //SCON:OUTP:MAPP:RF1:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE SING");
 
                 //SCON:OUTP:MAPP:RF2:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE SING");
 
                 //SCON:OUTP:MAPP:IQO1:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:MODE SING");
 
                 //SCON:OUTP:MAPP:IQO2:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:MODE SING");
 
                 //SCON:OUTP:MAPP:RF1:STR1:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON");
 
                 //SCON:OUTP:MAPP:RF2:STR2:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON");
 
                 //SCON:OUTP:MAPP:IQO1:STR3:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT ON");
 
                 //SCON:OUTP:MAPP:IQO2:STR4:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT ON");
 
                 //SCON:EXT:REM:CONN:ALL
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:REM:CONN:ALL");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:REM:CONN:ALL");
                 // This waits for the external instrument connections to finish before the RF
                 // coupling of the I/Q outputs is set.
-                ToolRef.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
 
                 //SCON:EXT:IQO1:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP 1");
 
                 //SCON:EXT:IQO2:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO2:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO2:RF:COUP 1");
             }
 
 
@@ -284,102 +283,102 @@ namespace PerformanceTest
             if (Program.T8313_4RX)
             {
                 //SOUR1:IQ:OUTP:ANAL:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR1:IQ:OUTP:ANAL:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:IQ:OUTP:ANAL:STAT ON");
 
                 //SOUR2:IQ:OUTP:ANAL:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR2:IQ:OUTP:ANAL:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:IQ:OUTP:ANAL:STAT ON");
             }
 
             if (Program.T8313_8RX)
             {
                 //SCON:MODE ADVanced
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:MODE ADV");
+                Program.SCPI.send_Command(SessionHandle, "SCON:MODE ADV");
 
                 //SCON:FAD MIMO1X8
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO1X8");
+                Program.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO1X8");
 
                 //SCON:BAS:SOUR SEParated
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP");
+                Program.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP");
 
                 //SCON:APPLy
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:APPL");
-                ToolRef.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
+                Program.SCPI.send_Command(SessionHandle, "SCON:APPL");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
 
                 //SCON:OUTP:MAPP:RF1:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE SING");
 
                 //SCON:OUTP:MAPP:RF2:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE SING");
 
                 //SCON:OUTP:MAPP:IQO1:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:MODE SING");
 
                 //SCON:OUTP:MAPP:IQO2:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:MODE SING");
 
                 //SCON:OUTP:MAPP:FAD1:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD1:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD1:MODE SING");
 
                 //SCON:OUTP:MAPP:FAD2:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD2:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD2:MODE SING");
 
                 //SCON:OUTP:MAPP:FAD3:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD3:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD3:MODE SING");
 
                 //SCON:OUTP:MAPP:FAD4:MODE SING
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD4:MODE SING");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:FAD4:MODE SING");
 
                 //SCON:OUTP:MAPP:RF1:STR1:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON");
 
                 //SCON:OUTP:MAPP:RF2:STR2:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON");
 
                 //SCON:OUTP:MAPP:IQO1:STR3:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT ON");
 
                 //SCON:OUTP:MAPP:IQO2:STR4:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT ON");
 
                 //SCON:EXT:REM:CONN:ALL
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:REM:CONN:ALL");
-                ToolRef.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:REM:CONN:ALL");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "Demo RUN");
 
                 //SCON:EXT:IQO1:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP 1");
 
                 //SCON:EXT:IQO2:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO2:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO2:RF:COUP 1");
 
                 //SCON:EXT:FAD1:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD1:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD1:RF:COUP 1");
 
                 //SCON:EXT:FAD2:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD2:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD2:RF:COUP 1");
 
                 //SCON:EXT:FAD3:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD3:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD3:RF:COUP 1");
 
                 //SCON:EXT:FAD4:RF:COUP 1 
-                ToolRef.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD4:RF:COUP 1");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD4:RF:COUP 1");
 
                 //SOUR1:IQ:OUTP:ANAL:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR1:IQ:OUTP:ANAL:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:IQ:OUTP:ANAL:STAT ON");
 
                 //SOUR2:IQ:OUTP:ANAL:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR2:IQ:OUTP:ANAL:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:IQ:OUTP:ANAL:STAT ON");
 
                 //SOUR:IQ:OUTP:DIG:FAD1:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD1:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD1:STAT ON");
 
                 //SOUR:IQ:OUTP:DIG:FAD2:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD2:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD2:STAT ON");
 
                 //SOUR:IQ:OUTP:DIG:FAD3:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD3:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD3:STAT ON");
 
                 //SOUR:IQ:OUTP:DIG:FAD4:STAT ON
-                ToolRef.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD4:STAT ON");
+                Program.SCPI.send_Command(SessionHandle, "SOUR:IQ:OUTP:DIG:FAD4:STAT ON");
             }
         }
 
@@ -396,13 +395,13 @@ namespace PerformanceTest
             NoisePower = AWGN_Power_Level[Program.BandwidthNumber];
             // The 2-antenna value is the default. It is replaced only when a 4RX or 8RX flag is
             // set, and 4RX is checked first. Example: 2 antennas, test 0, bandwidth index 4 gives
-            // 1.9 dB plus ag[4].
+            // 1.9 dB plus SNR_Correction_Factor[4].
             SignalNoiseRatio = SNR_2Antennas[Program.T8313_TestNumber, Program.BandwidthNumber];
 
             if (Program.T8313_4RX) { SignalNoiseRatio = SNR_4Antennas[Program.T8313_TestNumber, Program.BandwidthNumber]; }
             else if (Program.T8313_8RX) { SignalNoiseRatio = SNR_8Antennas[Program.T8313_TestNumber, Program.BandwidthNumber]; }
 
-            SignalNoiseRatio += ag[Program.BandwidthNumber];
+            SignalNoiseRatio += SNR_Correction_Factor[Program.BandwidthNumber];
 
             base.ConfigureAWGN(SessionHandle, Channel);
         }

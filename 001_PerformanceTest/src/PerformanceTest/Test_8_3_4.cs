@@ -8,6 +8,10 @@ namespace PerformanceTest
     /// </summary>
     public class Test_8_3_4 : PUCCH
     {
+        private const int UE1 = 1, Signal_2 = 2, Signal_3 = 3, Signal_4 = 4, Signal_5 = 5, Signal_6 = 6, Signal_7 = 7, Signal_8 = 8;
+        private const int UE_Number_1 = 1, UE_RepetitiveAllocation = 1;
+        private const string UEAntennaConfig = "STD", PUCCH_Format = "F1B";
+
         /// <summary>
         /// Rows are indexed by Program.T83456_TestNumber (0 or 1) and columns by
         /// Program.BandwidthNumber (0 to 5); any other index throws IndexOutOfRangeException. The
@@ -39,6 +43,7 @@ namespace PerformanceTest
             SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true);
             // Clears the device right after the session opens, before any configuration command.
             Program.SCPI.DeviceClear(SMW.SessionHandle);
+            PreConfigureDevice(SMW.SessionHandle);
 
             // Routing runs before signal, fading and noise setup, so those later commands address
             // the stream layout set here.

@@ -1,8 +1,4 @@
 using System;
-using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69 = LTE_BS_Px_Tests.LTE_BS_Px_Tests;
-using VelreFen.TestCenter.CMWrun.Report;
-using VelreFen.TestCenter.SCPI;
-using VelreFen.TestCenter.Reporting;
 using VelreFen.Devices;
 
 namespace PerformanceTest
@@ -34,6 +30,7 @@ namespace PerformanceTest
 			try
 			{				
 				Program.SCPI.DeviceClear(SMW.SessionHandle);
+				PreConfigureDevice(SMW.SessionHandle);
 				// Routing is set first; the fading and AWGN steps below address paths 1 and 2 of
 				// this layout.
 				ConfigureSignalRouting(SMW.SessionHandle);

@@ -1,8 +1,4 @@
 using System;
-using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69 = LTE_BS_Px_Tests.LTE_BS_Px_Tests;
-using VelreFen.TestCenter.CMWrun.Report;
-using VelreFen.TestCenter.SCPI;
-using VelreFen.TestCenter.Reporting;
 using VelreFen.Devices;
 
 namespace PerformanceTest
@@ -40,6 +36,7 @@ namespace PerformanceTest
 			try
 			{				
 				Program.SCPI.DeviceClear(SMW.SessionHandle);
+				PreConfigureDevice(SMW.SessionHandle);
 				ConfigureSignalRouting(SMW.SessionHandle);
 				
 				GenerateLTEUplinkSignal(SMW.SessionHandle, 1);
@@ -91,7 +88,8 @@ namespace PerformanceTest
 				{										
 					TestConfiguration.Subframe Subframe = new TestConfiguration.Subframe(Program, SMW.SessionHandle, 1, 2);									
 					Subframe.ConfigurePUCCH("ON", "F2", 0.0);
-					Subframe.ConfigureEnhancedPUCCH(1, 2);
+					if (Program.T839_2TX == false) Subframe.ConfigureEnhancedPUCCH(0);
+					else Subframe.ConfigureEnhancedPUCCH(1, 2);
 					Subframe.ConfigureEnhancedPUCCH_CQI(4, "#B1111,4");
 					Subframe.ConfigurePUSCH("OFF", 0, 0.0);
 					

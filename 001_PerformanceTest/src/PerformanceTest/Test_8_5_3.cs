@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 
-using VelreFen.TestCenter.TestBase;
-using VelreFen.TestCenter.SCPI;
-using VelreFen.TestCenter.Reporting;
 
 namespace PerformanceTest
 {
@@ -34,6 +31,7 @@ namespace PerformanceTest
             VelreFen.Devices.SMW200A SMW = Program.SMWList[0];
             SMW.SessionHandle = Program.SCPI.open_VisaChannel(SMW.DeviceName, true); // send commands to the external generator
             Program.SCPI.DeviceClear(SMW.SessionHandle);
+            PreConfigureDevice(SMW.SessionHandle);
 
             ConfigureSignalRouting(SMW.SessionHandle);
             GenerateMixedLTEUplinkSignal(SMW.SessionHandle, 1);
@@ -51,7 +49,7 @@ namespace PerformanceTest
             new TestConfiguration.UserEquipment(Program, SMW.SessionHandle, 1, 1).Configure("NIOT", 0, "STD");
             // The NPRACH preamble, repetition and trigger timing setup is sent only in FDD mode;
             // in other duplex modes the generator keeps its defaults from the UE configuration.
-            if (Program.eDuplexMode == SupportedDuplexMode.FDD)
+            if (Program.eDuplexMode == GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69.LTE_BS_Px_Tests.E_DuplexMode.FDD)
             { 
                 NB_IoT_PRACH(SMW.SessionHandle, 1);
             }

@@ -72,7 +72,7 @@ namespace PerformanceTest.TestConfiguration
             // The UE is switched on only after release, ID, mode and powers are sent. *OPC? then
             // blocks until the generator reports that all of these are done.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":STAT ON");
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace PerformanceTest.TestConfiguration
             // This overload leaves any PUCCH and PUSCH power set earlier on the instrument
             // unchanged.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":STAT ON");
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         
@@ -139,7 +139,7 @@ namespace PerformanceTest.TestConfiguration
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:RTFB:CONN LOC");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":INP:TM3:DIR INP");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":INP:TM3:SIGN FEED");
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -153,7 +153,7 @@ namespace PerformanceTest.TestConfiguration
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":FRC:STAT ON");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":FRC:TYPE " + FRC);
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":FRC:VRB " + OffsetVRB);
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -202,7 +202,7 @@ namespace PerformanceTest.TestConfiguration
                         break;
                     }
             }
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -218,7 +218,7 @@ namespace PerformanceTest.TestConfiguration
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUCCH:F2NAPORT " + NAPortF2);
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUCCH:F3NAPORT " + NAPortF3);
 
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -234,7 +234,7 @@ namespace PerformanceTest.TestConfiguration
             // This sends the same MODE command as Configure, so calling it afterwards replaces the
             // mode set there. The mode change is confirmed before any subframe setting is sent.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":MODE PRAC"); //PRACH preamble
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             // An empty Subframes array sends only the mode change. A null array throws on Length
             // after the mode has already been sent.
             for (int i = 0; i < Subframes.Length; i++)
@@ -247,7 +247,7 @@ namespace PerformanceTest.TestConfiguration
                 // 0.6. The double is formatted with the thread's current culture, so the decimal
                 // separator in the sent text follows that culture.
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:SUBF" + (Subframes[i]) + ":DT " + (DeltaT + 0.1 * i));
-                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             }
         }
 
@@ -263,7 +263,7 @@ namespace PerformanceTest.TestConfiguration
         public void ConfigurePRACHforCE(int Attempts, int CELevel, double NCS, double RSequence, double SIndex, double DeltaT)
         {
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":MODE PRAC"); //PRACH preamble
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             // The attempt count is sent as given. With zero or a negative value no per-attempt
             // command is sent, and only the count reaches the generator.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:EMTC:PRAT " + Attempts);
@@ -277,7 +277,7 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:RSEQ " + RSequence);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:SIND " + SIndex);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:DT " + (DeltaT + 0.1 * i));
-                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+                Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             }
         }
 
@@ -292,7 +292,7 @@ namespace PerformanceTest.TestConfiguration
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:CEL " + CELevel);
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:HOPP " + Hopping);
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:NTR " + NumberTransmissions);
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -318,7 +318,7 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":NRBL " + NumberResourceBlocks);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":REP " + Repetitions);
             }
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":STSF " + (StartSubframe*i));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":REP " + Repetitions);
             }
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -355,7 +355,7 @@ namespace PerformanceTest.TestConfiguration
             {
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":PUCC:HARQ:PATT " + ACKNACK_Pattern);
             }
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -371,7 +371,7 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":PUCC:CQI:BITS " + CQI_Bits);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":EMTC:TRAN" + i + ":PUCC:CQI:PATT " + CQI_Pattern);
             }
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
         /// <summary>
@@ -390,7 +390,7 @@ namespace PerformanceTest.TestConfiguration
             // SRS is switched on only after its parameters are set.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":REFS:SRS:STAT ON");
                 
-            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", out Answer, "R&S RUN Demo Mode");
+            Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
     }
 }
