@@ -1,6 +1,5 @@
 using System;
 using VelreFen.Devices;
-using VelreFen.TestCenter;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 using PerformanceTest;
 using Ctrl = PerformanceTest.TestConfiguration;

@@ -1,9 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using VelreFen.TestCenter;
 
-using VelreFen.CMWrun.Report;
 
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 

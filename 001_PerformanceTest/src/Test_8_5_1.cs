@@ -1,6 +1,5 @@
 using System;
 using VelreFen.Devices;
-using VelreFen.TestCenter;
 using PerformanceTest;
 using PerformanceTest.TestConfiguration;
 

@@ -3,7 +3,6 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
     using PerformanceTest.TestConfiguration;
 
     using VelreFen.Devices;
-    using VelreFen.TestCenter;
 
     #region Class definition
 

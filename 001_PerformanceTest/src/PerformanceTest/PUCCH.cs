@@ -16,7 +16,6 @@ namespace PerformanceTest
 	
 	using global::PerformanceTest.TestConfiguration;
 	
-	using VelreFen.TestCenter;
 	
 	
 	

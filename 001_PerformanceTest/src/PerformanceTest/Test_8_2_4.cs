@@ -1,7 +1,6 @@
 using System;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 using VelreFen.Devices;
-using VelreFen.TestCenter;
 
 namespace PerformanceTest
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using VelreFen.TestCenter;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 
 namespace PerformanceTest.TestConfiguration
