@@ -532,7 +532,7 @@ namespace ReceiverTests
                     Program.Report.Table(this.TestName, "", "");
                     Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", "FRC", "Power (dBm)", "Status");
                     Program.Report.TableRow("LTE Wanted Signal Transmitted", "", Program.CenterFrequency.ToString(), Program.Bandwidth, ReportFormat.Report_FRC_Converter(getFRC(Program.BW)), Program.MeanPower.ToString(), tcStatus.CONTINUE);
-                    Program.Report.TableRow("Adjacent LTE Interfering Signal", "", Interferers[0].CenterFrequency.ToString(), Interferers[0].Bandwidth.ToString(), "", Program.InterfererLevel.ToString(), tcStatus.CONTINUE);
+                    Program.Report.TableRow("Adjacent LTE Interfering Signal", "", Interferers[0].CenterFrequency.ToString(), InterferenceBandwidth(Program.BW).ToString(), "", Program.InterfererLevel.ToString(), tcStatus.CONTINUE);
                 }
                 else
                 {
