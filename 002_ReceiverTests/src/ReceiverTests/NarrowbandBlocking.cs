@@ -1313,7 +1313,7 @@ namespace ReceiverTests
             }
 
             // Every interferer gets the LTE filter with ACP optimisation, whatever
-            // Program.FilterOptimization says. The ETC1 report states this as "Best ACP".
+            // Program.FilterOptimization says. The single-carrier report states this as "Best ACP".
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:FILT:TYPE LTEF");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:FILT:PAR:LTE:OPT ACP");
 

@@ -46,7 +46,9 @@ namespace ReceiverTests
                 Program.Config = LTE_BS_Rx_Tests.TestConfigurations.SingleCarrier;                
             }
             else
+            {
                 Program.ETC = Program.ETC;
+            }
         }
 
         /// <summary>
