@@ -43,6 +43,7 @@ public class LTE_BS_Px_Tests_Tests
     [InlineData("8.3.11 CQI for PUCCH Format 2 and Coverage Enhancement (Single Antenna Port)", "8.3.11 CQI Performance", "SMx> SOUR1:BB:EUTR:UL:UE1:EMTC:TRAN1:FORM F2")]
     [InlineData("8.3.12 ACK missed Detection for PUCCH Format 4", "8.3.12 ACK missed Detection", "SMx> SOUR1:BB:EUTR:UL:SUBF0:ALL0:PUCC:NRB 1")]
     [InlineData("8.3.13 ACK missed Detection for PUCCH Format 5", "8.3.13 ACK missed Detection", "SMx> SOUR1:BB:EUTR:UL:SUBF0:ALL0:PUCC:FORM F5")]
+    [InlineData("8.4.1 PRACH False Alarm Probability and missed Detection", "8.4.1 PRACH False Alarm Probability", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF1:RSEQ 22")]
     [InlineData("8.5.1 Performance Requirements for NPUSCH Format 1", "8.5.1 Performance Requirements", "SMx> SOUR1:BB:EUTR:UL:UE1:NIOT:TRAN1:FORM F1")]
     [InlineData("8.5.2 ACK missed Detection for NPUSCH Format 2", "8.5.2 ACK missed Detection", "SMx> SOUR1:BB:EUTR:UL:UE1:NIOT:TRAN1:FORM F2")]
     [InlineData("8.5.3 Performance Requirements for NPRACH", "8.5.3 Performance Requirements", "SMx> SOUR1:BB:EUTR:STDM LIOT")]
@@ -160,6 +161,44 @@ public class LTE_BS_Px_Tests_Tests
         Assert.Contains("SMx> SOUR1:BB:EUTR:UL:SUBF8:ALL0:PUSC:SRS OFF", output);
         Assert.Contains("SMx> SOUR1:BB:EUTR:UL:SUBF3:ALL0:PUCC:POW 0.3", output);
         Assert.Contains("SMx> SOUR2:AWGN:CNR -4.8dB", output);
+    }
+
+    const string PRACH = "PerformanceTests=8.4.1 PRACH False Alarm Probability and missed Detection";
+
+    [Theory]
+    // Normal mode, 2RX, ETU70 with 270 Hz, burst format 1 at 10 MHz: -7.2 dB plus the correction -9.34 dB.
+    [InlineData("T841_Test=Normal, ETU70 270Hz;T841_BurstFormat=1;Bandwidth=10", "SMx> SOUR2:AWGN:CNR -16.54dB", "SMx> SOUR1:FSIM:STAT ON", "SMx> SOUR1:BB:FOFF 270 Hz")]
+    // High speed type A, 4RX, format 3 at 5 MHz: -17.7 dB plus -6.33 dB, also on the paths 3 and 4.
+    [InlineData("T841_Test=H.Speed, AWGN 1340Hz, Type A;T841_BurstFormat=3;T841_4RX=true;Bandwidth=5", "SMx> SOUR4:AWGN:CNR -24.03dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:RSET ARES", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF1:NCSC 14")]
+    // High speed type B, 8RX, format 2 at 20 MHz: -19.3 dB plus -12.34 dB.
+    [InlineData("T841_Test=H.Speed, AWGN 1875Hz, Type B;T841_BurstFormat=2;T841_8RX=true;Bandwidth=20", "SMx> SOUR8:AWGN:CNR -31.64dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:RSET BRES", "SMx> SCON:FAD MIMO1X8")]
+    // Burst format 4 (TDD, UpPTS) at 1.4 MHz: -6.9 dB plus its own correction -0.15 dB.
+    [InlineData("T841_BurstFormat=4;DuplexMode=TDD;SpecialSubframe=5;Bandwidth=1.4", "SMx> SOUR1:AWGN:CNR -7.05dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:CONF 51", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF1:NCSC 4")]
+    // Coverage enhancement, EPA1 with hopping, format 2, 16 repetitions at 3 MHz: the CE table, two paths despite 4RX.
+    [InlineData("T841_CE=true;T841_4RX=true;T841_CE_Test=EPA1Hz, 270Hz Offset;T841_CE_Level=2;T841_CE_BurstFormat=2;T841_CE_Repetitions=16;T841_CE_Hopping=true;Bandwidth=3", "SMx> SOUR2:AWGN:CNR -22.21dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:EMTC:CELV2:HOPP ON", "with 2RX Antennas.")]
+    public void PRACH_SNR_follows_sub_test_burst_format_antennas_and_CE(string settings, string snr, string traffic1, string traffic2)
+    {
+        string output = Measure(new[] { PRACH }.Concat(settings.Split(';')).ToArray());
+        Assert.Contains(snr, output);
+        Assert.Contains(traffic1, output);
+        Assert.Contains(traffic2, output);
+        Assert.DoesNotContain("AWGN:MODE ONLY", output);
+    }
+
+    [Fact]
+    public void PRACH_false_detection_sends_noise_only()
+    {
+        string output = Measure(PRACH, "T841_FalseDetection=true", "T841_Test=Normal, ETU70 270Hz", "T841_4RX=true", "Bandwidth=15");
+        Assert.Contains("SMx> SOUR1:AWGN:MODE ONLY", output);
+        Assert.Contains("SMx> SOUR2:AWGN:MODE ONLY", output);
+        Assert.Contains("SMx> SOUR2:AWGN:POW:NOIS -78.7dBm", output);
+        Assert.Contains("False Detection: AWGN only, no Preamble", output);
+        Assert.Contains("with 2RX Antennas.", output);
+        Assert.DoesNotContain(":PRAC", output);
+        Assert.DoesNotContain("FSIM", output);
+        Assert.DoesNotContain("BB:EUTR:STAT ON", output);
+        Assert.DoesNotContain("SOUR3:AWGN", output);
+        Assert.DoesNotContain("SNR:", output);
     }
 
     static IEnumerable<Control> All(Control c)
