@@ -1095,8 +1095,10 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 // The offsets drop to 0 dB before the test case is executed again and are set back
                 // to the path attenuations after it completes, in the same order as the first
                 // pass. SOURce2 is only touched while CWgenerator is false, because with
-                // CWgenerator the path B offset was sent to the CWx.
-                SCPI.send_Command(iSessionHandle, "SOURce1:POWer:LEVel:IMMediate:OFFSet 0 dB");
+                // CWgenerator the path B offset was sent to the CWx. With the CW interferer from
+                // the CWx nothing is executed again, so the path A offset is left as it is.
+                if (!((ModulationNR == 1) && (CWgenerator == true)))
+                    SCPI.send_Command(iSessionHandle, "SOURce1:POWer:LEVel:IMMediate:OFFSet 0 dB");
                 if (CWgenerator == false)
                     SCPI.send_Command(iSessionHandle, "SOURce2:POWer:LEVel:IMMediate:OFFSet 0 dB");
                 SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);
