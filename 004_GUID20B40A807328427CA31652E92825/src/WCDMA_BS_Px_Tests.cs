@@ -10,10 +10,6 @@ using VelreFen.TestCenter;
 using VelreFen.TestCenter.Attributes;
 using VelreFen.TestCenter.Exceptions;
 using VelreFen.TestCenter.Interfaces;
-using VelreFen.TestCenter.ToolReferenceBaseAutoGen;
-using VelreFen.TestCenter.TTBInterfaces;
-using VelreFen.TestCenter.ExtendedWindowsForms;
-using Abstractions = VelreFen.TestCenter.TTBInterfaces.Abstractions;
 
 namespace GUID_20B40A80_7328_427C_A316_52E92825763E
 {

@@ -169,6 +169,18 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
             // The InitializeComponent() call is required for Windows Forms designer support.
             //
             InitializeComponent();
+            EnableFormatting(this);
+        }
+
+        /// <summary>
+        /// The designer creates every binding with formattingEnabled true, which Mono's Binding
+        /// constructor drops. Set it again, so that, as on .NET, a value the page cannot use yet
+        /// while its bindings are first filled in does not stop the page from opening.
+        /// </summary>
+        void EnableFormatting(Control theControl)
+        {
+            foreach (Binding theBinding in theControl.DataBindings) theBinding.FormattingEnabled = true;
+            foreach (Control theChild in theControl.Controls) EnableFormatting(theChild);
         }
 
         /// <summary>
@@ -214,11 +226,6 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
         /// </summary>
         void cob_performanceTest_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The combo index doubles as the index into sComments and the test-case number used by
-            // CalculatePowerLevel. The item order in the designer must match both.
-            TestCase = cob_performanceTest.SelectedIndex;
-            tb_comments.Text= sComments[TestCase];
-
             switch (cob_performanceTest.SelectedIndex)
             {
                 case 0: // Demodulation static
@@ -389,8 +396,13 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
                 }
             }
 
-            // Runs after the lists above are trimmed so the lookups in CalculatePowerLevel see
-            // in-range indices.
+            // The combo index doubles as the index into sComments and the test-case number used by
+            // CalculatePowerLevel. The item order in the designer must match both. It is taken only
+            // after the lists above are trimmed: the recalculations the trimming sets off still use
+            // the previous test's tables, and the one below sees in-range indices.
+            TestCase = cob_performanceTest.SelectedIndex;
+            tb_comments.Text= sComments[TestCase];
+
             AttenuationHandling();   // adjust the SMU attenuation
             CalculatePowerLevel();	 // calculate the power level
         }
