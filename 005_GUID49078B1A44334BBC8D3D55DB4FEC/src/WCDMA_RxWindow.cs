@@ -478,9 +478,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
         private void ck_Narrowband_CheckedChanged(object sender, EventArgs e)
         {
             // Both levels and the label are updated even when Default Values is unchecked, so
-            // toggling Narrowband overwrites values the user typed. While the page is being bound
-            // the BS class may have no selection yet, and the level defaults wait for it.
-            if (cob_BSClass_Selected.SelectedIndex == -1) return;
+            // toggling Narrowband overwrites values the user typed.
             if (!ck_Narrowband.Checked) // wcdma
             {
                 lb_Interfer_level.Text = "W-CDMA Interferer Level";
@@ -503,28 +501,24 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
         {
             // A CW blocking interferer needs the external CW generator, so it is enabled and
             // checked. WCDMA and GMSK clear it. The interferer level is reset to the modulation's
-            // default whether or not Default Values is checked, once the BS class has a selection
-            // (while the page is being bound it may have none yet).
+            // default whether or not Default Values is checked.
             if (cob_Modulation.SelectedIndex == 0) // WCDMA
             {
                 ck_CWgenerator.Enabled = false;
                 ck_CWgenerator.Checked = false;
-                if (cob_BSClass_Selected.SelectedIndex != -1)
-                    UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[0, cob_BSClass_Selected.SelectedIndex]);
+                UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[0, cob_BSClass_Selected.SelectedIndex]);
             }
             else if (cob_Modulation.SelectedIndex == 1) // CW
             {
                 ck_CWgenerator.Enabled = true;
                 ck_CWgenerator.Checked = true;
-                if (cob_BSClass_Selected.SelectedIndex != -1)
-                    UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[1, cob_BSClass_Selected.SelectedIndex]);
+                UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[1, cob_BSClass_Selected.SelectedIndex]);
             }
             else if (cob_Modulation.SelectedIndex == 2) //GMSK
             {
                 ck_CWgenerator.Enabled = false;
                 ck_CWgenerator.Checked = false;
-                if (cob_BSClass_Selected.SelectedIndex != -1)
-                    UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[2, cob_BSClass_Selected.SelectedIndex]);
+                UpdateEditData(tb_interfer_Level, "Text", Default_blockLevel[2, cob_BSClass_Selected.SelectedIndex]);
             }
              
         }

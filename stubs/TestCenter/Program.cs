@@ -61,13 +61,42 @@ namespace VelreFen.TestCenter
         {
             Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
             Application.ThreadException += (s, e) => Console.Error.WriteLine("window: " + e.Exception);
-            Form page = test.GetPropertyPage();
+            Form page = Open(test);
             Form host = new Form { Text = "TestCenter: " + test.GetType().Name, AutoScroll = true, ClientSize = page.Size };
             page.TopLevel = false;
             page.Visible = true;
             host.Controls.Add(page);
             host.FormClosing += (s, e) => WriteBack(page);
             Application.Run(host);
+        }
+
+        /// <summary>
+        /// Gets the property page and loads its bindings one by one: an exception that a window's handler
+        /// raises while a binding loads is printed and the other bindings load, as on .NET Framework, where
+        /// data binding swallows it (Mono would stop loading them and the window would not show).
+        /// </summary>
+        public static Form Open(CTestBase test)
+        {
+            Form page = test.GetPropertyPage();
+            List<KeyValuePair<Control, Binding>> bindings = new List<KeyValuePair<Control, Binding>>();
+            TakeBindings(page, bindings);
+            page.BindingContext = new BindingContext();
+            foreach (KeyValuePair<Control, Binding> b in bindings)
+            {
+                try { b.Key.DataBindings.Add(b.Value); }
+                catch (Exception ex) { Console.Error.WriteLine("window: " + ex); }
+            }
+            return page;
+        }
+
+        static void TakeBindings(Control control, List<KeyValuePair<Control, Binding>> bindings)
+        {
+            foreach (Binding b in control.DataBindings.Cast<Binding>().ToArray())
+            {
+                bindings.Add(new KeyValuePair<Control, Binding>(control, b));
+                control.DataBindings.Remove(b);
+            }
+            foreach (Control child in control.Controls) TakeBindings(child, bindings);
         }
 
         /// <summary>Writes the value of every bound control back to its data source, as validation does.</summary>

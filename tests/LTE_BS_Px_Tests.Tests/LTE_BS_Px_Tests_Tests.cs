@@ -216,7 +216,7 @@ public class LTE_BS_Px_Tests_Tests
     {
         LTE_BS_Px_Tests test = new LTE_BS_Px_Tests();
         test.LoadProperties(null);
-        Form page = test.GetPropertyPage();
+        Form page = Program.Open(test);
         page.Show();
         Application.DoEvents();
         Assert.NotNull(Find<PictureBox>(page, "PictureBox_General_Banner").Image);
@@ -245,7 +245,7 @@ public class LTE_BS_Px_Tests_Tests
         test.LoadProperties(null);
         test.T821_4RX = subTest.StartsWith("ETU600");
         test.T821_Test = subTest;
-        Form page = test.GetPropertyPage();
+        Form page = Program.Open(test);
         page.Show();
         Application.DoEvents();
         Find<CheckBox>(page, "CheckBox_Test_8_2_1_4Antennas").Checked = true;

@@ -185,7 +185,7 @@ public class LTE_BS_Rx_Tests_Tests
     static void ShowPage(LTE_BS_Rx_Tests test, System.Action<Form> edit)
     {
         if (test.ReceiverTest == null) test.LoadProperties(null);
-        Form page = test.GetPropertyPage();
+        Form page = Program.Open(test);
         page.Show();
         Application.DoEvents();
         edit(page);

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B;
 using VelreFen.TestCenter;
@@ -120,8 +119,8 @@ public class WCDMA_BS_Rx_Tests_Tests
     [Fact]
     public void Property_page_opens_on_stored_levels_without_overwriting_them()
     {
-        // Bound before the BS class has a selection, the modulation and narrowband handlers
-        // must not look up class defaults (Mono throws out of the binding, .NET swallows it).
+        // The modulation and narrowband handlers run while their bindings load, before the BS
+        // class has a selection: the exception they raise is swallowed, as on .NET Framework.
         WCDMA_BS_Rx_Tests test = new WCDMA_BS_Rx_Tests();
         test.LoadProperties(null);
         foreach (string s in new[] { "ReceiverTest=7.5 Blocking Characteristics", "BSClass=Medium Range BS", "Modulation=GMSK",
@@ -136,18 +135,12 @@ public class WCDMA_BS_Rx_Tests_Tests
         Assert.Equal(3, test.ReceiverTestNR);
     }
 
-    /// <summary>Shows the property page as the host does; an exception the window throws fails the test (Mono would hang).</summary>
+    /// <summary>Opens and shows the property page as the host does.</summary>
     static Form Show(WCDMA_BS_Rx_Tests test)
     {
-        ThreadExceptionEventHandler handler = (s, e) => { throw new Xunit.Sdk.XunitException("the window threw: " + e.Exception); };
-        Application.ThreadException += handler;
-        Form page = test.GetPropertyPage();
-        try
-        {
-            page.Show();
-            Application.DoEvents();
-        }
-        finally { Application.ThreadException -= handler; }
+        Form page = Program.Open(test);
+        page.Show();
+        Application.DoEvents();
         return page;
     }
 

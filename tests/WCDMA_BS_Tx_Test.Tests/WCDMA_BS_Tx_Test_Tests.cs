@@ -54,7 +54,7 @@ public class WCDMA_BS_Tx_Test_Tests
     {
         WCDMA_BS_Tx_Test test = new WCDMA_BS_Tx_Test();
         test.LoadProperties(null);
-        Form page = test.GetPropertyPage();
+        Form page = Program.Open(test);
         page.Show();
         Application.DoEvents();
         Control[] all = Controls(page).ToArray();
