@@ -169,18 +169,6 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
             // The InitializeComponent() call is required for Windows Forms designer support.
             //
             InitializeComponent();
-            EnableFormatting(this);
-        }
-
-        /// <summary>
-        /// The designer creates every binding with formattingEnabled true, which Mono's Binding
-        /// constructor drops. Set it again, so that, as on .NET, a value the page cannot use yet
-        /// while its bindings are first filled in does not stop the page from opening.
-        /// </summary>
-        void EnableFormatting(Control theControl)
-        {
-            foreach (Binding theBinding in theControl.DataBindings) theBinding.FormattingEnabled = true;
-            foreach (Control theChild in theControl.Controls) EnableFormatting(theChild);
         }
 
         /// <summary>

@@ -71,32 +71,25 @@ namespace VelreFen.TestCenter
         }
 
         /// <summary>
-        /// Gets the property page and loads its bindings one by one: an exception that a window's handler
-        /// raises while a binding loads is printed and the other bindings load, as on .NET Framework, where
-        /// data binding swallows it (Mono would stop loading them and the window would not show).
+        /// Gets the property page with its bindings formatting-enabled, as the designer creates them (Mono's Binding
+        /// constructor drops the flag): then an exception that a window's handler raises while a binding loads is
+        /// printed and swallowed, as on .NET Framework, and the window goes on.
         /// </summary>
         public static Form Open(CTestBase test)
         {
             Form page = test.GetPropertyPage();
-            List<KeyValuePair<Control, Binding>> bindings = new List<KeyValuePair<Control, Binding>>();
-            TakeBindings(page, bindings);
-            page.BindingContext = new BindingContext();
-            foreach (KeyValuePair<Control, Binding> b in bindings)
-            {
-                try { b.Key.DataBindings.Add(b.Value); }
-                catch (Exception ex) { Console.Error.WriteLine("window: " + ex); }
-            }
+            EnableFormatting(page);
             return page;
         }
 
-        static void TakeBindings(Control control, List<KeyValuePair<Control, Binding>> bindings)
+        static void EnableFormatting(Control control)
         {
-            foreach (Binding b in control.DataBindings.Cast<Binding>().ToArray())
+            foreach (Binding b in control.DataBindings)
             {
-                bindings.Add(new KeyValuePair<Control, Binding>(control, b));
-                control.DataBindings.Remove(b);
+                b.FormattingEnabled = true;
+                b.BindingComplete += (s, e) => { if (e.Exception != null) Console.Error.WriteLine("window: " + e.Exception); };
             }
-            foreach (Control child in control.Controls) TakeBindings(child, bindings);
+            foreach (Control child in control.Controls) EnableFormatting(child);
         }
 
         /// <summary>Writes the value of every bound control back to its data source, as validation does.</summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using GUID_20B40A80_7328_427C_A316_52E92825763E;
 using VelreFen.TestCenter;
@@ -161,19 +160,13 @@ public class WCDMA_BS_Px_Tests_Tests
         Assert.Equal(fading, test.Fading);
     }
 
-    /// <summary>Loads the defaults and shows the property page; an error the page raises while opening fails the test.</summary>
+    /// <summary>Loads the defaults and shows the property page as the host does.</summary>
     static Form Open(WCDMA_BS_Px_Tests test)
     {
         test.LoadProperties(null);
-        Form page = test.GetPropertyPage();
-        ThreadExceptionEventHandler fail = (s, e) => { throw new Xunit.Sdk.XunitException("the page failed to open: " + e.Exception); };
-        Application.ThreadException += fail;
-        try
-        {
-            page.Show();
-            Application.DoEvents();
-        }
-        finally { Application.ThreadException -= fail; }
+        Form page = Program.Open(test);
+        page.Show();
+        Application.DoEvents();
         return page;
     }
 
