@@ -1,4 +1,3 @@
-
 namespace VelreFen.Devices
 {
     /// <summary>
