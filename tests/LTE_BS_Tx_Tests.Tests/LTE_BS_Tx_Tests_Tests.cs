@@ -303,7 +303,7 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     Control[] ShowPage(LTE_BS_Tx_Tests test)
     {
         test.LoadProperties(null);
-        page = test.GetPropertyPage();
+        page = Program.Open(test);
         Control[] all = Controls(page).ToArray();
         Assert.DoesNotContain(all.SelectMany(c => c.DataBindings.Cast<Binding>()), b => b.PropertyName == "CheckState");
         page.Show();
