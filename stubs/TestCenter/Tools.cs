@@ -29,8 +29,6 @@ namespace VelreFen.TestCenter
 
         public void send_Command(int handle, string command, params int[] options) { Console.WriteLine(Name(handle) + "> " + command); }
 
-        public void send_Query(int handle, string query) { Console.WriteLine(Name(handle) + "> " + query); }
-
         /// <summary>Answers the two queries the plug-ins send this way: *OPC? with 1 and *STB? with 0.</summary>
         public void send_QueryAnswer(int handle, string query, ref string answer)
         {

@@ -172,6 +172,8 @@ public class LTE_BS_Px_Tests_Tests
     [InlineData("T841_Test=H.Speed, AWGN 1340Hz, Type A;T841_BurstFormat=3;T841_4RX=true;Bandwidth=5", "SMx> SOUR4:AWGN:CNR -24.03dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:RSET ARES", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF1:NCSC 14")]
     // High speed type B, 8RX, format 2 at 20 MHz: -19.3 dB plus -12.34 dB.
     [InlineData("T841_Test=H.Speed, AWGN 1875Hz, Type B;T841_BurstFormat=2;T841_8RX=true;Bandwidth=20", "SMx> SOUR8:AWGN:CNR -31.64dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:RSET BRES", "SMx> SCON:FAD MIMO1X8")]
+    // Burst format 2 in TDD: a format 2 configuration index (30-39), in the first uplink subframe.
+    [InlineData("T841_BurstFormat=2;DuplexMode=TDD", "SMx> SOUR2:AWGN:CNR -25.44dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:CONF 33", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF2:NCSC 13")]
     // Burst format 4 (TDD, UpPTS) at 1.4 MHz: -6.9 dB plus its own correction -0.15 dB.
     [InlineData("T841_BurstFormat=4;DuplexMode=TDD;SpecialSubframe=5;Bandwidth=1.4", "SMx> SOUR1:AWGN:CNR -7.05dB", "SMx> SOUR1:BB:EUTR:UL:PRAC:CONF 51", "SMx> SOUR1:BB:EUTR:UL:UE1:PRAC:SUBF1:NCSC 4")]
     // Coverage enhancement, EPA1 with hopping, format 2, 16 repetitions at 3 MHz: the CE table, two paths despite 4RX.

@@ -163,6 +163,21 @@ public class LTE_BS_Rx_Tests_Tests
         Assert.Equal(-105.6, test.MeanPower);
     }
 
+    // 7.4 at 10 MHz: the interferer (25 RB) sits above the wanted signal for higher frequencies, below it for lower.
+    [Theory]
+    [InlineData("Higher Frequencies (Resource Blocks)", 0, 25)]
+    [InlineData("Lower Frequencies (Resource Blocks)", 25, 0)]
+    public void Property_page_places_the_in_channel_interferer_on_the_chosen_side(string allocation, double wanted, double interferer)
+    {
+        LTE_BS_Rx_Tests test = new LTE_BS_Rx_Tests();
+        test.LoadProperties(null);
+        test.ReceiverTest = "7.4 In-Channel Selectivity";
+        test.FrequencyAllocation = allocation;
+        ShowPage(test, page => { });
+        Assert.Equal(wanted, test.VRB_W);
+        Assert.Equal(interferer, test.VRB_I);
+    }
+
     [Fact]
     public void Property_page_keeps_the_guard_band_RB_index_off_the_LTE_resource_blocks()
     {

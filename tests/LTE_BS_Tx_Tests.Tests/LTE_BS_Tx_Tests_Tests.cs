@@ -203,24 +203,12 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     [Fact]
     public void Multi_carrier_ACLR_reports_the_gap_ACLR_of_each_wide_gap()
     {
-        // The demo answers are too short for a gap, so the results of three carriers at 2110, 2120
-        // and 2150 MHz (only the second gap is 15 MHz or more) are handed to the report directly.
-        LTE_BS_Tx_Tests test = new LTE_BS_Tx_Tests();
-        test.LoadProperties(null);
-        test.MultiCarrier = true;
-        test.MC3 = true;
-        test.MC3CF = 2150;
-        TransmitterTests.ACLR aclr = new TransmitterTests.ACLR(test);
-        BindingFlags all = BindingFlags.Instance | BindingFlags.NonPublic;
-        typeof(TransmitterTests.TransmitterTestsBase).GetMethod("Calculations", all).Invoke(aclr, null);
-        MethodInfo parse = typeof(TransmitterTests.ACLR).GetMethods(all).Single(m => m.Name == "SetMeasurementResults" && m.GetParameters().Length == 4);
-        object length = parse.Invoke(aclr, new object[] { "1,2,3,0,0,-11,-12,-13,-14,-21,-22,-23,-24", "-31,-32,-33,-34", 3, new[] { false, true } });
-        typeof(TransmitterTests.ACLR).GetField("AnswerLength", all).SetValue(aclr, length);
-
-        string output = TestHost.Capture(() => typeof(TransmitterTests.ACLR).GetMethod("ReportMethod", all).Invoke(aclr, null));
-        Assert.Contains("   CACLR (Gap0): Lower Adjacent |  |  |  | -21.00 | dBc | tsInfo", output);
-        Assert.Contains("   ACLR (Gap0): Lower Adjacent |  |  |  | -31.00 | dBc | tsInfo", output);
-        Assert.Contains("   ACLR (Gap0): Higher Alternate |  |  |  | -34.00 | dBc | tsInfo", output);
+        // Four 10 MHz carriers at 2110, 2120, 2150 and 2160 MHz: only the middle gap is 15 MHz or more.
+        string output = Run("txtestList=6.6.2 ACLR", "MultiCarrier=true", "MC1=true", "MC1CF=2110", "MC2=true", "MC2CF=2120", "MC3=true", "MC3CF=2150", "MC4=true", "MC4CF=2160");
+        Assert.Contains("   CACLR (Gap0): Lower Adjacent |  |  |  | 99999.00 | dBc | tsInfo", output);
+        Assert.Contains("   ACLR (Gap0): Lower Adjacent |  |  |  | 9999.00 | dBc | tsInfo", output);
+        Assert.Contains("   ACLR (Gap0): Higher Alternate |  |  |  | 99999.00 | dBc | tsInfo", output);
+        Assert.DoesNotContain("(Gap1)", output);
     }
 
     [Fact]

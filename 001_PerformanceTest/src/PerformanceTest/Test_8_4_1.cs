@@ -62,7 +62,7 @@ namespace PerformanceTest
         // Cell PRACH configuration index per burst format: one preamble per frame, in subframe 1
         // (FDD) or in the first uplink subframe, UpPTS for format 4 (TDD)
         int[] ConfigurationIndex_FDD = new int[] { 3, 19, 35, 51 };
-        int[] ConfigurationIndex_TDD = new int[] { 3, 23, 28, 33, 51 };
+        int[] ConfigurationIndex_TDD = new int[] { 3, 23, 33, 43, 51 };
 
         // Test preambles per burst format: Ncs configuration (Ncs 13, 167, 167, 0, 10 in normal
         // mode; 15, 202, 202, 237 in high speed mode), logical root sequence and sequence index.

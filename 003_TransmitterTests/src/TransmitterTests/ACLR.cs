@@ -460,12 +460,12 @@ namespace TransmitterTests
                     // bIn becomes true once any carrier pair has a wide gap, and it stays true.
                     bIn = bGap[i] || bIn;
                 }
-                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? MCAC", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
+                Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? MCAC", ref Answer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
                 // The GACL query runs only with a wide gap. Otherwise Answer2 keeps its earlier
                 // value, and with zero gaps none of its values are read.
                 if (bIn == true)
                 {
-                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? GACL", ref Answer2, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
+                    Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? GACL", ref Answer2, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999,9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
                 }
 
                 AnswerLength = SetMeasurementResults(Answer, Answer2, Carriers.Count, bGap);
