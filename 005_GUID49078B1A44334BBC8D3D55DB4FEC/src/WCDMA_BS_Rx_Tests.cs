@@ -1088,6 +1088,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             // below InterfererStop. Example: Frequency 1950, start 1960 and stop 1980 give a first
             // sinusFreq of 10 and rows at 1961 to 1980 MHz. The loop stops once 1980 is no longer
             // below 1980.
+            bool CWxInterferer = (ModulationNR == 1) && (CWgenerator == true);
             do
             {
                 sinusFreq = sinusFreq + 1;
@@ -1097,7 +1098,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 // pass. SOURce2 is only touched while CWgenerator is false, because with
                 // CWgenerator the path B offset was sent to the CWx. With the CW interferer from
                 // the CWx nothing is executed again, so the path A offset is left as it is.
-                if (!((ModulationNR == 1) && (CWgenerator == true)))
+                if (!CWxInterferer)
                     SCPI.send_Command(iSessionHandle, "SOURce1:POWer:LEVel:IMMediate:OFFSet 0 dB");
                 if (CWgenerator == false)
                     SCPI.send_Command(iSessionHandle, "SOURce2:POWer:LEVel:IMMediate:OFFSet 0 dB");
@@ -1106,7 +1107,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 // absolute wcdmaFreq, and the SMx test case is not executed again. Every other
                 // interferer is moved by changing its offset from the wanted signal and executing
                 // again.
-                if ((ModulationNR == 1) && (CWgenerator == true))
+                if (CWxInterferer)
                 {
                     SCPI.send_Command(iSessionHandle2, "SOUR:FREQ " + wcdmaFreq + " MHz");
                     SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);

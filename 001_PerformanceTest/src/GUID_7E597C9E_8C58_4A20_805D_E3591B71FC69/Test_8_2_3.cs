@@ -33,14 +33,19 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         {
             base.NoisePower = AWGN_Power_Level[base.Program.BandwidthNumber];
             base.SignalNoiseRatio = this.SNR[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
-            string str = this.FRC[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
-            if (((str == "A31") || (str == "A41")) || ((str == "A42") || (str == "A51")))
+            if (Corrected())
             {
                 base.SignalNoiseRatio += SNR_Correction_Factor[base.Program.BandwidthNumber];
             }
             // Both fields are set before the base call, which receives only the handle and
             // channel.
             base.ConfigureAWGN(SessionHandle, Channel);
+        }
+
+        private bool Corrected()
+        {
+            string str = this.FRC[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
+            return ((str == "A31") || (str == "A41")) || ((str == "A42") || (str == "A51"));
         }
 
         public override void ConfigureFading(int SessionHandle, int Channel)
@@ -85,8 +90,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             string[] objArray2 = new string[] { string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T823_TestNumber], " dB") };
             base.Program.Report.InfoLine(objArray2);
             string[] objArray3 = new string[] { string.Concat("SNR Correction: ", SNR_Correction_Factor[base.Program.BandwidthNumber], " dB") };
-            string str = this.FRC[base.Program.BandwidthNumber, base.Program.T823_TestNumber];
-            if (((str == "A31") || (str == "A41")) || ((str == "A42") || (str == "A51")))
+            if (Corrected())
                 base.Program.Report.InfoLine(objArray3);
             string[] strArray10 = new string[] { "Finished!" };
             base.Program.Report.InfoLine(strArray10);

@@ -158,23 +158,10 @@ namespace PerformanceTest
             OutputON(SMW.SessionHandle, 1);
             OutputON(SMW.SessionHandle, 2);
 
-            if (RXAntennas() >= 4)
+            for (int Channel = 3; Channel <= RXAntennas(); Channel++)
             {
-                ConfigureAWGN(SMW.SessionHandle, 3);
-                ConfigureExternalInstruments(SMW.SessionHandle, 3);
-                ConfigureAWGN(SMW.SessionHandle, 4);
-                ConfigureExternalInstruments(SMW.SessionHandle, 4);
-            }
-            if (RXAntennas() == 8)
-            {
-                ConfigureAWGN(SMW.SessionHandle, 5);
-                ConfigureExternalInstruments(SMW.SessionHandle, 5);
-                ConfigureAWGN(SMW.SessionHandle, 6);
-                ConfigureExternalInstruments(SMW.SessionHandle, 6);
-                ConfigureAWGN(SMW.SessionHandle, 7);
-                ConfigureExternalInstruments(SMW.SessionHandle, 7);
-                ConfigureAWGN(SMW.SessionHandle, 8);
-                ConfigureExternalInstruments(SMW.SessionHandle, 8);
+                ConfigureAWGN(SMW.SessionHandle, Channel);
+                ConfigureExternalInstruments(SMW.SessionHandle, Channel);
             }
             ReportMethod();
             Program.SCPI.close_VisaChannel(SMW.SessionHandle);
@@ -321,14 +308,7 @@ namespace PerformanceTest
 
         protected void LTE_PRACH(int SessionHandle, int Channel)
         {
-            if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
-            {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PRAC:CONF " + ConfigurationIndex_TDD[BurstFormat()]);
-            }
-            else
-            {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PRAC:CONF " + ConfigurationIndex_FDD[BurstFormat()]);
-            }
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PRAC:CONF " + ConfigurationIndex());
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PRAC:RSET " + RestrictedSet_SCPI[Restricted()]);
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
@@ -338,14 +318,7 @@ namespace PerformanceTest
             string CELevel = "SOUR" + Channel + ":BB:EUTR:UL:PRAC:EMTC:CELV" + Program.T841_CE_LevelNumber;
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PRAC:EMTC:STAT ON");
             Program.SCPI.send_Command(SessionHandle, CELevel + ":STAT ON");
-            if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
-            {
-                Program.SCPI.send_Command(SessionHandle, CELevel + ":CONF " + ConfigurationIndex_TDD[BurstFormat()]);
-            }
-            else
-            {
-                Program.SCPI.send_Command(SessionHandle, CELevel + ":CONF " + ConfigurationIndex_FDD[BurstFormat()]);
-            }
+            Program.SCPI.send_Command(SessionHandle, CELevel + ":CONF " + ConfigurationIndex());
             Program.SCPI.send_Command(SessionHandle, CELevel + ":REP R" + Program.T841_CE_Repetitions);
             Program.SCPI.send_Command(SessionHandle, CELevel + ":HOPP " + (Program.T841_CE_Hopping ? "ON" : "OFF"));
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
@@ -370,6 +343,13 @@ namespace PerformanceTest
         int BurstFormat()
         {
             return Program.T841_CE ? Program.T841_CE_BurstFormatNumber : Program.T841_BurstFormatNumber;
+        }
+
+        int ConfigurationIndex()
+        {
+            if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
+                return ConfigurationIndex_TDD[BurstFormat()];
+            return ConfigurationIndex_FDD[BurstFormat()];
         }
 
         /// <summary>
