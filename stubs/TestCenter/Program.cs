@@ -38,19 +38,17 @@ namespace VelreFen.TestCenter
             CTestBase test = (CTestBase)Activator.CreateInstance(type);
             SettingsFile storage = new SettingsFile(settings);
             test.LoadProperties(storage);
-            foreach (string v in values)
-            {
-                int eq = v.IndexOf('=');
-                Set(test, v.Substring(0, eq), v.Substring(eq + 1));
-            }
+            foreach (string v in values) Set(test, v);
             if (edit) Edit(test);
             if (settings != null && test.SaveProperties(storage)) storage.Save();
             return Run(test, testcases.ToArray()) ? 0 : 1;
         }
 
-        /// <summary>Sets a property of the test through its setter, the text converted to its type.</summary>
-        public static void Set(CTestBase test, string name, string value)
+        /// <summary>Sets a property of the test from "Name=Value" through its setter, the text converted to its type.</summary>
+        public static void Set(CTestBase test, string setting)
         {
+            int eq = setting.IndexOf('=');
+            string name = setting.Substring(0, eq), value = setting.Substring(eq + 1);
             PropertyInfo p = test.GetType().GetProperty(name);
             if (p == null) throw new ArgumentException("No property " + name + " in " + test.GetType().Name);
             test.SetProperty(p, value);

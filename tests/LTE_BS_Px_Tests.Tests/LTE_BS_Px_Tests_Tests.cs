@@ -1,9 +1,9 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 // Each Measurement run waits 250 ms per baseband poll in demo mode (about 1.3 s per test).
 public class LTE_BS_Px_Tests_Tests
@@ -203,24 +203,12 @@ public class LTE_BS_Px_Tests_Tests
         Assert.DoesNotContain("SNR:", output);
     }
 
-    static IEnumerable<Control> All(Control c)
-    {
-        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
-    }
-
-    static T Find<T>(Form page, string name) where T : Control
-    {
-        return All(page).OfType<T>().Single(c => c.Name == name);
-    }
-
     [Fact]
     public void Property_page_lists_reach_the_plugin()
     {
         LTE_BS_Px_Tests test = new LTE_BS_Px_Tests();
         test.LoadProperties(null);
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
+        Form page = Show(test);
         Assert.NotNull(Find<PictureBox>(page, "PictureBox_General_Banner").Image);
         Find<ComboBox>(page, "ComboBox_General_PerformanceTest").SelectedItem = "8.3.2 CQI for PUCCH Format 2 (Single Antenna Port)";
         Find<ComboBox>(page, "ComboBox_Test_8_3_2").SelectedItem = "Normal, ETU 70Hz";
@@ -247,9 +235,7 @@ public class LTE_BS_Px_Tests_Tests
         test.LoadProperties(null);
         test.T821_4RX = subTest.StartsWith("ETU600");
         test.T821_Test = subTest;
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
+        Form page = Show(test);
         Find<CheckBox>(page, "CheckBox_Test_8_2_1_4Antennas").Checked = true;
         Program.WriteBack(page);
         page.Close();

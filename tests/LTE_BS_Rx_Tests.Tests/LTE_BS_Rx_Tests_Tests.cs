@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 public class LTE_BS_Rx_Tests_Tests
 {
@@ -200,21 +201,9 @@ public class LTE_BS_Rx_Tests_Tests
     static void ShowPage(LTE_BS_Rx_Tests test, System.Action<Form> edit)
     {
         if (test.ReceiverTest == null) test.LoadProperties(null);
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
+        Form page = Show(test);
         edit(page);
         Program.WriteBack(page);
         page.Close();
-    }
-
-    static T Find<T>(Control parent, string name) where T : Control
-    {
-        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Find(c))).OfType<T>().Single(c => c.Name == name);
-    }
-
-    static System.Collections.Generic.IEnumerable<Control> Find(Control c)
-    {
-        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Find(x)));
     }
 }

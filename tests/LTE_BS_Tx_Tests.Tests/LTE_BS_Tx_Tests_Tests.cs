@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -9,6 +8,7 @@ using System.Windows.Forms;
 using GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 public class LTE_BS_Tx_Tests_Tests : IDisposable
 {
@@ -28,13 +28,8 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     /// <summary>Runs Measurement and gives back the output of a run that fails (an exception the plug-in throws).</summary>
     static string RunFailing(params string[] settings)
     {
-        LTE_BS_Tx_Tests test = new LTE_BS_Tx_Tests();
-        test.LoadProperties(null);
-        foreach (string s in settings)
-            Program.Set(test, s.Substring(0, s.IndexOf('=')), s.Substring(s.IndexOf('=') + 1));
-        bool ok = true;
-        string output = TestHost.Capture(() => ok = Program.Run(test, "Measurement"));
-        Assert.False(ok, output);
+        string output;
+        Assert.False(TryRun(new LTE_BS_Tx_Tests(), settings, out output, "Measurement"), output);
         return output;
     }
 
@@ -215,19 +210,19 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     public void Property_page_edits_reach_the_plugin()
     {
         LTE_BS_Tx_Tests test = new LTE_BS_Tx_Tests();
-        Control[] all = ShowPage(test);
-        Find<ComboBox>(all, "coB_Tx_Tests").SelectedItem = "6.6.2 ACLR";
-        Find<ComboBox>(all, "coB_BW").SelectedItem = "20";
-        Find<TextBox>(all, "tB_CF").Text = "1842.5";
-        Find<CheckBox>(all, "cB_NBIoT").Checked = true;
-        Find<ComboBox>(all, "coB_NBIoT_depl").SelectedItem = "Guard Band";
-        Find<TabControl>(all, "tabControl1").SelectedIndex = 1;
+        ShowPage(test);
+        Find<ComboBox>(page, "coB_Tx_Tests").SelectedItem = "6.6.2 ACLR";
+        Find<ComboBox>(page, "coB_BW").SelectedItem = "20";
+        Find<TextBox>(page, "tB_CF").Text = "1842.5";
+        Find<CheckBox>(page, "cB_NBIoT").Checked = true;
+        Find<ComboBox>(page, "coB_NBIoT_depl").SelectedItem = "Guard Band";
+        Find<TabControl>(page, "tabControl1").SelectedIndex = 1;
         Application.DoEvents();
-        Find<ComboBox>(all, "coB_category").SelectedItem = "Local";
-        Find<ComboBox>(all, "coB_ACLR_Neigh").SelectedItem = "UTRA 3.84 Mcps";
-        Find<CheckBox>(all, "cB_Simu").Checked = true;
-        Find<CheckBox>(all, "cB_RST").Checked = false;
-        Find<CheckBox>(all, "cB_RefExt").Checked = true;
+        Find<ComboBox>(page, "coB_category").SelectedItem = "Local";
+        Find<ComboBox>(page, "coB_ACLR_Neigh").SelectedItem = "UTRA 3.84 Mcps";
+        Find<CheckBox>(page, "cB_Simu").Checked = true;
+        Find<CheckBox>(page, "cB_RST").Checked = false;
+        Find<CheckBox>(page, "cB_RefExt").Checked = true;
         Program.WriteBack(page);
         Assert.Equal(LTE_BS_Tx_Tests.Tests.Test_6_6_2, test.TestNr);
         Assert.Equal(LTE_BS_Tx_Tests.Bandwidth.BW_20, test.BWNr);
@@ -245,16 +240,16 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     public void Property_page_category_enables_the_home_BS_power_and_its_unit_only()
     {
         LTE_BS_Tx_Tests test = new LTE_BS_Tx_Tests();
-        Control[] all = ShowPage(test);
-        Find<ComboBox>(all, "coB_Tx_Tests").SelectedItem = "6.7    Transmitter Intermodulation";
-        ComboBox category = Find<ComboBox>(all, "coB_category");
+        ShowPage(test);
+        Find<ComboBox>(page, "coB_Tx_Tests").SelectedItem = "6.7    Transmitter Intermodulation";
+        ComboBox category = Find<ComboBox>(page, "coB_category");
         category.SelectedItem = "Home";
-        Assert.True(Find<TextBox>(all, "tb_HomeBSPower").Enabled);
-        Assert.True(Find<Label>(all, "lb_HomeAggr_dBm").Enabled);
+        Assert.True(Find<TextBox>(page, "tb_HomeBSPower").Enabled);
+        Assert.True(Find<Label>(page, "lb_HomeAggr_dBm").Enabled);
         category.SelectedItem = "A";
-        Assert.False(Find<TextBox>(all, "tb_HomeBSPower").Enabled);
-        Assert.False(Find<Label>(all, "lb_HomeAggr_dBm").Enabled);
-        Assert.True(Find<Label>(all, "lb_Intermod_offset_MHz").Enabled);
+        Assert.False(Find<TextBox>(page, "tb_HomeBSPower").Enabled);
+        Assert.False(Find<Label>(page, "lb_HomeAggr_dBm").Enabled);
+        Assert.True(Find<Label>(page, "lb_Intermod_offset_MHz").Enabled);
     }
 
     [Theory]
@@ -268,9 +263,9 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
         FieldInfo manager = typeof(LTE_BS_Tx_Tests).Assembly.GetType("GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources")
             .GetField("resourceMan", BindingFlags.Static | BindingFlags.NonPublic);
         manager.SetValue(null, new NamingResources("GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.Properties.Resources", typeof(LTE_BS_Tx_Tests).Assembly));
-        Control[] all = ShowPage(new LTE_BS_Tx_Tests());
-        Find<ComboBox>(all, "coB_Tx_Tests").SelectedItem = test;
-        Assert.Equal(picture, Find<PictureBox>(all, "pB_Test_Setup").Image.Tag);
+        ShowPage(new LTE_BS_Tx_Tests());
+        Find<ComboBox>(page, "coB_Tx_Tests").SelectedItem = test;
+        Assert.Equal(picture, Find<PictureBox>(page, "pB_Test_Setup").Image.Tag);
     }
 
     class NamingResources : ResourceManager
@@ -288,24 +283,12 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     /// <summary>Loads the defaults and shows the property page. A check box bound through CheckState to a
     /// bool property throws under Mono as the page is shown (and the page never comes up), so that is
     /// checked before.</summary>
-    Control[] ShowPage(LTE_BS_Tx_Tests test)
+    void ShowPage(LTE_BS_Tx_Tests test)
     {
         test.LoadProperties(null);
         page = Program.Open(test);
-        Control[] all = Controls(page).ToArray();
-        Assert.DoesNotContain(all.SelectMany(c => c.DataBindings.Cast<Binding>()), b => b.PropertyName == "CheckState");
+        Assert.DoesNotContain(Controls(page).SelectMany(c => c.DataBindings.Cast<Binding>()), b => b.PropertyName == "CheckState");
         page.Show();
         Application.DoEvents();
-        return all;
-    }
-
-    static T Find<T>(Control[] all, string name) where T : Control
-    {
-        return all.OfType<T>().Single(c => c.Name == name);
-    }
-
-    static IEnumerable<Control> Controls(Control c)
-    {
-        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
     }
 }

@@ -1,6 +1,7 @@
 // Test helper shared by the test projects: runs a plug-in the way the stand-in host (TestCenter.exe)
 // runs it and gives back what it printed, the report and the instrument traffic.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -13,13 +14,39 @@ static class TestHost
     /// <summary>Loads the defaults, applies "Name=Value" settings, runs the testcases; returns the output.</summary>
     public static string Run(CTestBase test, string[] settings, params string[] testcases)
     {
-        test.LoadProperties(null);
-        foreach (string s in settings)
-            Program.Set(test, s.Substring(0, s.IndexOf('=')), s.Substring(s.IndexOf('=') + 1));
-        bool ok = false;
-        string output = Capture(() => ok = Program.Run(test, testcases));
-        if (!ok) throw new Xunit.Sdk.XunitException("a testcase failed:\n" + output);
+        string output;
+        if (!TryRun(test, settings, out output, testcases)) throw new Xunit.Sdk.XunitException("a testcase failed:\n" + output);
         return output;
+    }
+
+    /// <summary>As Run, but tells whether every testcase passed instead of failing the test.</summary>
+    public static bool TryRun(CTestBase test, string[] settings, out string output, params string[] testcases)
+    {
+        test.LoadProperties(null);
+        foreach (string s in settings) Program.Set(test, s);
+        bool ok = false;
+        output = Capture(() => ok = Program.Run(test, testcases));
+        return ok;
+    }
+
+    /// <summary>Opens the property page as the host does and shows it.</summary>
+    public static Form Show(CTestBase test)
+    {
+        Form page = Program.Open(test);
+        page.Show();
+        Application.DoEvents();
+        return page;
+    }
+
+    /// <summary>Every control on the page, nested ones included.</summary>
+    public static IEnumerable<Control> Controls(Control c)
+    {
+        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
+    }
+
+    public static T Find<T>(Control page, string name) where T : Control
+    {
+        return Controls(page).OfType<T>().Single(c => c.Name == name);
     }
 
     /// <summary>Runs the action with standard output captured; closes any operator message box it opens.</summary>

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using GUID_20B40A80_7328_427C_A316_52E92825763E;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 public class WCDMA_BS_Px_Tests_Tests
 {
@@ -164,14 +165,6 @@ public class WCDMA_BS_Px_Tests_Tests
     static Form Open(WCDMA_BS_Px_Tests test)
     {
         test.LoadProperties(null);
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
-        return page;
-    }
-
-    static T Find<T>(Control page, string name) where T : Control
-    {
-        return (T)page.Controls.Find(name, true).Single();
+        return Show(test);
     }
 }

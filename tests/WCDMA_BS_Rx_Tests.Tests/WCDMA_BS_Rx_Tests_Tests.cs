@@ -1,9 +1,9 @@
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 public class WCDMA_BS_Rx_Tests_Tests
 {
@@ -100,12 +100,11 @@ public class WCDMA_BS_Rx_Tests_Tests
         WCDMA_BS_Rx_Tests test = new WCDMA_BS_Rx_Tests();
         test.LoadProperties(null);
         Form page = Show(test);
-        Control[] all = Controls(page).ToArray();
-        Assert.NotNull(all.OfType<PictureBox>().Single(c => c.Name == "pb_banner").Image);
-        all.OfType<ComboBox>().Single(c => c.Name == "cob_receiverTest").SelectedItem = "7.5 Blocking Characteristics";
-        all.OfType<ComboBox>().Single(c => c.Name == "cob_BSClass_Selected").SelectedItem = "Local Area BS";
-        all.OfType<ComboBox>().Single(c => c.Name == "cob_Modulation").SelectedItem = "CW";
-        Assert.NotNull(all.OfType<PictureBox>().Single(c => c.Name == "pb_GeneralTestSetup").Image);
+        Assert.NotNull(Find<PictureBox>(page, "pb_banner").Image);
+        Find<ComboBox>(page, "cob_receiverTest").SelectedItem = "7.5 Blocking Characteristics";
+        Find<ComboBox>(page, "cob_BSClass_Selected").SelectedItem = "Local Area BS";
+        Find<ComboBox>(page, "cob_Modulation").SelectedItem = "CW";
+        Assert.NotNull(Find<PictureBox>(page, "pb_GeneralTestSetup").Image);
         Program.WriteBack(page);
         page.Close();
         Assert.Equal(3, test.ReceiverTestNR);
@@ -125,28 +124,14 @@ public class WCDMA_BS_Rx_Tests_Tests
         test.LoadProperties(null);
         foreach (string s in new[] { "ReceiverTest=7.5 Blocking Characteristics", "BSClass=Medium Range BS", "Modulation=GMSK",
             "Narrowband=true", "DefaultValues=false", "InterfererLevel=-33.00", "CWPower=-44.00" })
-            Program.Set(test, s.Substring(0, s.IndexOf('=')), s.Substring(s.IndexOf('=') + 1));
+            Program.Set(test, s);
         Form page = Show(test);
         Program.WriteBack(page);
-        Assert.False(Controls(page).Single(c => c.Name == "ck_CWgenerator").Enabled);
+        Assert.False(Find<CheckBox>(page, "ck_CWgenerator").Enabled);
         page.Close();
         Assert.Equal("-33.00", test.InterfererLevel);
         Assert.Equal("-44.00", test.CWPower);
         Assert.Equal(3, test.ReceiverTestNR);
-    }
-
-    /// <summary>Opens and shows the property page as the host does.</summary>
-    static Form Show(WCDMA_BS_Rx_Tests test)
-    {
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
-        return page;
-    }
-
-    static IEnumerable<Control> Controls(Control c)
-    {
-        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
     }
 
     static int Count(string text, string line)

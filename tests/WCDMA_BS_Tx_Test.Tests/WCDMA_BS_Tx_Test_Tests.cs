@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using GUID_05E89641_BB70_4B31_87BB_08092E103DE0;
 using VelreFen.TestCenter;
 using Xunit;
+using static TestHost;
 
 public class WCDMA_BS_Tx_Test_Tests
 {
@@ -54,24 +55,15 @@ public class WCDMA_BS_Tx_Test_Tests
     {
         WCDMA_BS_Tx_Test test = new WCDMA_BS_Tx_Test();
         test.LoadProperties(null);
-        Form page = Program.Open(test);
-        page.Show();
-        Application.DoEvents();
-        Control[] all = Controls(page).ToArray();
-        ComboBox tests = all.OfType<ComboBox>().Single(c => c.Name == "cob_TxTestList");
-        tests.SelectedItem = "6.5.2.2 Adjacent Channel Leakage power ratio (ACLR)";
-        all.OfType<CheckBox>().Single(c => c.Name == "ck_Simulation").Checked = true;
-        all.OfType<TextBox>().Single(c => c.Name == "tb_CenterFrequency").Text = "1960";
+        Form page = Show(test);
+        Find<ComboBox>(page, "cob_TxTestList").SelectedItem = "6.5.2.2 Adjacent Channel Leakage power ratio (ACLR)";
+        Find<CheckBox>(page, "ck_Simulation").Checked = true;
+        Find<TextBox>(page, "tb_CenterFrequency").Text = "1960";
         Program.WriteBack(page);
         page.Close();
         Assert.Equal(8, test.TestNr);
         Assert.True(test.Simulation);
         Assert.Equal(1960, test.CF);
-    }
-
-    static System.Collections.Generic.IEnumerable<Control> Controls(Control c)
-    {
-        return c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Controls(x)));
     }
 
     [Fact]
