@@ -62,14 +62,10 @@ namespace VelreFen.TestCenter
             Console.WriteLine("   [" + string.Join(" | ", c1, c2, c3, c4, c5, c6, c7) + "]");
         }
 
-        public void TableRow(string c1, string c2, string c3, string c4, string c5, string c6, tcStatus status)
+        /// <summary>The last column is a tcStatus or a ReportItemVerdict.</summary>
+        public void TableRow(string c1, string c2, string c3, string c4, string c5, string c6, Enum status)
         {
             Console.WriteLine("   " + string.Join(" | ", c1, c2, c3, c4, c5, c6, status.ToString()));
-        }
-
-        public void TableRow(string c1, string c2, string c3, string c4, string c5, string c6, ReportItemVerdict verdict)
-        {
-            Console.WriteLine("   " + string.Join(" | ", c1, c2, c3, c4, c5, c6, verdict.ToString()));
         }
     }
 
