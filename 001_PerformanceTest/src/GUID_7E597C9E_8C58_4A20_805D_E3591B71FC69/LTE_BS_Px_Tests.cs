@@ -2489,6 +2489,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             {
                 // Each device gets a fresh channel, which is closed again after the reset reply.
                 // After this loop SessionHandle refers to a closed channel.
+                SCPI.close_VisaChannel(Device.SessionHandle);
                 Device.SessionHandle = SCPI.open_VisaChannel(Device.DeviceName, true);
                 // The device clear comes before the reset so that leftover input or output from an
                 // earlier session does not mix with the reply to the reset query.
