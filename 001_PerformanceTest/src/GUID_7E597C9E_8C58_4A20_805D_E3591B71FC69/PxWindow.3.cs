@@ -138,9 +138,8 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
 				case "Serial 3x8":
 					this.ComboBox_Feedback_Connector.Enabled = false;
 					this.NumUpDown_Feedback_AddUserDelay.Enabled = true;
-					// Both blocks can run; when the second condition holds, its range replaces the
-					// one set here.
-					if ((this.ComboBox_General_PerformanceTest.SelectedIndex != 8) || 
+					// Exactly one of the two blocks runs, depending on the selected test.
+					if ((this.ComboBox_General_PerformanceTest.SelectedIndex != 8) && 
 					    (this.ComboBox_General_PerformanceTest.SelectedIndex <= 22))
 					{
 						this.NumUpDown_Feedback_AddUserDelay.Maximum = (decimal) 1.99;
