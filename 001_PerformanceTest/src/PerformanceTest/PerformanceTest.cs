@@ -2,6 +2,7 @@ namespace PerformanceTest
 {
     using VelreFen.Devices;
     using System;
+    using System.Globalization;
     using System.Text;
     using System.Threading;
 
@@ -382,7 +383,7 @@ namespace PerformanceTest
         {
             // Two decimals, point replaced by underscore: 1.4 gives "BW1_40", 0.2 gives "BW0_20",
             // 10 gives "BW10_00".
-            return ("BW" + BW.ToString("N2")).Replace('.', '_');
+            return ("BW" + BW.ToString("N2", CultureInfo.InvariantCulture)).Replace('.', '_');
         }
     }
 
