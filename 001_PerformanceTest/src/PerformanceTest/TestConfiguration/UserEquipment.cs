@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 
@@ -134,7 +135,7 @@ namespace PerformanceTest.TestConfiguration
             // MAXT, ADUD and the connector routing below are sent only when a feedback mode other
             // than OFF was chosen.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:RTFB:MAXT " + Transmissions);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:RTFB:ADUD " + UserDelay);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:RTFB:ADUD " + UserDelay.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:RTFB:CONN LOC");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":INP:TM3:DIR INP");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":INP:TM3:SIGN FEED");
@@ -168,7 +169,7 @@ namespace PerformanceTest.TestConfiguration
         {
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUSC:TXM " + TransmissionMode);
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUSC:NAP "+ AntennaPorts);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUSC:CCOD:MODE COMB"); //Combined
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PUSC:CCOD:MODE " + ChannelCoding); //Coding mode
             // The match is exact and case-sensitive on the given spellings. Any other string sends
             // no offsets and no PDM, only the three commands above.
             switch (ChannelCoding)
@@ -243,9 +244,9 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:SUBF" + (Subframes[i]) + ":SIND " + SIndex);
                 // The delay grows with the position in the array, not with the subframe number:
                 // Subframes {2, 7} with DeltaT 0.5 gives SUBF2 a delay of 0.5 and SUBF7 a delay of
-                // 0.6. The double is formatted with the thread's current culture, so the decimal
-                // separator in the sent text follows that culture.
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:SUBF" + (Subframes[i]) + ":DT " + (DeltaT + 0.1 * i));
+                // 0.6. The double is formatted with the invariant culture, so the decimal
+                // separator in the sent text is always a point.
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:SUBF" + (Subframes[i]) + ":DT " + (DeltaT + 0.1 * i).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             }
         }
@@ -275,7 +276,7 @@ namespace PerformanceTest.TestConfiguration
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:NCSC " + NCS);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:RSEQ " + RSequence);
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:SIND " + SIndex);
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:DT " + (DeltaT + 0.1 * i));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE" + UE + ":PRAC:ATT" + i + ":EMTC:DT " + (DeltaT + 0.1 * i).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
             }
         }
