@@ -184,7 +184,7 @@ namespace PerformanceTest
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:TRIG:DEL:UNIT TIME");                            // Step 4 Point 2
             // Indexed by preamble format: format 0 delays the external trigger by 67 µs, format 1
             // by 267 µs, as time units were chosen on the previous line.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:TRIG:EXT1:TDEL " + TimingOffset[Program.T853_PreambleFormatNumber]);    // Step 4 Point 2
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:TRIG:EXT1:TDEL " + TimingOffset[Program.T853_PreambleFormatNumber] + " us");    // Step 4 Point 2
         }
     }
 }
