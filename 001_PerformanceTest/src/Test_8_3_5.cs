@@ -271,7 +271,7 @@ public class Test_8_3_5 : PUCCH
 
         // The SNR shown is the table value alone. The correction is printed on its own line, and
         // the level sent to the instrument is their sum.
-        if(Program.T835_16Bit)
+        if(Program.T835_16Bit && Program.eDuplexMode != LTE_BS_Px_Tests.E_DuplexMode.FDD)
         {
             if (Program.T83456_8RX)
                 Program.Report.InfoLine("SNR: " + SNR_8Antennas_16Bits[Program.T83456_TestNumber, Program.BandwidthNumber] + " dB");
@@ -445,9 +445,9 @@ public class Test_8_3_5 : PUCCH
             SignalNoiseRatio = SNR_8Antennas_4Bits[Program.T83456_TestNumber, Program.BandwidthNumber];
         }
 
-        // When T835_16Bit is set, the 16-bit tables replace the 4-bit choice in either duplex
-        // mode.
-        if (Program.T835_16Bit)
+        // When T835_16Bit is set in TDD, the 16-bit tables replace the 4-bit choice; FDD always
+        // uses the 4-bit tables.
+        if (Program.T835_16Bit && Program.eDuplexMode != LTE_BS_Px_Tests.E_DuplexMode.FDD)
         {
             SignalNoiseRatio = SNR_2Antennas_16Bits[Program.T83456_TestNumber, Program.BandwidthNumber];
             if (Program.T83456_4RX)
