@@ -27,8 +27,7 @@ namespace VelreFen.Devices
         }
 
         /// <summary>
-        /// Custom limits. If a setter throws, the assignments after it are skipped, so those limits
-        /// keep their zero defaults.
+        /// Custom limits. If a setter throws, the exception is passed on to the caller.
         /// </summary>
         public SMW200A(string sName, double minFrequency, double maxFrequency, double bandwidth, int numBaseband)       // Constructor call of the base Constructor (From SignalGenerator)
             : base(sName)
@@ -42,7 +41,7 @@ namespace VelreFen.Devices
             }
             catch
             {
-
+                throw;
             }
         }
 
