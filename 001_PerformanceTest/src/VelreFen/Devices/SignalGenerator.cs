@@ -60,9 +60,9 @@ namespace VelreFen.Devices
             get { return dBasebandBandwidth; }
             set 
             { 
-                dBasebandBandwidth = value;  
-                if (dBasebandBandwidth < 0)
+                if (value < 0)
                     throw new BandwidthLimitException("Bandwidth cannot be negative!");
+                dBasebandBandwidth = value;  
             }
         }
 
@@ -71,9 +71,9 @@ namespace VelreFen.Devices
             get { return iNumberBasebands; }
             set 
             { 
-                iNumberBasebands = value;
-                if (iNumberBasebands < 0)
+                if (value < 0)
                     throw new BasebandLimitException("Nuber of basebands cannot be negative!");
+                iNumberBasebands = value;
             }
         }
 
