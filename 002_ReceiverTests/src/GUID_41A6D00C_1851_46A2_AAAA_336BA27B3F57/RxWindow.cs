@@ -1085,8 +1085,13 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                 }
                 else
                 {
-                    // Unchecking the gap always re-enables the second interferer.
-                    cb_secondInterferer.Enabled = true;
+                    // Unchecking the gap re-enables the second interferer where it is offered.
+                    if (cb_multiCarrier.Checked == true && cob_receiverTest.SelectedIndex != 1 && cob_receiverTest.SelectedIndex != 2
+                        && cob_receiverTest.SelectedIndex != 5 && cob_receiverTest.SelectedIndex != 6
+                        && cob_receiverTest.SelectedIndex != 7)
+                    {
+                        cb_secondInterferer.Enabled = true;
+                    }
                 }
             }
             catch (Exception)
