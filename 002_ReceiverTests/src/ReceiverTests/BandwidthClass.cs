@@ -21,9 +21,9 @@ namespace ReceiverTests
         public static string SCPI_BW(double BW)
         {
             string sw = "BW";
-            // "N2" follows the current culture. A comma decimal separator leaves no '.' to
-            // replace, and values of 1000 or more get group separators.
-            string str = sw + BW.ToString("N2");
+            // "N2" uses the invariant culture, so the decimal separator is always '.', and
+            // values of 1000 or more get group separators.
+            string str = sw + BW.ToString("N2", System.Globalization.CultureInfo.InvariantCulture);
             char ch = '.';
             return str.Replace(ch, '_');
         }
