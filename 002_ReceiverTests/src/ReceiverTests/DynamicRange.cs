@@ -221,6 +221,7 @@ namespace ReceiverTests
                             // 1 and NB-IoT carrier 3. With only three carriers, Count - 1 is 2, so
                             // path 2 gets NBIndex -1 and is left unconfigured.
                             Int32 NBIndex = 0, LTEIndex = 1;
+                            double SecondNBBandwidth = Carriers.Count > 3 ? Carriers[3].Bandwidth : 0;
                             GenerateNBIoTLTEUplinkSignals(SMWObject.SessionHandle, NBIndex + 1);
                             GenerateNBIoTLTEUplinkSignals(SMWObject.SessionHandle, LTEIndex + 1);
                             ChannelON(SMWObject.SessionHandle, 1, 2);
@@ -232,24 +233,27 @@ namespace ReceiverTests
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                                // This reads Carriers[2] and Carriers[3], the NB-IoT carriers in
-                                // this layout, so Carriers must hold at least four entries. The
+                                // This reads Carriers[2] and, when present, Carriers[3], the NB-IoT
+                                // carriers in this layout. The
                                 // correction works as in the LTE case, but is based on the NB-IoT
                                 // bandwidths and NB_IoT_Power.
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + Carriers[3].Bandwidth) / Carriers[2].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + Carriers[3].Bandwidth) / Carriers[3].Bandwidth))));
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:STAT ON");
+                                if (Carriers.Count > 3)
+                                {
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:MODE ADD");
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.5");
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / SecondNBBandwidth))));
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:STAT ON");
+                                }
                             }
                             else
                             {
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + Carriers[3].Bandwidth) / Carriers[2].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                             }
                         }
@@ -510,8 +514,9 @@ namespace ReceiverTests
                     // The bandwidth column is the fixed text "0.2". The frequency is
                     // CenterFrequency, not the OffsetCenterFrequency used in the LTE rows.
                     Program.Report.TableRow("NB-IoT In-band Signal at lower Edge", "", Carriers[2].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[2].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
-                    // This row reads Carriers[3] whether or not secondNBIoT is set.
-                    Program.Report.TableRow("NB-IoT In-band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
+                    // This row reads Carriers[3] and is written only when secondNBIoT is set.
+                    if (Program.secondNBIoT)
+                        Program.Report.TableRow("NB-IoT In-band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
                     Program.Report.TableRow("AWGN Interfering Signal", "", Program.CenterFrequency.ToString(), Program.MCBandwidth.ToString(), "---", Program.InterfererLevel.ToString(), tcStatus.tsDONE);
                 }
                 #endregion
@@ -577,7 +582,8 @@ namespace ReceiverTests
                     Program.Report.Table(TestName, "", "");
                     Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", "FRC", "Power (dBm)", "Status");
                     Program.Report.TableRow("NB-IoT Guard Band Signal at lower Edge", "", Carriers[2].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[2].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
-                    Program.Report.TableRow("NB-IoT Guard Band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
+                    if (Program.secondNBIoT)
+                        Program.Report.TableRow("NB-IoT Guard Band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), tcStatus.tsDONE);
                     Program.Report.TableRow("AWGN Interfering Signal", "", Program.CenterFrequency.ToString(), Program.MCBandwidth.ToString(), "---", Program.InterfererLevel.ToString(), tcStatus.tsDONE);
                 }
                 #endregion
