@@ -1269,7 +1269,7 @@ namespace ReceiverTests
                 {
                     if (Channel == 2 || Channel == 3)
                     {
-                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
+                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
                         if (Program.secondInterferer)
                         {
                             // Channel 3 reads Interferers[0] and channel 4 reads Interferers[1] in
