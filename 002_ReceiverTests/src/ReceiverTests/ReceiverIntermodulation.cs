@@ -559,7 +559,7 @@ namespace ReceiverTests
                         if (Program.secondInterferer)
                         {
                             Program.Alloc = LTE_BS_Rx_Tests.FreqAllocation.LowerFreq;
-                            GenerateNBIoTInterferingSignal(SMW.SessionHandle, 4); 
+                            GenerateLTEInterferingSignal(SMW.SessionHandle, 4); 
                         }
                        
                         if (Program.secondInterferer)
@@ -1504,6 +1504,10 @@ namespace ReceiverTests
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:STAT ON");
 
+            int VrbIndex = !Program.secondInterferer ? 0
+                : (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth || Program.NB_IoT) ? (Channel == 4 ? 1 : 0)
+                : (Channel == 3 ? 1 : 0);
+
             // Rel. 8/9 uses the ALL0:RBC form of the allocation command. Every other release value
             // uses R10 with the PUSC:SET1 form.
             if (Program.DreiGPPStandard == "Rel. 8/9")
@@ -1515,14 +1519,14 @@ namespace ReceiverTests
                         ResourceBlocks_Int(Carriers[(int) Program.Alloc].Bandwidth));
                 else Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int)Program.DplxMode + ":ALL0:RBC " + ResourceBlocks_Int(Carriers[0].Bandwidth));
                 // In narrowband runs the full RB count sent just above is overwritten with a
-                // single RB. Its VRB always comes from Interferers[0], whichever channel is being
+                // single RB. Its VRB comes from the interferer mapped to the channel being
                 // configured.
                 if (Program.Narrowband)
                 {
                     Program.SCPI.send_Command(SessionHandle,
                         "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int) Program.DplxMode + ":ALL0:RBC 1");
                     Program.SCPI.send_Command(SessionHandle,
-                        "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int) Program.DplxMode + ":ALL0:VRB " + Interferers[0].VRB);
+                        "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int) Program.DplxMode + ":ALL0:VRB " + Interferers[VrbIndex].VRB);
                 }               
             }
             else
@@ -1539,7 +1543,7 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle,
                        "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int)Program.DplxMode + ":ALL0:PUSC:SET1:RBC 1");
                     Program.SCPI.send_Command(SessionHandle,
-                       "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int)Program.DplxMode + ":ALL0:PUSC:SET1:VRB " + Interferers[0].VRB);
+                       "SOUR" + Channel + ":BB:EUTR:UL:SUBF" + (int)Program.DplxMode + ":ALL0:PUSC:SET1:VRB " + Interferers[VrbIndex].VRB);
                 }
             }
 
