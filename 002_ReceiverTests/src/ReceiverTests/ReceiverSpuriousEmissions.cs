@@ -2,6 +2,7 @@ using VelreFen.Devices;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using System;
 using System.Threading;
+using System.Globalization;
 
 namespace ReceiverTests
 {
@@ -111,7 +112,7 @@ namespace ReceiverTests
                 for (int i = 0; i < Answer.Split(',').Length / 11; i++)
                 {
                     tempArr = Answer.Split(',');
-                    Power[i] = Convert.ToDouble(tempArr[i * 11 + 5]);
+                    Power[i] = Convert.ToDouble(tempArr[i * 11 + 5], CultureInfo.InvariantCulture);
                 }
             }
             else
