@@ -31,9 +31,8 @@ namespace TestConfigurations
                 Carriers[UpperEdgeIndex].Bandwidth = Program.NarrowestBW;
             }
             
-            // The lower edge takes NarrowestBW even when Support5MHzCarrier sets the upper one to
-            // 5.
-            Carriers[LowerEdgeIndex].Bandwidth = Program.NarrowestBW;
+            // The lower edge takes the same bandwidth as the upper one.
+            Carriers[LowerEdgeIndex].Bandwidth = Carriers[UpperEdgeIndex].Bandwidth;
 
             // Must run after both bandwidths are set, since the power split is computed from them.
             CalculatePower(Program, Carriers);
