@@ -65,12 +65,16 @@ namespace VelreFen.Devices
             /// </summary>
             public static bool operator == (Devices dev1, Devices dev2)
             {
+                if (ReferenceEquals(dev1, dev2)) return true;
+                if (ReferenceEquals(dev1, null) || ReferenceEquals(dev2, null)) return false;
                 return (dev1.SessionHandle == dev2.SessionHandle) &&
                     (dev1.ID == dev2.ID) &&
                     (dev1.IPAddress == dev2.IPAddress);
             }
             public static bool operator != (Devices dev1, Devices dev2)
             {
+                if (ReferenceEquals(dev1, dev2)) return false;
+                if (ReferenceEquals(dev1, null) || ReferenceEquals(dev2, null)) return true;
                 return (dev1.SessionHandle != dev2.SessionHandle) ||
                     (dev1.ID != dev2.ID) ||
                     (dev1.IPAddress != dev2.IPAddress);
