@@ -162,7 +162,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:CNR " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", -(Program.H626_AWGN - Program.H626_DL)));
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:CARR " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.H626_DL) + "dBm");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:STAT ON");
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt);
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:freq " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             // *OPC? makes sure the interferer is on before the demodulation below starts.
             Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "OUTP2:STAT ON;*OPC?", ref Answer, "Demo 1");
