@@ -131,7 +131,7 @@ namespace TransmitterTests
                 } while (int.Parse(Answer) < 100);
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString()); //Set Pulse Output with Attenuation
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.H628_UL) + "dbm");
-                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.wantedAtt) + "db");
+                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt) + "db");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:FREQ " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
                 Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "OUTP1:STAT ON;*OPC?", ref Answer, "Demo 1");
             }
