@@ -73,8 +73,8 @@ namespace TransmitterTests
 
             // Both paths first get interferAtt as level offset. Path 1 is overwritten with
             // wantedAtt further down, so path 2 keeps interferAtt.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:STDM LIOT");
             // A single carrier sets up two coupled basebands on both RF paths in a 2x2 MIMO
             // configuration, which gives two antenna signals. Multi carrier sets up one path
@@ -240,7 +240,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS TAER");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             if (Program.Duplex == LTE_BS_Tx_Tests.Duplexing.TDD)
             {
@@ -299,8 +299,8 @@ namespace TransmitterTests
 
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC1 " + Program.MC1CF.ToString() + "MHz");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC2 " + Program.MC2CF.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC1 " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.MC1CF) + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC2 " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.MC2CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC1:BW " + OutputMessages.SCPI_Report.SCPI_BW(Program.MC1BWNr));
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC2:BW " + OutputMessages.SCPI_Report.SCPI_BW(Program.MC2BWNr));
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
