@@ -215,7 +215,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS TPOO");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:TDD:UDC 3");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:TDD:SPSC 8");
@@ -263,7 +263,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS TPOO");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Carriers[0].CenterFrequency.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Carriers[0].CenterFrequency) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:TDD:UDC 3");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:TDD:SPSC 8");
@@ -273,7 +273,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:NOCC " + Carriers.Count.ToString());
             for (int i = 0; i < Carriers.Count; i++)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1).ToString() + " " + Carriers[i].CenterFrequency.ToString() + "MHz");
+                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1).ToString() + " " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Carriers[i].CenterFrequency) + "MHz");
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC" + (i + 1).ToString() + ":BW " + SCPI_Report.SCPI_BW(Carriers[i].Bandwidth));
             }
 
@@ -320,14 +320,14 @@ namespace TransmitterTests
 
             if (Answers.Length != 0)
             {
-                dOffPower[0] = double.Parse(Answers[3]); 
-                dTransPeriod[0] = double.Parse(Answers[5]);
-                dTransPeriod[1] = double.Parse(Answers[6]);
+                dOffPower[0] = double.Parse(Answers[3], CultureInfo.InvariantCulture); 
+                dTransPeriod[0] = double.Parse(Answers[5], CultureInfo.InvariantCulture);
+                dTransPeriod[1] = double.Parse(Answers[6], CultureInfo.InvariantCulture);
                 if (Answers.Length > 7)
                 {
-                    dOffPower[1] = double.Parse(Answers[10]);
-                    dTransPeriod[2] = double.Parse(Answers[12]);
-                    dTransPeriod[3] = double.Parse(Answers[13]);
+                    dOffPower[1] = double.Parse(Answers[10], CultureInfo.InvariantCulture);
+                    dTransPeriod[2] = double.Parse(Answers[12], CultureInfo.InvariantCulture);
+                    dTransPeriod[3] = double.Parse(Answers[13], CultureInfo.InvariantCulture);
                 }
             }
             else
