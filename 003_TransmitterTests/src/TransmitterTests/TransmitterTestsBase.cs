@@ -139,9 +139,9 @@ namespace TransmitterTests
 
             // The SOUR1 offset is only provisional; it is overwritten with wantedAtt after the
             // baseband setup.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString(CultureInfo.InvariantCulture));
 
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString(CultureInfo.InvariantCulture));
 
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
 
@@ -303,7 +303,7 @@ namespace TransmitterTests
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:EUTRA:FILT:PAR:LTE:OPT EVM");
                     Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
-                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:FOFF " + MCspacSMx[i].ToString() + " MHZ");
+                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + (i + 1).ToString() + ":BB:FOFF " + MCspacSMx[i].ToString(CultureInfo.InvariantCulture) + " MHZ");
                     Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
                     // Starting the baseband triggers waveform calculation. The loop below waits
@@ -352,8 +352,8 @@ namespace TransmitterTests
         {
             // The offset must match the attenuation in the wanted path, so that the reference
             // level and readings refer to the transmitter port.
-            Program.SCPI.send_Command(FSW.SessionHandle, "DISP:TRAC:Y:RLEV:OFFS " + Program.wantedAtt.ToString());
-            Program.SCPI.send_Command(FSW.SessionHandle, "DISP:TRAC:Y:RLEV " + Program.LevelWanted.ToString());
+            Program.SCPI.send_Command(FSW.SessionHandle, "DISP:TRAC:Y:RLEV:OFFS " + Program.wantedAtt.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(FSW.SessionHandle, "DISP:TRAC:Y:RLEV " + Program.LevelWanted.ToString(CultureInfo.InvariantCulture));
         }
 
         /// <summary>
@@ -378,7 +378,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS EVM");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + CenterFrequency.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             if (Program.Duplex == Duplexing.TDD)
             {
@@ -428,7 +428,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:MEAS EVM");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + CenterFrequency.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL"); ;
 
             if (Program.Duplex == Duplexing.TDD)
@@ -477,7 +477,7 @@ namespace TransmitterTests
             // Measures a standalone NB-IoT carrier, always as FDD.
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SENS:INP RF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + frequency.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + frequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DEPL SAL");
 
@@ -630,12 +630,12 @@ namespace TransmitterTests
 
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DEPL GBAN");
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:FREQ:GIND USER");
-                Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:FREQ:OFFS " + GuardChOffset.ToString() + "MHz");
+                Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DL:FREQ:OFFS " + GuardChOffset.ToString(CultureInfo.InvariantCulture) + "MHz");
             }
 
             // Frequency is the LTE channel frequency that the in-band PRB index or the guard-band
             // offset refers to.
-            Program.SCPI.send_Command(FSW.SessionHandle, "CONF:EUTR:FREQ " + Frequency.ToString()+ "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "CONF:EUTR:FREQ " + Frequency.ToString(CultureInfo.InvariantCulture)+ "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:IMM;*OPC");
@@ -681,7 +681,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ACLR");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + frequency.ToString() + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + frequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
             if (Program.NoiseCorr == true)
