@@ -730,10 +730,10 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
 
             // Carrier-to-noise ratio in dB, as wanted power minus AWGN power. Example: Power
             // -120.30 and InterfererLevel -73.00 give -47.3. Both strings are parsed with the
-            // current culture, and CNR is written into the command with the current culture as
+            // invariant culture, and CNR is written into the command with the invariant culture as
             // well.
-            CNR = Convert.ToDouble(Power) - Convert.ToDouble(InterfererLevel);
-            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:AWGN:CNR " + CNR + " dB");
+            CNR = Convert.ToDouble(Power, System.Globalization.CultureInfo.InvariantCulture) - Convert.ToDouble(InterfererLevel, System.Globalization.CultureInfo.InvariantCulture);
+            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:AWGN:CNR " + CNR.ToString(System.Globalization.CultureInfo.InvariantCulture) + " dB");
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:TCASe:EXECute");
 
 
