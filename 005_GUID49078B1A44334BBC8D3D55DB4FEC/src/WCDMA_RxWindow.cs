@@ -32,8 +32,8 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             // line then throws.
             System.Reflection.PropertyInfo pi = EditData.GetType().GetProperty(theControl.DataBindings[theDBProperty].BindingMemberInfo.BindingField);
             // Convert.ChangeType parses the default strings into the property's type, for example
-            // "-120.30" into a numeric property, using the current culture.
-            object value = Convert.ChangeType(theValue, pi.PropertyType);
+            // "-120.30" into a numeric property, using the invariant culture.
+            object value = Convert.ChangeType(theValue, pi.PropertyType, System.Globalization.CultureInfo.InvariantCulture);
             pi.SetValue(EditData, value, null);
             // Setting the control property as well raises its change events. For cb_defaultValues,
             // a change of Checked runs SetDefaultValues.
@@ -147,10 +147,12 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                     ck_CWgenerator.Checked = false;
 
                     break;
-                // Blocking leaves ck_CWgenerator alone. For this test its state follows the
-                // interferer modulation and is set in cob_Modulation_SelectedIndexChanged.
+                // For blocking, ck_CWgenerator follows the interferer modulation, here and in
+                // cob_Modulation_SelectedIndexChanged.
                 case 3: // Blocking Characteristics
                     gb_testSpecificParameters.Enabled = true;
+                    ck_CWgenerator.Enabled = cob_Modulation.SelectedIndex == 1;
+                    ck_CWgenerator.Checked = cob_Modulation.SelectedIndex == 1;
                     lb_Interfer_level.Enabled = true;
                     tb_interfer_Level.Enabled = true;
                     lb_dBm_interfererLevel.Enabled = true;
