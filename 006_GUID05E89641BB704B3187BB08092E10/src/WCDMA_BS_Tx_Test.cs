@@ -1097,6 +1097,10 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         // Txgeneral has to run again to restore the code-domain application,
                         // centre frequency and scrambling code before the SEM sweep.
                         SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "*RST;*CLS;*OPC?", ref sAnswer, "1");
+                        if (extRef) SCPI.send_Command(iSessionHandleFSx, "ROSC:SOUR EXT");
+                        else SCPI.send_Command(iSessionHandleFSx, "ROSC:SOUR INT");
+                        SCPI.send_Command(iSessionHandleFSx, "DISP:TRAC:Y:RLEV:OFFS " + FSxAtt);
+                        SCPI.send_Command(iSessionHandleFSx, "DISP:TRAC:Y:RLEV " + RefLevel + "dBm");
                         Txgeneral(CF, ScrCode);
 
                         iSize = TxSEM(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
