@@ -893,7 +893,7 @@ namespace ReceiverTests
                 // numbered by Channel. Only channel 4 goes out through IQO1.
                 if (Channel == 2 || Channel == 3)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
 
                     if (Program.secondInterferer == true)
                         Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");

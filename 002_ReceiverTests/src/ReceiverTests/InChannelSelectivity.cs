@@ -292,11 +292,12 @@ namespace ReceiverTests
 
                     Program.Report.Table(TestName, "", "");
                     Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier Bandwidth (MHz)", "FRC", "Power (dBm)", "Status");
-                    // Carriers[2] and Carriers[3] are the NB-IoT carriers in the multi-carrier
-                    // mapping, so the list needs at least four entries here.
+                    // Carriers[2] and, when secondNBIoT is set, Carriers[3] are the NB-IoT carriers
+                    // in the multi-carrier mapping.
                     Program.Report.TableRow("NB-IoT In-band Signal at lower Edge", "", Carriers[2].CenterFrequency.ToString(), "0.2", OutputMessages.ReportFormat.Report_FRC_Converter(getFRC(Carriers[2].Bandwidth)), Program.NB_IoT_Power.ToString(), Report.tcStatus.INFO);
                     Program.Report.TableRow("LTE Interfering Signal at the lower Edge ", "", Carriers[lowerEdgeIndex].OffsetCenterFrequency.ToString(), Carriers[lowerEdgeIndex].Bandwidth.ToString(), "---", Program.InterfererLevel.ToString(), Report.tcStatus.INFO);
-                    Program.Report.TableRow("NB-IoT In-band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", OutputMessages.ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), Report.tcStatus.INFO);
+                    if (Program.secondNBIoT)
+                        Program.Report.TableRow("NB-IoT In-band Signal at higher Edge", "", Carriers[3].CenterFrequency.ToString(), "0.2", OutputMessages.ReportFormat.Report_FRC_Converter(getFRC(Carriers[3].Bandwidth)), Program.NB_IoT_Power.ToString(), Report.tcStatus.INFO);
                     Program.Report.TableRow("LTE Interfering Signal at the higher Edge ", "", Carriers[higherEdgeIndex].OffsetCenterFrequency.ToString(), Carriers[higherEdgeIndex].Bandwidth.ToString(), "---", Program.InterfererLevel.ToString(), Report.tcStatus.INFO);
                 }
             }
