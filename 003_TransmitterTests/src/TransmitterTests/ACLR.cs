@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using VelreFen.TestCenter.Interfaces;
 using VelreFen.CMWrun.Report;
@@ -179,7 +180,7 @@ namespace TransmitterTests
 
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
 
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
 
@@ -298,7 +299,7 @@ namespace TransmitterTests
 
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
 
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
 
@@ -392,7 +393,7 @@ namespace TransmitterTests
 
             for (int i = 0; i < Carriers.Count; i++)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1) + " " + Carriers[i].CenterFrequency + "MHz");
+                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (i + 1) + " " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Carriers[i].CenterFrequency) + "MHz");
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC" + (i + 1) + ":BW " + OutputMessages.SCPI_Report.SCPI_BW(Carriers[i].Bandwidth));
             }
 
@@ -502,7 +503,7 @@ namespace TransmitterTests
             {			
                 for (int i = 0; i < 5; i++)
                 {
-                    dPower[i] = double.Parse(strlist[i]);
+                    dPower[i] = double.Parse(strlist[i], CultureInfo.InvariantCulture);
                 }
             }
             return strlist.Length;
@@ -522,7 +523,7 @@ namespace TransmitterTests
             {
                 for (int i = 0; i < iNumb; i++)
                 {
-                    dPower[i] = double.Parse(strlist[i]);
+                    dPower[i] = double.Parse(strlist[i], CultureInfo.InvariantCulture);
                 }
 
                 int Numb_Gaps = 1;
@@ -542,7 +543,7 @@ namespace TransmitterTests
                     // carrier powers. Example: 3 carriers with one wide gap gives Numb_Gaps 2,
                     // carrier powers at 0..2, adjacent and alternate values at 5..8 and CACLR
                     // values at 9..12.
-                    dPower[iNumb + i] = double.Parse(strlist[iNumb + Numb_Gaps + i]);
+                    dPower[iNumb + i] = double.Parse(strlist[iNumb + Numb_Gaps + i], CultureInfo.InvariantCulture);
                 }
                 iAnswerLength = iNumb + 4;
                 // These arrays are only allocated here, so ReportMethod must not read them unless
@@ -557,8 +558,8 @@ namespace TransmitterTests
                         // CACLR values follow the four adjacent and alternate values in the MCAC
                         // answer, four per wide gap, while the ACLR values come from the GACL
                         // answer starting at index 0.
-                        dPowerCGap[i * 4 + j] = double.Parse(strlist[iNumb + 4 + Numb_Gaps + i * 4 + j] );
-                        dPowerGap[i * 4 + j] = double.Parse(strlist2[i * 4 + j]);
+                        dPowerCGap[i * 4 + j] = double.Parse(strlist[iNumb + 4 + Numb_Gaps + i * 4 + j], CultureInfo.InvariantCulture);
+                        dPowerGap[i * 4 + j] = double.Parse(strlist2[i * 4 + j], CultureInfo.InvariantCulture);
                         // The result is iNumb + 4 plus 8 per wide gap, so ReportMethod sees a
                         // length above Count + 4 only when at least one gap was measured.
                         iAnswerLength += 2;

@@ -32,8 +32,8 @@ namespace TransmitterTests
         //--> Simulation:
         protected override void Simulation()
         {
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
             // If Duplex is neither TDD nor FDD, duplex mode and test model are not set here.
             if(Program.Duplex == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.Duplexing.TDD)
@@ -120,7 +120,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:MODE CN");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:RMOD CARR"); //Setup AWGN
 
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + BandwidthClass.Get_BW_AWGN(Program.BWNr) + "MHZ");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", BandwidthClass.Get_BW_AWGN(Program.BWNr)) + "MHZ");
             // The CNR is the carrier level minus the noise level, for example DL -50 dBm and AWGN
             // -60 dBm give 10 dB.
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:CNR " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", -(Program.H627_AWGN - Program.H627_DL)));// AWGN level
@@ -131,7 +131,7 @@ namespace TransmitterTests
             // Switched on only after its bandwidth, CNR and carrier level are set.
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:STAT ON");
             // Applies the interferer path offset again, the same value Simulation set on path 2.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             // Path 2 is tuned to CF; the baseband frequency offset above moves the adjacent
             // carrier away from it.
             Program.SCPI.send_Command(SMW.SessionHandle, ("sour2:freq " + string.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.CF)) + "MHz");

@@ -50,10 +50,10 @@ namespace TransmitterTests
         protected override void Simulation()
         {          
             //Signal Generator
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             // Path 2 offset set here is sent again in RunTest. The path 1 offset set above is
             // replaced by wantedAtt once the waveform is built.
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
 
             if (Program.Duplex == LTE_BS_Tx_Tests.Duplexing.TDD)
@@ -155,7 +155,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:DISP:MODE RFB");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:MODE CN");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:RMOD CARR");
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + BandwidthClass.Get_BW_AWGN(Program.BWNr) + "MHz");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", BandwidthClass.Get_BW_AWGN(Program.BWNr)) + "MHz");
             // CNR is DL level minus AWGN level. With H626_DL = -40 and H626_AWGN = -50, CNR is 10
             // dB. The carrier is the power reference, so it stays at H626_DL and the noise
             // follows.

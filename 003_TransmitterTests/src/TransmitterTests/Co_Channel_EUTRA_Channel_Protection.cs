@@ -84,7 +84,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:MODE CN");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:RMOD CARR");
             // The noise bandwidth is derived from the selected channel bandwidth.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + BandwidthClass.Get_BW_AWGN(Program.BWNr)+"MHZ");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", BandwidthClass.Get_BW_AWGN(Program.BWNr))+"MHZ");
             // The carrier-to-noise ratio is H628_DL minus H628_AWGN. For example, DL −60 dBm and
             // AWGN −70 dBm give a CNR of 10. The invariant culture keeps '.' as the decimal
             // separator whatever the Windows locale is.
@@ -95,7 +95,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:STAT ON");
 
             //Wanted Carrier Generator
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString()); //Set Pulse Output with Attenuation
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt)); //Set Pulse Output with Attenuation
             // Uses the same frequency as the uplink carrier on path 1, which puts both carriers on
             // the same channel.
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:freq " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
@@ -129,7 +129,7 @@ namespace TransmitterTests
                     System.Threading.Thread.Sleep(100);
                     Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR1:BB:PROG:MCOD?", ref Answer, "100");
                 } while (int.Parse(Answer) < 100);
-                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString()); //Set Pulse Output with Attenuation
+                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt)); //Set Pulse Output with Attenuation
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.H628_UL) + "dbm");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt) + "db");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:FREQ " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");

@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Threading;
 
 using VelreFen.TestCenter.Interfaces;
@@ -121,7 +122,7 @@ namespace TransmitterTests
 			Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
 			Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
 			Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:PRES OBW");
-			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SENS:FREQ:CENT  ", Program.CF.ToString(), "MHz"));
+			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SENS:FREQ:CENT  ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF), "MHz"));
 			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("POW:ACH:BWID ", Program.nBandwidth, "MHz"));
 			// TDD sweeps wait for an external trigger; FDD keeps the analyser's current trigger
 			// source.
@@ -211,7 +212,7 @@ namespace TransmitterTests
 			Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:PRES:RLEV");
 			if (Program.BWNr == 0)
 			{
-				Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("DISP:TRAC:Y:RLEV ", Program.LevelWanted.ToString()));
+				Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("DISP:TRAC:Y:RLEV ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.LevelWanted)));
 			}
 			// Waits until all earlier settings are applied, so the sweep below starts with the
 			// final configuration.
@@ -226,7 +227,7 @@ namespace TransmitterTests
 			Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? OBW", ref this.Answer, "10000000");
 			// The analyser returns the bandwidth in Hz; scaled to MHz, e.g. the demo answer
 			// 10000000 gives 10.00.
-			return double.Parse(this.Answer) * 0.000001;
+			return double.Parse(this.Answer, CultureInfo.InvariantCulture) * 0.000001;
 		}
 
 
@@ -237,8 +238,8 @@ namespace TransmitterTests
 			Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:PRES OBW");
 			Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
 			// INIT:CONT OFF is sent a second time after the OBW preset.
-			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SENS:FREQ:CENT  ", this.MC_aggCF_SMx.ToString(), "MHz"));
-			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("POW:ACH:BWID ", this.MC_aggBW.ToString(), "MHz"));
+			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SENS:FREQ:CENT  ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", this.MC_aggCF_SMx), "MHz"));
+			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("POW:ACH:BWID ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", this.MC_aggBW), "MHz"));
 			if (Program.Duplex == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.Duplexing.TDD)
 			{
 				Program.SCPI.send_Command(FSW.SessionHandle, "TRIG:SOUR EXT");
@@ -247,9 +248,9 @@ namespace TransmitterTests
 			Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:PRES:RLEV");
 			// Span is twice the aggregated bandwidth so both edges of the outer carriers stay on
 			// screen.
-			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("FREQ:SPAN ", (2.0 * this.MC_aggBW).ToString(), " MHZ"));
+			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("FREQ:SPAN ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", 2.0 * this.MC_aggBW), " MHZ"));
 			// One point per 100 kHz of span, e.g. MC_aggBW 20 gives span 40 MHz and 400 points.
-			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SWEEP:POINTS ", (2.0 * this.MC_aggBW / 0.1).ToString()));
+			Program.SCPI.send_Command(FSW.SessionHandle, string.Concat("SWEEP:POINTS ", string.Format(NumberFormatInfo.InvariantInfo, "{0}", 2.0 * this.MC_aggBW / 0.1)));
 			Program.SCPI.send_Command(FSW.SessionHandle, "SWE:TIME 10 ms");
 			Program.SCPI.send_Command(FSW.SessionHandle, "SWE:OPT SPEED");
 			Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref this.Answer, "Demo: 1");
@@ -262,7 +263,7 @@ namespace TransmitterTests
 			}
 			while ((int.Parse(this.Answer) & 1) == 0);
 			Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "CALC:MARK:FUNC:POW:RES? OBW", ref this.Answer, "100.0");
-			return double.Parse(this.Answer) * 0.000001;
+			return double.Parse(this.Answer, CultureInfo.InvariantCulture) * 0.000001;
 		}
 
 

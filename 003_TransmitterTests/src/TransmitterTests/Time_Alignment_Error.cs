@@ -147,7 +147,7 @@ namespace TransmitterTests
                 // Carrier aggregation adds CELL1 as a second carrier offset by MC_Spacing[0], so
                 // MC_Spacing must hold at least one entry.
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:STAT 1");
-                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:DFR " + MC_Spacing[0].ToString());
+                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:DFR " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", MC_Spacing[0]));
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:STAT 1");
                 Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 

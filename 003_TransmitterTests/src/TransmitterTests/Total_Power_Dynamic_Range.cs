@@ -42,8 +42,8 @@ namespace TransmitterTests
             ResetDevice(SMW, Program.reset);
             // Both paths first get interferAtt as their offset. Path 1's offset is later replaced
             // by wantedAtt once its level is set.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + Program.interferAtt.ToString());
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
             if (Program.Duplex == GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB.LTE_BS_Tx_Tests.Duplexing.TDD)
             {
@@ -68,7 +68,7 @@ namespace TransmitterTests
                 {
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":BB A");
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":BW " + SCPI_Report.SCPI_BW(Carriers[i].Bandwidth));
-                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":DFR " + MCspacSMx[i]);
+                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":DFR " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", MCspacSMx[i]));
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":STAT ON");
                 }
                 // Aggregation is switched on only after every cell is configured, and *OPC? waits

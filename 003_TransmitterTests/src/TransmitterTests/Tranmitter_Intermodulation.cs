@@ -189,9 +189,9 @@ namespace TransmitterTests
                 Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "SOUR2:BB:PROG:MCOD?", ref Answer, "100");  //  State of the waveform creation (1-100%)
             } while (int.Parse(Answer) < 100);  // Wait for Generator
 
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + Program.interferAtt.ToString());   // Interference Signal RF Attenuator
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));   // Interference Signal RF Attenuator
             // The interferer level is set 30 dB below the wanted level.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW " + (Program.LevelWanted - 30).ToString());   // Interference Signal Level
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.LevelWanted - 30));   // Interference Signal Level
             // The invariant culture keeps '.' as the decimal separator whatever the Windows locale
             // is.
             Program.SCPI.send_Command(SMW.SessionHandle, "sour2:freq " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", IntermodulationFrequency) + "MHz");   // Interference Signal Frequency
@@ -583,7 +583,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ACLR");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
 
             if (Program.Duplex == LTE_BS_Tx_Tests.Duplexing.TDD)
@@ -598,10 +598,10 @@ namespace TransmitterTests
             Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             // Set up the measurement bandwidth for ACLR.
-            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:BWID:ACH " + MeasurementBW + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:BWID:ACH " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", MeasurementBW) + "MHZ");
 
             // Spacing from the lowest point to the main power measurement(assuming a symmetric setup).
-            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:SPAC:ACH " + Spacing + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:SPAC:ACH " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Spacing) + "MHZ");
 
             // Use an absolute limit.
             Program.SCPI.send_Command(FSW.SessionHandle, "CALC:LIM:ACP:ACH:ABS:STAT ON");
@@ -668,15 +668,15 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ACLR");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             // The NB-IoT analyzer setup is always FDD, regardless of Program.Duplex.
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:ACP 1");
 
-            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:BWID:ACH " + MeasurementBW + "MHZ");
-            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:SPAC:ACH " + Spacing + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:BWID:ACH " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", MeasurementBW) + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "POW:ACH:SPAC:ACH " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Spacing) + "MHZ");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "SWE:OPT SPE");
             if (Program.NoiseCorr == true)
@@ -724,7 +724,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ESP");
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
 
             if (Program.Duplex == LTE_BS_Tx_Tests.Duplexing.TDD)
@@ -745,7 +745,7 @@ namespace TransmitterTests
             // Program.HomePower.
             if (Program.iCat == LTE_BS_Tx_Tests.Categories.Home)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + Program.HomePower);
+                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.HomePower));
             }
 
             // Activate automatic sweeping time
@@ -757,7 +757,7 @@ namespace TransmitterTests
                 Program.SCPI.send_Command(FSW.SessionHandle, "ESP:RANGE" + g + ":SWE:TIME:AUTO ON");
             }
             // Set up the Span bandwidth, so you are able to overcome the ACLR range.
-            Program.SCPI.send_Command(FSW.SessionHandle, "FREQ:SPAN " + Span + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "FREQ:SPAN " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Span) + "MHZ");
             Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:IMM;*OPC");
@@ -796,12 +796,12 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:CONT OFF");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ESP");
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
             // The span is set before the sweep starts so that the product windows fall inside the
             // mask range.
-            Program.SCPI.send_Command(FSW.SessionHandle, "FREQ:SPAN " + Span + "MHZ");
+            Program.SCPI.send_Command(FSW.SessionHandle, "FREQ:SPAN " + String.Format(System.Globalization.NumberFormatInfo.InvariantInfo, "{0}", Span) + "MHZ");
             Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
             Program.SCPI.send_Command(FSW.SessionHandle, "INIT:IMM;*OPC");
@@ -947,7 +947,7 @@ namespace TransmitterTests
                 {
                     // Fields 0 to 2 are channel power, lower and higher, matching the columns of
                     // dPower_ACLR. A reply with fewer than three fields throws.
-                    dPower_ACLR[iter, i] = double.Parse(strArray[i]);
+                    dPower_ACLR[iter, i] = double.Parse(strArray[i], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             return strArray.Length;
@@ -974,10 +974,10 @@ namespace TransmitterTests
                 // Each range occupies 11 fields. Fields 1, 2 and 3 are start, stop and RBW in Hz,
                 // scaled to MHz; field 5 is power. For example, 77 fields give 7 ranges, and any
                 // tail shorter than 11 fields is dropped.
-                StartFreq[i] = double.Parse(strArray[i * 11 + 1]) * 1e-6;
-                StopFreq[i] = double.Parse(strArray[i * 11 + 2]) * 1e-6;
-                RBW[i] = double.Parse(strArray[i * 11 + 3]) * 1e-6;
-                Power[i] = double.Parse(strArray[i * 11 + 5]);
+                StartFreq[i] = double.Parse(strArray[i * 11 + 1], System.Globalization.CultureInfo.InvariantCulture) * 1e-6;
+                StopFreq[i] = double.Parse(strArray[i * 11 + 2], System.Globalization.CultureInfo.InvariantCulture) * 1e-6;
+                RBW[i] = double.Parse(strArray[i * 11 + 3], System.Globalization.CultureInfo.InvariantCulture) * 1e-6;
+                Power[i] = double.Parse(strArray[i * 11 + 5], System.Globalization.CultureInfo.InvariantCulture);
             }
             // The returned count bounds the report loops, so rows past it are never printed.
             return RangeCount;

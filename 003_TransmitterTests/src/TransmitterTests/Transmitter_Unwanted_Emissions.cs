@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using VelreFen.TestCenter;
 using TransmitterTests.OutputMessages;
 using CMWReport = VelreFen.CMWrun.Report;
@@ -129,7 +130,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ESP");
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");           // show measurement results 
 
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
 
             // Duplex is sent only for TDD or FDD. Any other value leaves the analyzer's current
@@ -151,7 +152,7 @@ namespace TransmitterTests
             // The base-station power command is sent only for the Home category.
             if (Program.iCat == LTE_BS_Tx_Tests.Categories.Home)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + Program.HomePower);
+                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.HomePower));
             }
 
             // *OPC? blocks until all settings above are applied, so the sweep does not start on a
@@ -196,7 +197,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:MEAS ESP");
             Program.SCPI.send_Command(FSW.SessionHandle, "SYST:DISP:UPD ON");                   // show measurement results 
 
-            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + Program.CF + "MHz");
+            Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT  " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LDIR DL");
             Program.SCPI.send_Command(FSW.SessionHandle, "CONF:DUPL FDD");
 
@@ -246,7 +247,7 @@ namespace TransmitterTests
 
             for (int carrier = 0; carrier < Carriers.Count; carrier++)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (carrier + 1) + " " + Carriers[carrier].CenterFrequency + "MHz");
+                Program.SCPI.send_Command(FSW.SessionHandle, "SENS:FREQ:CENT:CC" + (carrier + 1) + " " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Carriers[carrier].CenterFrequency) + "MHz");
                 Program.SCPI.send_Command(FSW.SessionHandle, "CONF:LTE:DL:CC" + (carrier + 1) + ":BW " + SCPI_Report.SCPI_BW(Carriers[carrier].Bandwidth));
             }
 
@@ -254,7 +255,7 @@ namespace TransmitterTests
             Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CAT " + SCPI_Report.SCPI_CAT(Program.iCat));
             if (Program.iCat == LTE_BS_Tx_Tests.Categories.Home)
             {
-                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + Program.HomePower);
+                Program.SCPI.send_Command(FSW.SessionHandle, "POW:SEM:CHBS:AMP " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.HomePower));
             }
 
 
@@ -302,10 +303,10 @@ namespace TransmitterTests
 		        LenCounter=strSplit.Length / COLUMS;
 		        for(iCounter=0;iCounter<LenCounter;iCounter++)
 		        {
-		            StartFrequency[iCounter] = double.Parse(strSplit[iCounter*COLUMS+1])*1E-6;
-			        StopFrequency[iCounter] = double.Parse(strSplit[iCounter*COLUMS+2])*1E-6;
-			        RBW[iCounter] = double.Parse(strSplit[iCounter*COLUMS+3])*1E-6;
-			        Power[iCounter] = double.Parse(strSplit[iCounter*COLUMS+5]);
+		            StartFrequency[iCounter] = double.Parse(strSplit[iCounter*COLUMS+1], CultureInfo.InvariantCulture)*1E-6;
+			        StopFrequency[iCounter] = double.Parse(strSplit[iCounter*COLUMS+2], CultureInfo.InvariantCulture)*1E-6;
+			        RBW[iCounter] = double.Parse(strSplit[iCounter*COLUMS+3], CultureInfo.InvariantCulture)*1E-6;
+			        Power[iCounter] = double.Parse(strSplit[iCounter*COLUMS+5], CultureInfo.InvariantCulture);
 		        }
             }
 	        else
@@ -472,10 +473,10 @@ namespace TransmitterTests
 	        {
 		        for(iCounter=0;iCounter<LenCounter;iCounter++)
 		        {
-		            StartFrequency[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 1]) * 1E-6;
-                    StopFrequency[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 2]) * 1E-6;
-                    RBW[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 3]) * 1E-6;
-                    Power[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 5]);
+		            StartFrequency[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 1], CultureInfo.InvariantCulture) * 1E-6;
+                    StopFrequency[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 2], CultureInfo.InvariantCulture) * 1E-6;
+                    RBW[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 3], CultureInfo.InvariantCulture) * 1E-6;
+                    Power[iCounter] = double.Parse(strSplit[iCounter * COLUMS + 5], CultureInfo.InvariantCulture);
 		        }
 	        }
 	        else
