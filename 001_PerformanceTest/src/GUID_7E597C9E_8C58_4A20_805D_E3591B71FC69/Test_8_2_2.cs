@@ -1,6 +1,7 @@
 namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
 {
     using System;
+    using System.Globalization;
 
     /// <summary>
     /// Emulates two uplink users on one generator. Entity 1 gets fading, feedback and an unshifted
@@ -60,14 +61,14 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
                     break;
             }
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:MODE ADD", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:BWID ", numArray[base.Program.BandwidthNumber], "MHz" }), new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:BWID ", numArray[base.Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture), "MHz" }), new int[0]);
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:BWID:RAT 1.5", new int[0]);
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:MODE CN", new int[0]);
             // With the noise as reference, the noise level stays at NoisePower and the CNR below
             // sets the carrier relative to it.
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:RMOD NOIS", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:POW:NOIS ", base.NoisePower, "dBm" }), new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:CNR ", base.SignalNoiseRatio, "dB" }), new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:POW:NOIS ", base.NoisePower.ToString(CultureInfo.InvariantCulture), "dBm" }), new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:CNR ", base.SignalNoiseRatio.ToString(CultureInfo.InvariantCulture), "dB" }), new int[0]);
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:STAT ON", new int[0]);
             // *OPC? blocks until the instrument has finished the settings above, so the next block
             // starts from a settled state.

@@ -239,14 +239,14 @@ namespace PerformanceTest
                     break;
             }
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:MODE ADD");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:BWID " + AWGN_Bandwidth[Program.BandwidthNumber] + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:BWID " + AWGN_Bandwidth[Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture) + "MHz");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:BWID:RAT 1.5");
             // Carrier/noise mode with noise as reference, so the noise stays at NoisePower and the
             // CNR value sets the signal level relative to it.
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:POW:MODE CN");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:POW:RMOD NOIS");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:POW:NOIS " + NoisePower + "dBm");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:CNR " + SignalNoiseRatio + "dB");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:POW:NOIS " + NoisePower.ToString(CultureInfo.InvariantCulture) + "dBm");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:CNR " + SignalNoiseRatio.ToString(CultureInfo.InvariantCulture) + "dB");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":AWGN:STAT ON");
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
@@ -286,10 +286,10 @@ namespace PerformanceTest
 
         protected void OutputON(int SessionHandle, int Channel)
         {
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Program.Frequency + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Program.Frequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             // Attenuation is indexed from zero, so channel 1 uses Attenuation[0] and Channel must
             // be at least 1.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.Attenuation[Channel - 1]);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.Attenuation[Channel - 1].ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "OUTP" + Channel + ":STAT ON");
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
@@ -302,8 +302,8 @@ namespace PerformanceTest
         {
             foreach (int channel in Channels)
             {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + channel + ":FREQ " + Program.Frequency + "MHz");
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + channel + ":POW:OFFS " + Program.Attenuation[channel - 1]);
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + channel + ":FREQ " + Program.Frequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + channel + ":POW:OFFS " + Program.Attenuation[channel - 1].ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "OUTP" + channel + ":STAT ON");
             }
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
@@ -320,13 +320,13 @@ namespace PerformanceTest
             {
                 int[] OutputChannel = { 1, 2 };
                 Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + OutputChannel[Channel - 3] + ":RF:COUP ON");
-                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + OutputChannel[Channel - 3] + ":RF:POW:OFFS " + Program.Attenuation[Channel - 1]);
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + OutputChannel[Channel - 3] + ":RF:POW:OFFS " + Program.Attenuation[Channel - 1].ToString(CultureInfo.InvariantCulture));
             }
             if (Channel >= 5 && Channel <= 8)
             {
                 int[] OutputChannel = { 3, 4, 1, 2 };
                 Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD" + OutputChannel[Channel - 5] + ":RF:COUP ON");
-                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD" + OutputChannel[Channel - 5] + ":RF:POW:OFFS " + Program.Attenuation[Channel - 1]);
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:FAD" + OutputChannel[Channel - 5] + ":RF:POW:OFFS " + Program.Attenuation[Channel - 1].ToString(CultureInfo.InvariantCulture));
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using PerformanceTest;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
@@ -163,7 +164,7 @@ namespace PerformanceTest
 			{
 				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:STAT ON");
 				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:BW " + Bandwidth.SCPI_BW(Program.T821_2CC_BW));
-				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + Program.T821_2CC_Offset);
+				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + Program.T821_2CC_Offset.ToString(CultureInfo.InvariantCulture));
 				Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
 			}
 			///////////////////////////////////////////////

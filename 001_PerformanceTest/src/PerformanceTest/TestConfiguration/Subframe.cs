@@ -1,3 +1,4 @@
+using System.Globalization;
 using GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69;
 
 namespace PerformanceTest.TestConfiguration
@@ -57,7 +58,7 @@ namespace PerformanceTest.TestConfiguration
         {
             Program.SCPI.send_Command(SessionHandle, Allocation + "PUSC:SRS " + SRS);
             Program.SCPI.send_Command(SessionHandle, Allocation + "PUSC:TPC " + TPC);
-            Program.SCPI.send_Command(SessionHandle, Allocation + "PUSC:CLIP:NSR " + ClippingNSR);
+            Program.SCPI.send_Command(SessionHandle, Allocation + "PUSC:CLIP:NSR " + ClippingNSR.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
 
@@ -70,7 +71,7 @@ namespace PerformanceTest.TestConfiguration
         public void ConfigurePUCCH(string PUCCH, string Format, double CSNR)
         {
             Program.SCPI.send_Command(SessionHandle, Allocation + "PUCC:FORM " + Format);
-            Program.SCPI.send_Command(SessionHandle, Allocation + "PUCC:POW " + CSNR);
+            Program.SCPI.send_Command(SessionHandle, Allocation + "PUCC:POW " + CSNR.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, Allocation + "PUCC:STAT " + PUCCH);
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
         }
