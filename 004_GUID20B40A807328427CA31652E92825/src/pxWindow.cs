@@ -485,8 +485,8 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
         /// </summary>
         public void CalculatePowerLevel()
         {
-            double dPwr = Convert.ToDouble(tb_general_powerLevel.Text);
-            double dEbN0 = Convert.ToDouble(tb_awgn_ebn0.Text);
+            double dPwr = Convert.ToDouble(tb_general_powerLevel.Text, System.Globalization.CultureInfo.InvariantCulture);
+            double dEbN0 = Convert.ToDouble(tb_awgn_ebn0.Text, System.Globalization.CultureInfo.InvariantCulture);
 
             // Every case except 7 looks up a required Eb/N0 (or Ec/N0) and adds it to the AWGN
             // level for the power class.
@@ -600,8 +600,8 @@ namespace GUID_20B40A80_7328_427C_A316_52E92825763E
 
             // Both results go through UpdateEditData so the read-only fields and the bound data
             // stay in step. Values are shown with two decimals.
-            UpdateEditData(this.tb_general_powerLevel, "Text", dPwr.ToString("0.00"));
-            UpdateEditData(this.tb_awgn_ebn0, "Text", dEbN0.ToString("0.00"));
+            UpdateEditData(this.tb_general_powerLevel, "Text", dPwr.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
+            UpdateEditData(this.tb_awgn_ebn0, "Text", dEbN0.ToString("0.00", System.Globalization.CultureInfo.InvariantCulture));
         }
         #endregion /* Manual Coding */
     }
