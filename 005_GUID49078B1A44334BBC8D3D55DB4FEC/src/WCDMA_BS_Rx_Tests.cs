@@ -848,19 +848,19 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 // the instrument gets the ±5 MHz offset. Example: 1950 MHz gives 1955.00 for
                 // higher and 1945.00 for lower frequencies. If FrqOffsetNR is neither 0 nor 1, no
                 // offset is sent and OFFset keeps its value from an earlier run.
-                OFFset = Convert.ToDouble(Frequency) + 5;
+                OFFset = Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) + 5;
             }
             else if (FrqOffsetNR == 1)
             {
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSIGnal:FOFF -5 MHz");
-                OFFset = Convert.ToDouble(Frequency) - 5;
+                OFFset = Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) - 5;
             }
 
             // Same ratio as in DynamicRange, here for the adjacent channel interferer. Example:
             // -115 dBm wanted and -52 dBm interferer give -63 dB.
-            CNR = Convert.ToDouble(Power) - Convert.ToDouble(InterfererLevel);
+            CNR = Convert.ToDouble(Power, System.Globalization.CultureInfo.InvariantCulture) - Convert.ToDouble(InterfererLevel, System.Globalization.CultureInfo.InvariantCulture);
 
-            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSIGnal:CNR " + CNR + " dB");
+            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSIGnal:CNR " + CNR.ToString(System.Globalization.CultureInfo.InvariantCulture) + " dB");
             SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:TCASe:EXECute");
 
@@ -987,8 +987,8 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             // absolute frequency, both in MHz. Example: InterfererStart 1960 and Frequency 1950
             // give 10 and 1960. sinusFreq is the offset sent for every interferer type generated
             // inside the SMx, not only CW.
-            double sinusFreq = Convert.ToDouble(InterfererStart) - Convert.ToDouble(Frequency);
-            double wcdmaFreq = Convert.ToDouble(InterfererStart);
+            double sinusFreq = Convert.ToDouble(InterfererStart, System.Globalization.CultureInfo.InvariantCulture) - Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture);
+            double wcdmaFreq = Convert.ToDouble(InterfererStart, System.Globalization.CultureInfo.InvariantCulture);
 
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:WSIGnal:POWer " + Power + " dBm");
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:WSIGnal:FREQ " + Frequency + " MHz");
@@ -997,14 +997,14 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 SCPI.send_Command(iSessionHandle, "OUTPut2:STATe ON");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:TYPE WCDMa");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:POW " + InterfererLevel + "dBm");
-                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq + " MHz");
+                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
             }
             else if ((ModulationNR == 1) && (CWgenerator == false))
             {
                 SCPI.send_Command(iSessionHandle, "OUTPut2:STATe ON");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:TYPE CW");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:POW " + InterfererLevel + "dBm");
-                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq + " MHz");
+                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
                 SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);
             }
             else if ((ModulationNR == 1) && (CWgenerator == true))
@@ -1025,7 +1025,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 SCPI.send_Command(iSessionHandle, "OUTPut2:STATe ON");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:TYPE GMSK");
                 SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:POW " + InterfererLevel + "dBm");
-                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq + " MHz");
+                SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
             }
             SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:TCASe:EXECute");
@@ -1070,8 +1070,8 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             Report.InfoLine("\n");
             Report.Table("7.5 Blocking Characteristics", "", "");
             Report.TableHeader("Test Item", "", "Frequency (MHz)", " Power (dBm)", " ", "", "Status");
-            Report.TableRow("Wanted Signal ", "", Convert.ToDouble(Frequency).ToString("0.00"), Power, "", "", tcStatus.Indifferent);
-            Report.TableRow("Blocking Signal ", "", Convert.ToDouble(InterfererStart).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
+            Report.TableRow("Wanted Signal ", "", Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture).ToString("0.00"), Power, "", "", tcStatus.Indifferent);
+            Report.TableRow("Blocking Signal ", "", Convert.ToDouble(InterfererStart, System.Globalization.CultureInfo.InvariantCulture).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
 
 
 
@@ -1109,14 +1109,14 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 // again.
                 if (CWxInterferer)
                 {
-                    SCPI.send_Command(iSessionHandle2, "SOUR:FREQ " + wcdmaFreq + " MHz");
+                    SCPI.send_Command(iSessionHandle2, "SOUR:FREQ " + wcdmaFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
                     SCPI.send_QueryAnswer(iSessionHandle, "*OPC?", ref sAnswer);
 
                 }
                 else
                 {
 
-                    SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq + " MHz");
+                    SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:IFSignal:FOFF " + sinusFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
                     SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:TCASe:EXECute");
 
                     do
@@ -1135,12 +1135,12 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 }
                 // sinusFreq + Frequency equals wcdmaFreq, since both start from InterfererStart
                 // and step by 1 MHz together.
-                Report.TableRow("Blocking Signal ", "", (sinusFreq + Convert.ToDouble(Frequency)).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
+                Report.TableRow("Blocking Signal ", "", (sinusFreq + Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture)).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
                 // WaitTime is in milliseconds. Thread.Sleep throws ArgumentOutOfRangeException for
                 // any negative value other than -1.
                 System.Threading.Thread.Sleep(WaitTime);
             }
-            while ((sinusFreq + Convert.ToDouble(Frequency)) < Convert.ToDouble(InterfererStop));
+            while ((sinusFreq + Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture)) < Convert.ToDouble(InterfererStop, System.Globalization.CultureInfo.InvariantCulture));
             SCPI.close_VisaChannel(iSessionHandle);
             SCPI.close_VisaChannel(iSessionHandle2);
         }
@@ -1287,10 +1287,10 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             // Example: Frequency 1950 with the wideband higher offsets reports 1960.00 for the CW
             // interferer and 1970.00 for the W-CDMA interferer. If FrqOffsetNR is neither 0 nor 1,
             // the offsets from an earlier run are reported.
-            Report.TableRow("CW Interferer ", "", (Convert.ToDouble(Frequency) + OFFset).ToString("0.00"), CWPower, "", "", tcStatus.Indifferent);
+            Report.TableRow("CW Interferer ", "", (Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) + OFFset).ToString("0.00"), CWPower, "", "", tcStatus.Indifferent);
             if (Narrowband == false)
-                Report.TableRow("W-CDMA Interferer ", "", (Convert.ToDouble(Frequency) + MOD_offset).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
-            else Report.TableRow("GMSK Interferer ", "", (Convert.ToDouble(Frequency) + MOD_offset).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
+                Report.TableRow("W-CDMA Interferer ", "", (Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) + MOD_offset).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
+            else Report.TableRow("GMSK Interferer ", "", (Convert.ToDouble(Frequency, System.Globalization.CultureInfo.InvariantCulture) + MOD_offset).ToString("0.00"), InterfererLevel, "", "", tcStatus.Indifferent);
 
 
 
@@ -1316,9 +1316,9 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
 
 
             PreconfigureDevice(iSessionHandle);
-            // Parsed once with the current culture and used for the limit lines below.
-            double InterfererLevelDBM = Convert.ToDouble(InterfererLevel);
-            double CWPowerDBM = Convert.ToDouble(CWPower);
+            // Parsed once with the invariant culture and used for the limit lines below.
+            double InterfererLevelDBM = Convert.ToDouble(InterfererLevel, System.Globalization.CultureInfo.InvariantCulture);
+            double CWPowerDBM = Convert.ToDouble(CWPower, System.Globalization.CultureInfo.InvariantCulture);
             SCPI.send_Command(iSessionHandle, "SYST:DISP:UPD ON");
             SCPI.send_Command(iSessionHandle, "SWE:MODE LIST");
             SCPI.send_Command(iSessionHandle, "INIT:CONT OFF");
@@ -1344,11 +1344,11 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             // Range 1 (30 MHz to 1 GHz) takes its limit from InterfererLevel and range 2 (1 GHz to
             // 12.75 GHz) from CWPower. The report below shows the same two properties in the Limit
             // column. Start and stop are equal, so each limit line is flat. The numbers are parsed
-            // and written back with the current culture.
-            SCPI.send_Command(iSessionHandle, "LIST:RANG1:LIM:STAR " + InterfererLevelDBM);
-            SCPI.send_Command(iSessionHandle, "LIST:RANG1:LIM:STOP " + InterfererLevelDBM);
-            SCPI.send_Command(iSessionHandle, "LIST:RANG2:LIM:STAR " + CWPowerDBM);
-            SCPI.send_Command(iSessionHandle, "LIST:RANG2:LIM:STOP " + CWPowerDBM);
+            // and written back with the invariant culture.
+            SCPI.send_Command(iSessionHandle, "LIST:RANG1:LIM:STAR " + InterfererLevelDBM.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SCPI.send_Command(iSessionHandle, "LIST:RANG1:LIM:STOP " + InterfererLevelDBM.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SCPI.send_Command(iSessionHandle, "LIST:RANG2:LIM:STAR " + CWPowerDBM.ToString(System.Globalization.CultureInfo.InvariantCulture));
+            SCPI.send_Command(iSessionHandle, "LIST:RANG2:LIM:STOP " + CWPowerDBM.ToString(System.Globalization.CultureInfo.InvariantCulture));
             SCPI.send_QueryAnswer(iSessionHandle, "*STB?", ref sAnswer);
             STB = sAnswer;
 
@@ -1387,7 +1387,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
                 for (int i = 0; i < ((sAnswer.Split(new char[] { ',' })).Length) / 11; i++)
                 {
                     String[] materials = sAnswer.Split(new char[] { ',' });
-                    dPower[i] = Convert.ToDouble(materials[(5) + i * 11]);
+                    dPower[i] = Convert.ToDouble(materials[(5) + i * 11], System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
             Report.InfoLine("********** 7.7 Receiver Spurious Emissions **********");
@@ -1477,7 +1477,7 @@ namespace GUID_49078B1A_4433_4BBC_8D3D_55DB4FEC6C0B
             }
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:WSIGnal:POWer " + Power + " dBm");
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:WSIGnal:FREQ " + Frequency + "MHz");
-            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GP:TS25141:WSIG:DPDC:DERR:BIT:RATE " + BER);
+            SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GP:TS25141:WSIG:DPDC:DERR:BIT:RATE " + BER.ToString(System.Globalization.CultureInfo.InvariantCulture));
             SCPI.send_Command(iSessionHandle, "SOURce1:BB:W3GPp:TS25141:TCASe:EXECute");
 
             do
