@@ -460,7 +460,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                 if (Simulation)
                 {
                     SCPI.send_Command(iSessionHandleSMx, "OUTPut1:STATe ON");
-                    SCPI.send_Command(iSessionHandleSMx, "SOURce1:FREQ:CW " + CF + "MHz");
+                    SCPI.send_Command(iSessionHandleSMx, "SOURce1:FREQ:CW " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHz");
                     SCPI.send_Command(iSessionHandleSMx, "SOURce1:POWer:LEVel:IMMediate:AMPL -30");
 
                     SCPI.send_QueryAnswer(iSessionHandleSMx, "*OPC?", ref sAnswer);
@@ -615,7 +615,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
 
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:SCODe #H" + IntScrCode);
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:WSIGnal:POWer " + TotalLevel + " dBm");
-                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:WSIGnal:FREQ " + CF + " MHz");
+                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:WSIGnal:FREQ " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:WSIGnal:DPCCh:TPC:SDATa:PUSTeps " + PowerUp);
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:WSIGnal:DPCCh:TPC:SDATa:PDSTeps " + PowerDown);
 
@@ -767,7 +767,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("Adj. W-CDMA Scrambling Code:" + IntScrCode);
                         // Adjacent carrier centre in MHz is CF + InterferenceOff, so 2000 and "-5"
                         // print 1995.
-                        Report.InfoLine("Adj. W-CDMA Center Frequency:" + (Convert.ToDouble(CF) + Convert.ToDouble(InterferenceOff)));
+                        Report.InfoLine("Adj. W-CDMA Center Frequency:" + (Convert.ToDouble(CF) + Convert.ToDouble(InterferenceOff, System.Globalization.CultureInfo.InvariantCulture)));
                         Report.InfoLine("Adj. W-CDMA Test Model:" + TestModel);
                         Report.InfoLine("AWGN Power:" + AWGNLevel + " dBm");
                         Report.InfoLine("Wanted Signal Scrambling Code:" + ScrCode);
@@ -775,7 +775,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("SMx Attenuation:" + SMxAtt + " dB");
 
                         SCPI.send_Command(iSessionHandleSMx, "OUTPut1:STATe ON");
-                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:FREQ:CW " + CF + "MHz");
+                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:FREQ:CW " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHz");
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:POWer:LEVel:IMMediate:AMPL " + TotalLevel + " dBm");
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:POWer:LEVel:IMMediate:OFFSet " + SMxAtt + " dB");
 
@@ -802,10 +802,10 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:FOFFset " + InterferenceOff + "MHz");
 
                         SCPI.send_QueryAnswer(iSessionHandleSMx, "*OPC?", ref sAnswer);
-                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:AWGN:BWIDth " + 3.84 + "MHz");
+                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:AWGN:BWIDth 3.84MHz");
                         // Carrier-to-noise ratio from the two levels: TotalLevel -20 and AWGNLevel
                         // -50 give 30 dB.
-                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:AWGN:CNR " + (Convert.ToDouble(TotalLevel) - Convert.ToDouble(AWGNLevel)) + "dB");
+                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:AWGN:CNR " + (Convert.ToDouble(TotalLevel, System.Globalization.CultureInfo.InvariantCulture) - Convert.ToDouble(AWGNLevel, System.Globalization.CultureInfo.InvariantCulture)).ToString(System.Globalization.CultureInfo.InvariantCulture) + "dB");
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:AWGN:STATe 1");
 
                         do
@@ -945,7 +945,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("-------------------------------------------------------------------------------");
                         Report.InfoLine("General Settings:");
                         Report.InfoLine("Wanted Signal Power :" + TotalLevel + " dBm");
-                        Report.InfoLine("Interfeing Signal Power :" + (Convert.ToDouble(CNR) + Convert.ToDouble(TotalLevel)) + " dBm");
+                        Report.InfoLine("Interfeing Signal Power :" + (Convert.ToDouble(CNR, System.Globalization.CultureInfo.InvariantCulture) + Convert.ToDouble(TotalLevel, System.Globalization.CultureInfo.InvariantCulture)) + " dBm");
                         Report.InfoLine("Wanted Signal Scrambling Code:" + ScrCode);
                         Report.InfoLine("Adjacent Signal Scrambling Code:" + IntScrCode);
                         Report.InfoLine("FSx Attenuation:" + FSxAtt + " dB");
@@ -957,7 +957,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         // its sign, so both "+5" and "-5" work. CF = 2000 with "-5" gives 1995.
                         // The switch below uses ModulationOffNR, so the text and the index have to
                         // agree.
-                        double dFM = CF + Convert.ToDouble(ModulationOff);
+                        double dFM = CF + Convert.ToDouble(ModulationOff, System.Globalization.CultureInfo.InvariantCulture);
                         double[] dInterFreq = new double[12];
 
                         // Intermodulation products of the wanted carrier f1 = CF and the
@@ -1054,7 +1054,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         }
                         else if (!Trigger) { SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GP:TS25141:TRIG PRES"); }
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:SCODe #H" + IntScrCode);
-                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:BSS:FREQ " + CF + " MHz");
+                        SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:BSS:FREQ " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + " MHz");
                         SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:BSS:POWer " + TotalLevel + " dBm");
 
                         if (TestModelNR == 0) { SCPI.send_Command(iSessionHandleSMx, "SOURce1:BB:W3GPp:TS25141:IFSignal:SETTing:TMODel:BSTation TM116"); }
@@ -1075,7 +1075,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
 
                         // TxSpurEmissions sets no centre frequency of its own, so it is set here
                         // first.
-                        SCPI.send_Command(iSessionHandleFSx, "SENS:FREQ:CENT " + CF + "MHz");
+                        SCPI.send_Command(iSessionHandleFSx, "SENS:FREQ:CENT " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHz");
                         iSize = TxSpurEmissions(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
 
                         Report.Table("6.6 Tx Intermodulation Spurious Emissions", "", "");
@@ -1435,7 +1435,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
         private bool Txgeneral(double dCentFreq, string dScrCode)
         {
             SCPI.send_Command(iSessionHandleFSx, "INST:SEL BWCD");
-            SCPI.send_Command(iSessionHandleFSx, "SENS:FREQ:CENT " + dCentFreq + "MHz");
+            SCPI.send_Command(iSessionHandleFSx, "SENS:FREQ:CENT " + dCentFreq.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHz");
             SCPI.send_Command(iSessionHandleFSx, "SENS:CDP:LCOD #H" + dScrCode);
             SCPI.send_Command(iSessionHandleFSx, "SENS:CDP:PREF TOT");
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "*OPC?", ref sAnswer, "Demo: 1");
@@ -1531,7 +1531,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             // OBW comes back in Hz, so 4150000 becomes 4.15 MHz. The canned reply 10000 gives
             // 0.01.
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "CALC:MARK:FUNC:POW:RES? OBW", ref sAnswer, "10000");
-            OBW = (double.Parse(sAnswer)) * 1e-6;
+            OBW = (double.Parse(sAnswer, System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
 
             return true;
         }
@@ -1589,10 +1589,10 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                     // Within record i, field 1 is the start, field 2 the stop and field 3 the RBW,
                     // all in Hz and scaled to MHz. Field 5 is the level in dBm. For i = 2 the
                     // fields read are 23, 24, 25 and 27.
-                    dFreqStart[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 1))) * 1e-6;
-                    dFreqStop[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 2))) * 1e-6;
-                    dRBW[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 3))) * 1e-6;
-                    dPowAbs[i] = double.Parse(Split(sAnswer, ",", i * 11 + 5));
+                    dFreqStart[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 1), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dFreqStop[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 2), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dRBW[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 3), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dPowAbs[i] = double.Parse(Split(sAnswer, ",", i * 11 + 5), System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 
@@ -1633,11 +1633,11 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             {
                 // Fields 0 to 4 are read in the order the rows in Measurement label them: Tx
                 // channel, lower and upper adjacent, lower and upper alternate.
-                dPow[0] = double.Parse(Split(sAnswer, ",", 0));
-                dPow[1] = double.Parse(Split(sAnswer, ",", 1));
-                dPow[2] = double.Parse(Split(sAnswer, ",", 2));
-                dPow[3] = double.Parse(Split(sAnswer, ",", 3));
-                dPow[4] = double.Parse(Split(sAnswer, ",", 4));
+                dPow[0] = double.Parse(Split(sAnswer, ",", 0), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[1] = double.Parse(Split(sAnswer, ",", 1), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[2] = double.Parse(Split(sAnswer, ",", 2), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[3] = double.Parse(Split(sAnswer, ",", 3), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[4] = double.Parse(Split(sAnswer, ",", 4), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             //----------------- ACPR Limit check--------------------------
@@ -1695,10 +1695,10 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                 // divides by 11 itself.
                 for (int i = 0; i < (iSize / 11); i++)
                 {
-                    dFreqStart[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 1))) * 1e-6;
-                    dFreqStop[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 2))) * 1e-6;
-                    dRBW[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 3))) * 1e-6;
-                    dPow[i] = double.Parse(Split(sAnswer, ",", i * 11 + 5));
+                    dFreqStart[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 1), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dFreqStop[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 2), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dRBW[i] = (double.Parse(Split(sAnswer, ",", i * 11 + 3), System.Globalization.CultureInfo.InvariantCulture)) * 1e-6;
+                    dPow[i] = double.Parse(Split(sAnswer, ",", i * 11 + 5), System.Globalization.CultureInfo.InvariantCulture);
                 }
             }
 
@@ -1718,8 +1718,8 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "*OPC?", ref sAnswer, "Demo: 1");
 
             SCPI.send_Command(iSessionHandleFSx, "POW:ACH:ACP 1");
-            SCPI.send_Command(iSessionHandleFSx, "POW:ACH:BWID:ACH " + dMeasBW.ToString() + "MHZ");
-            SCPI.send_Command(iSessionHandleFSx, "POW:ACH:SPAC:ACH " + dSpacing.ToString() + "MHZ");
+            SCPI.send_Command(iSessionHandleFSx, "POW:ACH:BWID:ACH " + dMeasBW.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHZ");
+            SCPI.send_Command(iSessionHandleFSx, "POW:ACH:SPAC:ACH " + dSpacing.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHZ");
             SCPI.send_Command(iSessionHandleFSx, "CALC:LIM:ACP:ACH:ABS:STAT ON");
             SCPI.send_Command(iSessionHandleFSx, "CALC:LIM:ACP:ACH:REL:STAT ON");
             SCPI.send_Command(iSessionHandleFSx, "CALC:LIM:ACP:ACH:ABS -13 dBm, -13 dBm");
@@ -1743,9 +1743,9 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             {
                 // Only the Tx channel and the two adjacent results are read, since one adjacent
                 // pair is configured.
-                dPow[0] = double.Parse(Split(sAnswer, ",", 0));
-                dPow[1] = double.Parse(Split(sAnswer, ",", 1));
-                dPow[2] = double.Parse(Split(sAnswer, ",", 2));
+                dPow[0] = double.Parse(Split(sAnswer, ",", 0), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[1] = double.Parse(Split(sAnswer, ",", 1), System.Globalization.CultureInfo.InvariantCulture);
+                dPow[2] = double.Parse(Split(sAnswer, ",", 2), System.Globalization.CultureInfo.InvariantCulture);
             }
 
             if (sAnswer != "0") { bFailed = false; return iSize; }
