@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
 {
@@ -431,7 +432,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                         {
                             UpdateEditData(cob_Deployment, (object)"Text", (object)"In-band");
                         }
-                    if (cob_narrowestBW.Text != "" && Convert.ToDouble(cob_narrowestBW.Text) < 5) //Less than 5MHz is not supported
+                    if (cob_narrowestBW.Text != "" && Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 5) //Less than 5MHz is not supported
                     {                        
                         cob_narrowestBW.SelectedIndex = 2;
                         UpdateEditData(cob_narrowestBW, (object)"Text", (object)"5");
@@ -523,7 +524,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                     {
                         // Before the window is fully loaded the narrowest-bandwidth text may not
                         // be a number yet, so this parse only happens once everything is loaded.
-                        if (Convert.ToDouble(cob_narrowestBW.Text) < 5)
+                        if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 5)
                         {
                             if (cob_ETC.Text != "ETC6" && cob_ETC.Text != "ETC9")
                             {
@@ -534,7 +535,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                                 cb_support5MHzCarrier.Enabled = false;
                             }
                         }
-                        else if (Convert.ToDouble(cob_narrowestBW.Text) < 10 && cob_ETC.Text == "ETC9")
+                        else if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 10 && cob_ETC.Text == "ETC9")
                         {
                             cb_support5MHzCarrier.Enabled = true;
                         }
@@ -991,7 +992,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                         // The 5 MHz carrier option is allowed when the narrowest bandwidth is
                         // below 5 and the ETC is neither ETC6 nor ETC9, or when it is below 10
                         // with ETC9. Only the last branch also unchecks it.
-                        if (Convert.ToDouble(cob_narrowestBW.Text) < 5)
+                        if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 5)
                         {
                             if (cob_ETC.Text != "ETC6" && cob_ETC.Text != "ETC9")
                             {
@@ -1002,7 +1003,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                                 cb_support5MHzCarrier.Enabled = false;
                             }
                         }
-                        else if (Convert.ToDouble(cob_narrowestBW.Text) < 10 && cob_ETC.Text == "ETC9")
+                        else if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 10 && cob_ETC.Text == "ETC9")
                         {
                             cb_support5MHzCarrier.Enabled = true;
                         }

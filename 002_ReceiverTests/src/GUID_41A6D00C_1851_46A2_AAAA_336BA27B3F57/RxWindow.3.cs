@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Drawing;
+using System.Globalization;
 using VelreFen.TestCenter.Interfaces;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
@@ -618,8 +619,8 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                         // narrowest of 5 gives a required gap of 25 and a gap of 30, so the
                         // checkboxes stay available. A total of 40 with a narrowest of 10 gives a
                         // required gap of 35 and a gap of 20, so both checkboxes are disabled.
-                        dRequiredGap = 15 + 2 * Convert.ToDouble(cob_narrowestBW.Text);
-                        dGap = Convert.ToDouble(tb_multiCarrierBandwidth.Text) - 2 * Convert.ToDouble(cob_narrowestBW.Text);
+                        dRequiredGap = 15 + 2 * Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture);
+                        dGap = Convert.ToDouble(tb_multiCarrierBandwidth.Text) - 2 * Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture);
 
                     }
                     else

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using System.Globalization;
 using VelreFen.TestCenter.Interfaces;
 
 namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
@@ -15,7 +16,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
         {
             try
             {
-                if (cb_multiCarrier.Checked == true && cob_Deployment.Text == "Guard Band" && Convert.ToDouble(cob_narrowestBW.Text) < 5)
+                if (cb_multiCarrier.Checked == true && cob_Deployment.Text == "Guard Band" && Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 5)
                 {
                     cob_narrowestBW.SelectedIndex = 2;
                     UpdateEditData(cob_narrowestBW, "Text", "5");
@@ -307,7 +308,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
 
                 // Below 5 the option stays available except for ETC6/ETC9. From 5 to below 10 only
                 // ETC9 keeps it. Otherwise it is disabled and cleared.
-                if (Convert.ToDouble(cob_narrowestBW.Text) < 5)
+                if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 5)
                 {
                     if (cob_ETC.Text != "ETC6" && cob_ETC.Text != "ETC9")
                     {
@@ -318,7 +319,7 @@ namespace GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57
                         cb_support5MHzCarrier.Enabled = false;
                     }
                 }
-                else if (Convert.ToDouble(cob_narrowestBW.Text) < 10 && cob_ETC.Text == "ETC9" )
+                else if (Convert.ToDouble(cob_narrowestBW.Text, CultureInfo.InvariantCulture) < 10 && cob_ETC.Text == "ETC9" )
                 {
                     cb_support5MHzCarrier.Enabled = true;
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using VelreFen.TestCenter;
 using VelreFen.Devices;
 using VelreFen.Devices.Exceptions;
@@ -1108,13 +1109,13 @@ namespace ReceiverTests
 
                 // Carrier offsets are kept in MHz and sent in Hz. For example, an offset of 2.5
                 // becomes 2500000.
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString());
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 
                 // Path attenuation for baseband 1 comes from AttWant(0) and for baseband 2 from
                 // AttWant(1).
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
 
             }
         }

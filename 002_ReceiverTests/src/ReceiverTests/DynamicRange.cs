@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using VelreFen.CMWrun.Report;
 using VelreFen.Devices.Exceptions;
 using System.IO;
+using System.Globalization;
 using ReceiverTests.OutputMessages;
 
 
@@ -70,14 +71,14 @@ namespace ReceiverTests
                     // The noise bandwidth is 0.18 MHz per resource block, as returned by
                     // ResourceBlocks. Example: 50 gives 9 MHz. The same figure is printed in the
                     // report's interferer row.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)) + "MHz");
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)).ToString(CultureInfo.InvariantCulture) + "MHz");
                     // The ratio is fixed at 1.5 in every branch, so only the noise bandwidth and
                     // the C/N differ between setups.
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
                     // C/N in dB is the wanted mean power minus the interferer level, both in dBm.
                     // Example: -70 dBm wanted and -82.5 dBm interferer give 12.5 dB. The report
                     // prints the same difference rounded to two places.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel));
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel).ToString(CultureInfo.InvariantCulture));
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                     ChannelON(SMWObject.SessionHandle, Channel);
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "OUTP1 ON");
@@ -99,20 +100,20 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
                     // When the span is split, each path's noise covers half of MCBandwidth.
                     // Example: an MCBandwidth of 40 gives 20 MHz of noise per path.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
                     // The carrier-to-noise ratio on each path is lowered by that path's share of
                     // the combined bandwidth of carriers 0 and 1. Example: carriers of 10 MHz and
                     // 5 MHz take 10*log10(15/10) ≈ 1.76 dB off path 1 and 10*log10(15/5) ≈ 4.77 dB
                     // off path 2. Two equal carriers take about 3.01 dB off each path.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))));
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:MODE ADD");
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.5");
                     // This is the same correction as on path 1, but divided by
                     // Carriers[1].Bandwidth, so the narrower carrier gets the larger reduction.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[1].Bandwidth))));
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[1].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:STAT ON");
                     // The trigger is executed on path 1's EUTRA baseband only after both paths and
                     // both noise sources are configured.
@@ -129,9 +130,9 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
                     // With a single path, one noise source spans the full MCBandwidth. The C/N
                     // correction still uses carrier 0's share of carriers 0 and 1.
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth) + "MHz");
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth).ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))));
+                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                     ChannelON(SMWObject.SessionHandle, Channel);
                 }
@@ -148,9 +149,9 @@ namespace ReceiverTests
                         {
                             Channel = 1;
                             GenerateNBIoTUplinkSignal(SMWObject.SessionHandle, Channel);
-                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)) + "MHz");
+                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)).ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel));
+                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                             ChannelON(SMWObject.SessionHandle, Channel);
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "OUTP1 ON");
@@ -172,22 +173,22 @@ namespace ReceiverTests
                             if (Program.MCBandwidth > SMWObject.BasebandBandwidth)
                             {
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[1].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[1].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:STAT ON");
                             }
                             else
                             {
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth) + "MHz");
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth).ToString(CultureInfo.InvariantCulture) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.MeanPower - Program.InterfererLevel - (10 * Math.Log10((Carriers[0].Bandwidth + Carriers[1].Bandwidth) / Carriers[0].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                             }
                             ChannelON(SMWObject.SessionHandle, 1, 2);
@@ -205,11 +206,11 @@ namespace ReceiverTests
                         {
                             Channel = 1;
                             GenerateNBIoTLTEUplinkSignals(SMWObject.SessionHandle, Channel);
-                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)) + "MHz");
+                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (0.18 * ResourceBlocks(Program.BW)).ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
                             // In in-band and guard-band modes the C/N is referenced to
                             // NB_IoT_Power, not MeanPower.
-                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel));
+                            Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                             ChannelON(SMWObject.SessionHandle, Channel);
                             Program.SCPI.send_Command(SMWObject.SessionHandle, "OUTP1 ON");
@@ -231,29 +232,29 @@ namespace ReceiverTests
                             if (Program.MCBandwidth > SMWObject.BasebandBandwidth)
                             {
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
                                 // This reads Carriers[2] and, when present, Carriers[3], the NB-IoT
                                 // carriers in this layout. The
                                 // correction works as in the LTE case, but is based on the NB-IoT
                                 // bandwidths and NB_IoT_Power.
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                                 if (Carriers.Count > 3)
                                 {
                                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:MODE ADD");
-                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d) + "MHz");
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID " + (Program.MCBandwidth / 2d).ToString(CultureInfo.InvariantCulture) + "MHz");
                                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.5");
-                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / SecondNBBandwidth))));
+                                    Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / SecondNBBandwidth))).ToString(CultureInfo.InvariantCulture));
                                     Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR2:AWGN:STAT ON");
                                 }
                             }
                             else
                             {
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:MODE ADD");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth) + "MHz");
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID " + (Program.MCBandwidth).ToString(CultureInfo.InvariantCulture) + "MHz");
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:BWID:RAT 1.5");
-                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))));
+                                Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:CNR " + (Program.NB_IoT_Power - Program.InterfererLevel - (10 * Math.Log10((Carriers[2].Bandwidth + SecondNBBandwidth) / Carriers[2].Bandwidth))).ToString(CultureInfo.InvariantCulture));
                                 Program.SCPI.send_Command(SMWObject.SessionHandle, "SOUR1:AWGN:STAT ON");
                             }
                         }
@@ -679,8 +680,8 @@ namespace ReceiverTests
 
                 // The frequency comes from the LTE host carrier but the power comes from the
                 // NB-IoT carrier. The level on this path is therefore the NB-IoT carrier's Power.
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[LTEIndex].CenterFrequency + "MHz");
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[NBIndex].Power);
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[LTEIndex].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[NBIndex].Power.ToString(CultureInfo.InvariantCulture));
                 // The suggested sequence length is asked for only after the UE, FRC, deployment
                 // and RB settings are in place. The reply in Answer is then written back as the
                 // sequence length.

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Globalization;
 using VelreFen.TestCenter;
 using VelreFen.CMWrun;
 using CMWrun = VelreFen.CMWrun;
@@ -110,11 +111,11 @@ namespace ReceiverTests
                         // went out on SOUR2.
                         if (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth) //External Baseband is in use
                         {
-                            Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
                         }
                         else
                         {
-                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
                         }
 
                         // Each step is written as a row whose status is always tsPassed. The
@@ -143,7 +144,7 @@ namespace ReceiverTests
 
                     do
                     {
-                        Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                         Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Program.BW).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
 
@@ -176,7 +177,7 @@ namespace ReceiverTests
 
                         do
                         {
-                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                             Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Program.BW).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
 
@@ -236,7 +237,7 @@ namespace ReceiverTests
                         {
                             do
                             {
-                                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq + "MHz");
+                                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                                 Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Carriers[index].Bandwidth).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
 
@@ -250,7 +251,7 @@ namespace ReceiverTests
                         {
                             do
                             {
-                                Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                                Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                                 Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Carriers[index].Bandwidth).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
 
@@ -282,7 +283,7 @@ namespace ReceiverTests
 
                         do
                         {
-                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                             Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Program.BW).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
 
@@ -324,11 +325,11 @@ namespace ReceiverTests
                         {
                             if (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth) //External Baseband is in use
                             {
-                                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq + "MHz");
+                                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
                             }
                             else
                             {
-                                Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq + "MHz");
+                                Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + CurrentFreq.ToString(CultureInfo.InvariantCulture) + "MHz");
                             }
 
                             Program.Report.TableRow("LTE Interfering Signal ", "", CurrentFreq.ToString(), InterferenceBandwidth(Carriers[0].Bandwidth).ToString(), "", Program.InterfererLevel.ToString(), CMWrun.Report.tcStatus.tsPassed);
@@ -775,11 +776,11 @@ namespace ReceiverTests
 
                 // Carrier offsets are held in MHz and sent as plain numbers in Hz. For example,
                 // 2.5 MHz becomes 2500000.
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString());
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
 
             }
         }
@@ -850,12 +851,12 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");
                     // The generator level is InterfererLevel raised by the path attenuation. For
                     // example, -43 dBm with 10 dB attenuation gives -33 dBm.
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
 
                     if (Program.secondInterferer == false)
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     else
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                 }
 
                 Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:STAT ON");
@@ -868,12 +869,12 @@ namespace ReceiverTests
                 // AttInterferer(1).
                 if (Channel == 2 || Program.secondInterferer == false)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
 
                     if (Program.secondInterferer == true)
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     else
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
 
 
                     Program.SCPI.send_Command(SessionHandle, "OUTP" + Channel + " ON");
@@ -882,8 +883,8 @@ namespace ReceiverTests
                 {
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":REM:CONN");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:STAT ON");
                 }
             }
@@ -893,12 +894,12 @@ namespace ReceiverTests
                 // numbered by Channel. Only channel 4 goes out through IQO1.
                 if (Channel == 2 || Channel == 3)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));
 
                     if (Program.secondInterferer == true)
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     else
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":FREQ " + Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + 2 + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                     Program.SCPI.send_Command(SessionHandle, "OUTP" + 2 + " ON");
                 }
@@ -906,8 +907,8 @@ namespace ReceiverTests
                 {
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:REM:CONN");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP OFF");
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                 }
             }

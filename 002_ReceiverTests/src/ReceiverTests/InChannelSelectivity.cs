@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using VelreFen.Devices;
 using VelreFen.TestCenter;
 using VelreFen.CMWrun;
@@ -324,11 +325,11 @@ namespace ReceiverTests
             }
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:BW " + BandwidthClass.SCPI_BW(Carriers[i].Bandwidth));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:PLC:CID " + Program.CellID_W);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[i].CenterFrequency + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[i].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             // The RF level is the summed wanted-plus-interferer power from RunTest, not the wanted
             // power alone, because both allocations share this baseband.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].RelPower);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.AttWant(i));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].RelPower.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.AttWant(i).ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:STAT ON");
             if (Program.DreiGPPStandard == "Rel. 8/9")
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:REL R89");
@@ -354,7 +355,7 @@ namespace ReceiverTests
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:ID " + Program.UEID_W);
             // UE1 level is wanted minus interferer in dB (RelLevel). This, together with the
             // composite RF level above, sets the ratio between the two users.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + Carriers[i].RelLevel);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + Carriers[i].RelLevel.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE2:STAT ON");
             // Release 8/9 uses the allocation commands without PUSC:SET1, and Release 10 uses the
             // SET1 form. In the 8/9 branch a second VRB command overwrites the first on baseband
@@ -445,7 +446,7 @@ namespace ReceiverTests
                 // The NB-IoT level is given relative to the LTE carrier. For example, NB-IoT -110
                 // dBm on an LTE carrier at -80 dBm gives -30 dB, while the RF level below is the
                 // LTE carrier power.
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[m].Power - Carriers[n].Power));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[m].Power - Carriers[n].Power).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:STAT ON");
             }
             else
@@ -467,8 +468,8 @@ namespace ReceiverTests
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CELL0:SUBF0:ALL1:PUSC:SET1:VRB " + Program.VRB_I);
             }
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:STAT ON");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[n].CenterFrequency + "MHz");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[n].Power);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[n].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[n].Power.ToString(CultureInfo.InvariantCulture));
             // Answer is filled by this query and sent at once as the sequence length, so the query
             // must come before SLEN.
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:NIOT:ARB:SUGG?", ref Answer, "2");

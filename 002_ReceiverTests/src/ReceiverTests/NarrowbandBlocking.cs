@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using VelreFen.TestCenter.Interfaces;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using VelreFen.Devices;
@@ -1144,11 +1145,11 @@ namespace ReceiverTests
 
                 // The offset is sent in Hz after scaling by 10^6, so 2.5 becomes 2500000. Only
                 // Carriers[0] and Carriers[1] get an offset here.
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString());
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
             }
         }
 
@@ -1227,12 +1228,12 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");
                     // The level sent is the interferer level plus the path attenuation. For
                     // example, -49 dBm with a 2 dB attenuation is sent as -47.
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
 
                     // With one interferer, the frequency is always Interferers[0], whichever
                     // channel carries it.
-                    if (!Program.secondInterferer) { Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency + "MHz"); }
-                    else { Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz"); }
+                    if (!Program.secondInterferer) { Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz"); }
+                    else { Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz"); }
 
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:STAT ON");
                 }
@@ -1246,17 +1247,17 @@ namespace ReceiverTests
                 {
                     // Channel 2 uses attenuation and interferer index 0. Channel 3 in the branch
                     // below uses index 1.
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
-                    if (Program.secondInterferer) { Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz"); }
-                    else { Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency + "MHz"); }
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
+                    if (Program.secondInterferer) { Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz"); }
+                    else { Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz"); }
                     Program.SCPI.send_Command(SessionHandle, "OUTP" + Channel + " ON");
                 }
                 else if (Channel == 3 && Program.secondInterferer)
                 {
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":REM:CONN");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
 
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                 }
@@ -1269,16 +1270,16 @@ namespace ReceiverTests
                 {
                     if (Channel == 2 || Channel == 3)
                     {
-                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
+                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));
                         if (Program.secondInterferer)
                         {
                             // Channel 3 reads Interferers[0] and channel 4 reads Interferers[1] in
                             // this branch. The index is Channel - 3.
-                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         }
                         else
                         {
-                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency + "MHz");
+                            Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         }
                         Program.SCPI.send_Command(SessionHandle, "OUTP2 ON");
                     }
@@ -1286,8 +1287,8 @@ namespace ReceiverTests
                     {
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:REM:CONN");
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP OFF");
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                     }
                 }
@@ -1297,16 +1298,16 @@ namespace ReceiverTests
                     // interferer 0 on RF path 2, and channel 4 uses interferer 1 on IQO1.
                     if (Channel == 3)
                     {
-                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
-                        Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(SessionHandle, "OUTP2 ON");
                     }
                     else if (Channel == 4)
                     {
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:REM:CONN");
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP OFF");
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(1)));
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[1].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(1)).ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[1].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                     }
                 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using VelreFen.TestCenter;
 using VelreFen.Devices.Exceptions;
 using VelreFen.Devices;
@@ -173,11 +174,11 @@ namespace ReceiverTests
 
             }
             //**********************  Setting of Interfering Signal  ********************************************************
-            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
+            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
             // AttCW is passed as the generator's level offset rather than folded into SOUR:POW.
             // Level and offset are both set before OUTP ON, so the output is never switched on at
             // a leftover level.
-            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCW);
+            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCW.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
 
             // This is called after both generators are configured, so the ErrorCheck lines at the
@@ -193,7 +194,7 @@ namespace ReceiverTests
             {
                 // Each step retunes the CW source, writes its row, then holds that frequency for
                 // WaitTime before the next step.
-                Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + freq + "MHz");
+                Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + freq.ToString(CultureInfo.InvariantCulture) + "MHz");
                 // The status is Inconclusive because the program logs each applied frequency and
                 // level but judges nothing. The level shown is InterfererLevel as sent, without
                 // AttCW.
@@ -600,12 +601,12 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT OFF");
 
                     //frequency offset for each configured Carrier
-                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString());
-                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString());
+                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 
                     // AttWant(0) goes to path 1 and AttWant(1) to path 2, both as PGA values.
-                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));
-                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
 
                 }
             }

@@ -7,6 +7,7 @@ using VelreFen.Devices.Exceptions;
 using VelreFen.TestCenter;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 using System.Runtime.InteropServices;
+using System.Globalization;
 using SignalModel;
 using CMWrun = VelreFen.CMWrun;
 
@@ -482,31 +483,31 @@ namespace ReceiverTests
                     // preconfigured and given AttCWInterferer(1).
                     if (!Program.secondInterferer)
                     {
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
                         // The CW level offset is Program.AttCWInterferer(0). The nominal level
                         // stays at InterfererLevel.
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                         Program.SCPI.send_Command(CW.SessionHandle,
-                            "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                            "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                         Program.SCPI.close_VisaChannel(CW.SessionHandle);
                     }
                     else
                     {
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                         Program.SCPI.send_Command(CW.SessionHandle,
-                            "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                            "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                         Program.SCPI.close_VisaChannel(CW.SessionHandle);
 
                         CW2.SessionHandle = Program.SCPI.open_VisaChannel(CW2.DeviceName, true);
                         Program.SCPI.DeviceClear(CW2.SessionHandle);
                         PreConfigureDevice(CW2.SessionHandle);
-                        Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                        Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1));
+                        Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1).ToString(CultureInfo.InvariantCulture));
                         Program.SCPI.send_Command(CW2.SessionHandle,
-                            "SOUR:FREQ " + CW_Interferers[1].CenterFrequency + "MHz");
+                            "SOUR:FREQ " + CW_Interferers[1].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(CW2.SessionHandle, "OUTP ON");
                         Program.SCPI.close_VisaChannel(CW2.SessionHandle);
                     }
@@ -520,9 +521,9 @@ namespace ReceiverTests
                     ChannelON(SMW.SessionHandle, new[] { 1, 2 });
                     Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
                     
-                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
-                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                 }
             }
@@ -538,9 +539,9 @@ namespace ReceiverTests
                         Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
                         Program.SCPI.send_Command(SMW.SessionHandle, "OUTP2 ON");
 
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                     }
                     else
@@ -581,29 +582,29 @@ namespace ReceiverTests
 
                         if (!Program.secondInterferer)
                         {
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW.SessionHandle);
                         }
                         else
                         {
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW.SessionHandle);
 
                             CW2.SessionHandle = Program.SCPI.open_VisaChannel(CW2.DeviceName, true);
                             Program.SCPI.DeviceClear(CW2.SessionHandle);
                             PreConfigureDevice(CW2.SessionHandle);
-                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1));
+                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW2.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[1].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[1].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW2.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW2.SessionHandle);
                         }
@@ -623,9 +624,9 @@ namespace ReceiverTests
                         Program.SCPI.send_Command(SMW.SessionHandle, "OUTP1 ON");
                         Program.SCPI.send_Command(SMW.SessionHandle, "OUTP2 ON");
 
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
-                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
+                        Program.SCPI.send_Command(CW.SessionHandle, "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                         Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
        
                     }
@@ -662,29 +663,29 @@ namespace ReceiverTests
 
                         if (!Program.secondInterferer)
                         {
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW.SessionHandle);
                         }
                         else
                         {
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(0).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW.SessionHandle);
 
                             CW2.SessionHandle = Program.SCPI.open_VisaChannel(CW2.DeviceName, true);
                             Program.SCPI.DeviceClear(CW2.SessionHandle);
                             PreConfigureDevice(CW2.SessionHandle);
-                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel);
-                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1));
+                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
+                            Program.SCPI.send_Command(CW2.SessionHandle, "SOUR:POW:OFFS " + Program.AttCWInterferer(1).ToString(CultureInfo.InvariantCulture));
                             Program.SCPI.send_Command(CW2.SessionHandle,
-                                "SOUR:FREQ " + CW_Interferers[1].CenterFrequency + "MHz");
+                                "SOUR:FREQ " + CW_Interferers[1].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                             Program.SCPI.send_Command(CW2.SessionHandle, "OUTP ON");
                             Program.SCPI.close_VisaChannel(CW2.SessionHandle);
                         }
@@ -1451,11 +1452,11 @@ namespace ReceiverTests
                     // Carrier frequency offsets are kept in MHz and sent in Hz. For example, 2.5
                     // MHz is sent as 2500000.
                     Program.SCPI.send_Command(SessionHandle,
-                        "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString());
+                        "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString(CultureInfo.InvariantCulture));
                     Program.SCPI.send_Command(SessionHandle,
-                        "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString());
-                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));
-                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                        "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
 
                 }
             }
@@ -1564,9 +1565,9 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");
                     // The level sent is InterfererLevel plus Program.AttInterferer(n). For
                     // example, -52 with a value of 3 is sent as -49.
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
-                    if (!Program.secondInterferer) Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency + "MHz");
-                    else Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
+                    if (!Program.secondInterferer) Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+                    else Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:STAT ON");
                 }
             }
@@ -1577,9 +1578,9 @@ namespace ReceiverTests
                 // AttInterferer(0).
                 if (Channel == 2 || !Program.secondInterferer)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
-                    if (Program.secondInterferer) Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
-                    else Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
+                    if (Program.secondInterferer) Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+                    else Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "OUTP" + Channel + " ON");
                 }
                 else if (Channel == 3 && Program.secondInterferer)
@@ -1588,8 +1589,8 @@ namespace ReceiverTests
                     // Interferers[1] and AttInterferer(1).
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:REM:CONN");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP OFF");
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                 }
             }
@@ -1600,16 +1601,16 @@ namespace ReceiverTests
                 // Interferers[1].
                 if(Channel == 2 || Channel == 3)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)));
-                    Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SOUR2:POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR2:FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "OUTP2 ON");
                 }
                 else if (Channel == 4)
                 {
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:REM:CONN");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:COUP OFF");
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:STAT ON");
                 }
 

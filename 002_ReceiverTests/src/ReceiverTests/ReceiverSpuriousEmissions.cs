@@ -52,7 +52,7 @@ namespace ReceiverTests
             Program.SCPI.send_Command(FSWDevice.SessionHandle, "CALC:PEAK:SUBR 1");
             // The interferer level is applied as a reference level offset and appears in the
             // report as the attenuation level in dB.
-            Program.SCPI.send_Command(FSWDevice.SessionHandle, "DISP:TRAC:Y:RLEV:OFFS " + Program.InterfererLevel);
+            Program.SCPI.send_Command(FSWDevice.SessionHandle, "DISP:TRAC:Y:RLEV:OFFS " + Program.InterfererLevel.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG1:DEL");
 
 
@@ -80,10 +80,10 @@ namespace ReceiverTests
 
             // Each range gets a flat limit because start and stop are equal. Range 1 uses AttWant1
             // and range 2 uses AttWant2, as copied in the constructor.
-            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG1:LIM:STAR " + LimitTop);
-            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG1:LIM:STOP " + LimitTop);
-            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG2:LIM:STAR " + LimitBottom);
-            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG2:LIM:STOP " + LimitBottom);
+            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG1:LIM:STAR " + LimitTop.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG1:LIM:STOP " + LimitTop.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG2:LIM:STAR " + LimitBottom.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG2:LIM:STOP " + LimitBottom.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(FSWDevice.SessionHandle, "LIST:RANG:LIM:STAT ON");
             Program.SCPI.send_Command(FSWDevice.SessionHandle, "CALC:ESP:PSE:AUTO ON");
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using VelreFen.Devices.Exceptions;
 using System.Threading;
+using System.Globalization;
 using SignalModel;
 using GUID_41A6D00C_1851_46A2_AAAA_336BA27B3F57;
 
@@ -198,10 +199,10 @@ namespace ReceiverTests
                 Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR2:STAT ON");       // Route stream 2 to RF1
                 Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT OFF");
                 // FOFF is sent in Hz. The stored offset is scaled by 10^6, so 2.5 becomes 2500000.
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset*Math.Pow(10.0,6.0)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));       // Correction offset for summed carriers
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset*Math.Pow(10.0,6.0)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));       // Correction offset for summed carriers
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
             }
         }
 
@@ -256,9 +257,9 @@ namespace ReceiverTests
             }
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:ID " + Program.UEID_W);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ "+Carriers[i].CenterFrequency + "MHz");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS "+Program.AttWant(i));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ "+Carriers[i].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS "+Program.AttWant(i).ToString(CultureInfo.InvariantCulture));
 
             SetAdditionalBBSettings(SessionHandle, Channel);
            
@@ -280,7 +281,7 @@ namespace ReceiverTests
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:NIOT:FRC:STAT ON");
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:ID " + Program.UEID_W);
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[i].CenterFrequency + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[i].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
 
             // For ETC7 within baseband bandwidth the carriers share one baseband, so UE1 power is
             // given relative to MeanPower. A carrier at -90 dBm with a mean of -87 dBm gets -3 dB.
@@ -288,23 +289,23 @@ namespace ReceiverTests
             {       // Use relative level if Carrier are routed to SGs directly
                 if (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth)
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power);
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power.ToString(CultureInfo.InvariantCulture));
                 }
                 else
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[i].Power - Program.MeanPower));
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[i].Power - Program.MeanPower).ToString(CultureInfo.InvariantCulture));
                 }
             }
             else
             {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power);
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[i].Power.ToString(CultureInfo.InvariantCulture));
             }
 
             // The per-path offset is applied only when the carriers need more than one baseband's
             // bandwidth and are therefore summed via RF.
             if (Program.MCBandwidth > Program.SMWList[0].BasebandBandwidth)                 // Corrections only for RF summation
             {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.AttWant(i));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW:OFFS " + Program.AttWant(i).ToString(CultureInfo.InvariantCulture));
             }
             // The suggested ARB sequence length is queried and sent back straight away as the
             // sequence length. The demo reply is 2.
@@ -372,7 +373,7 @@ namespace ReceiverTests
             {
                 // UE1 power is relative to the source level set below. For example, -100 dBm
                 // against -90 dBm gives -10 dB.
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[ii].Power - Carriers[iii].Power));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:POW " + (Carriers[ii].Power - Carriers[iii].Power).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:STAT ON");
             }
             else
@@ -397,8 +398,8 @@ namespace ReceiverTests
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CELL0:SUBF0:ALL1:PUSC:STAT ON");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:STAT ON");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[iii].CenterFrequency + "MHz");
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[iii].Power);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Carriers[iii].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + Carriers[iii].Power.ToString(CultureInfo.InvariantCulture));
             
             // The suggested length is queried for UE1 even when UE1 was switched off above.
             Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:NIOT:ARB:SUGG?", ref Answer, "2");
@@ -418,10 +419,10 @@ namespace ReceiverTests
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:STAT ON");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:BW " + BandwidthClass.SCPI_BW(Carriers[0].Bandwidth));
             // DFR takes the stored offset as is, without the 10^6 scaling used for FOFF.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:DFR " + Carriers[0].FrequencyOffset);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:DFR " + Carriers[0].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:BW " + BandwidthClass.SCPI_BW(Carriers[1].Bandwidth));
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[1].FrequencyOffset);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[1].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:STAT ON");
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL1:FRC:STAT ON");       // Don't use FRC for cell 0
@@ -430,14 +431,14 @@ namespace ReceiverTests
             if (Program.fillCarriers)
             {
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:BW " + BandwidthClass.SCPI_BW(Carriers[0].Bandwidth));
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:DFR " + Carriers[2].FrequencyOffset);
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:DFR " + Carriers[2].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:STAT ON");
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL2:FRC:STAT ON");
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL2:FRC:TYPE " + getFRC(Carriers[0].Bandwidth));
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:BW " + BandwidthClass.SCPI_BW(Carriers[1].Bandwidth));
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:DFR " + Carriers[3].FrequencyOffset);
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:DFR " + Carriers[3].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:STAT ON");
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL3:FRC:STAT ON");
@@ -459,7 +460,7 @@ namespace ReceiverTests
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:BW " + BandwidthClass.SCPI_BW(Carriers[Index].Bandwidth));
 
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[Index+2].FrequencyOffset);
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[Index+2].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:STAT ON");
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL1:FRC:STAT ON");       // Don't use FRC for cell 0
@@ -527,8 +528,8 @@ namespace ReceiverTests
                 Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":REM:CONN");    // Connect External IQ-Output #InterferenceChannel 
                                                                                                        // to first SGMMB interferer
                 Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel-2) + ":RF:COUP OFF");   // No Load
-                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));        // Hardcoded RF out power
-                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));        // Hardcoded RF out power
+                Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
             }
             else if (!Program.NB_IoT)
             {
@@ -539,13 +540,13 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");         // No Load
                     // This path always uses IQO1, but takes the interferer and attenuation index
                     // from Channel - 2. For channel 3 that is Interferers[1].
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)));        // Hardcoded RF out power
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 2)).ToString(CultureInfo.InvariantCulture));        // Hardcoded RF out power
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 2].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                 }
                 else
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));      // Set power of first source
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency + "MHz");          // Same frequency only for first interferer
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));      // Set power of first source
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");          // Same frequency only for first interferer
                 }
             }
             else
@@ -555,20 +556,20 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":REM:CONN");    // Connect External IQ-Output #InterferenceChannel 
                                                                                                                // to first(!) SGMMB interferer (as all non-contiguous LTE interferers are summed now)
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:COUP OFF");         // No Load
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)));        // Hardcoded RF out power
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel - 3)).ToString(CultureInfo.InvariantCulture));        // Hardcoded RF out power
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO1:RF:FREQ " + Interferers[Channel - 3].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                 }
                 else if(Program.MultiCarrier)
                 {
                     // In multi-carrier NB-IoT, level and frequency go to the source one below
                     // Channel.
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel-1) + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));      // Set power of first source
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel-1) + ":FREQ " + Interferers[0].CenterFrequency + "MHz");          // Same frequency only for first interferer
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel-1) + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));      // Set power of first source
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel-1) + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");          // Same frequency only for first interferer
                 }
                 else
                 {
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));      // Set power of first source
-                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency + "MHz");          // Same frequency only for first interferer
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));      // Set power of first source
+                    Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[0].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");          // Same frequency only for first interferer
                 }
             }
 
@@ -646,8 +647,8 @@ namespace ReceiverTests
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":REM:CONN");    // Connect External IQ-Output #InterferenceChannel 
                     // to first(!) SGMMB interferer (as all non-contiguous LTE interferers are summed now)
                     Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:COUP OFF");         // No Load
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel-3)));        // Hardcoded RF out power
-                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Index].CenterFrequency + "MHz");
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel-3)).ToString(CultureInfo.InvariantCulture));        // Hardcoded RF out power
+                    Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 2) + ":RF:FREQ " + Interferers[Index].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
  
                 }
                 else
@@ -657,8 +658,8 @@ namespace ReceiverTests
                         // Channel 3 is added to RF2 as stream 3, so its level and frequency are
                         // set on source 2, which feeds RF2.
                         Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR3:STAT ON");        // Add NB-IoT signal to RF2
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel - 1) + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));      // Set power of first source
-                        Program.SCPI.send_Command(SessionHandle, "SOUR" + ( Channel - 1 ) + ":FREQ " + Interferers[Index].CenterFrequency + "MHz");          // Same frequency only for first interferer
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + (Channel - 1) + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));      // Set power of first source
+                        Program.SCPI.send_Command(SessionHandle, "SOUR" + ( Channel - 1 ) + ":FREQ " + Interferers[Index].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");          // Same frequency only for first interferer
                     }
                     else if (Channel == 4)
                     {
@@ -666,16 +667,16 @@ namespace ReceiverTests
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":REM:CONN");    // Connect External IQ-Output #InterferenceChannel 
                         // to first(!) SGMMB interferer(as all non-contiguous LTE interferers are summed now)
                         Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:COUP OFF");         // No Load
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel-3)));        // Hardcoded RF out power
-                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:FREQ " + Interferers[Index].CenterFrequency + "MHz");
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:POW " + (Program.InterfererLevel + Program.AttInterferer(Channel-3)).ToString(CultureInfo.InvariantCulture));        // Hardcoded RF out power
+                        Program.SCPI.send_Command(SessionHandle, "SCON:EXT:IQO" + (Channel - 3) + ":RF:FREQ " + Interferers[Index].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");
                     }
                 }
                 
             }
             else
             {
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)));      // Set power of first source
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Index].CenterFrequency + "MHz");          // Same frequency only for first interferer
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":POW " + (Program.InterfererLevel + Program.AttInterferer(0)).ToString(CultureInfo.InvariantCulture));      // Set power of first source
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FREQ " + Interferers[Index].CenterFrequency.ToString(CultureInfo.InvariantCulture) + "MHz");          // Same frequency only for first interferer
             }
             
         }
@@ -709,10 +710,10 @@ namespace ReceiverTests
                 Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE ADD");
                 Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR2:STAT ON");       // Route stream 2 to RF1
                 Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT OFF");
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString());
-                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0));       // Correction offset for summed carriers
-                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:FOFF " + (Carriers[0].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:FOFF " + (Carriers[1].FrequencyOffset * Math.Pow(10.0, 6.0)).ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR1:BB:PGA " + Program.AttWant(0).ToString(CultureInfo.InvariantCulture));       // Correction offset for summed carriers
+                Program.SCPI.send_Command(SessionHandle, "SOUR2:BB:PGA " + Program.AttWant(1).ToString(CultureInfo.InvariantCulture));
 
             }
         }
