@@ -187,6 +187,28 @@ public class LTE_BS_Px_Tests_Tests
         Assert.DoesNotContain("AWGN:MODE ONLY", output);
     }
 
+    [Theory]
+    // 8.2.1A sends the UL-SCH-only coding mode it sets the power for.
+    [InlineData("PerformanceTests=8.2.1A PUSCH in Multipath Fading Conditions (Two Antenna Ports)", "SMx> SOUR1:BB:EUTR:UL:UE1:PUSC:CCOD:MODE ULSCHonly")]
+    // 8.5.3, preamble format 1: the trigger delay is 267 microseconds.
+    [InlineData("PerformanceTests=8.5.3 Performance Requirements for NPRACH;T853_PreambleFormat=1", "SMx> SOUR1:BB:EUTR:TRIG:EXT1:TDEL 267 us")]
+    // 8.3.5 in FDD sends the 4-bit pattern, so the 4-bit SNR applies even with the 16-bit option set: -3.1 dB plus -16.99 dB.
+    [InlineData("PerformanceTests=8.3.5 ACK missed Detection for PUCCH Format 3;DuplexMode=FDD;T835_16Bit=true;Bandwidth=10", "SMx> SOUR1:AWGN:CNR -20.09dB")]
+    public void Measurement_sends_the_values_the_settings_ask_for(string settings, string traffic)
+    {
+        Assert.Contains(traffic, Measure(settings.Split(';')));
+    }
+
+    [Fact]
+    public void Measurement_sends_the_same_numbers_with_a_decimal_comma_culture()
+    {
+        string output = RunWithDecimalComma(() => new LTE_BS_Px_Tests(), new[] { "PerformanceTests=8.2.7 PUSCH in Multipath Fading Conditions for Coverage Enhancement (Single Antenna Port)",
+            "FeedbackMode=Serial", "AddUserDelay=-0.5", "Bandwidth=1.4", "AttenuationSMx1=1.5" }, "Measurement");
+        Assert.Contains("SMx> SOUR1:BB:EUTR:UL:BW BW1_40", output);
+        Assert.Contains("SMx> SOUR1:BB:EUTR:UL:RTFB:ADUD -0.5", output);
+        RunWithDecimalComma(() => new LTE_BS_Px_Tests(), new[] { PRACH, "Bandwidth=3" }, "Measurement");
+    }
+
     [Fact]
     public void PRACH_false_detection_sends_noise_only()
     {

@@ -38,6 +38,7 @@ public class LTE_BS_Rx_Tests_Tests
     [Theory]
     [InlineData(new[] { "Bandwidth=5" }, "   LTE Wanted Signal |  | 1920 | 5 |")]
     [InlineData(new[] { "ETC=ETC1", "RT", "MultiCarrier=true", "NarrowestBandwidth=5" }, "Multi-Carrier ETC1")]
+    [InlineData(new[] { "ETC=ETC1", "RT", "MultiCarrier=true", "NarrowestBandwidth=1.4", "Support5MHzCarrier=true" }, "   LTE Signal at lower Edge |  | 1912.5 | 5 |")]
     [InlineData(new[] { "ETC=ETC3", "RT", "MultiCarrier=true", "NarrowestBandwidth=5", "fillCarriers=true", "MCBandwidth=40" }, "   LTE Signal adjacent to Carrier at higher Edge |  | 1932.5 | 5 |")]
     [InlineData(new[] { "NB_IoT=true", "Bandwidth=0.2", "NBIoT_Depl=Standalone" }, "   NB-IoT Wanted Signal |  | 1920 | 0.2 |")]
     [InlineData(new[] { "NB_IoT=true", "Bandwidth=10", "NBIoT_Depl=In-band" }, "   NB-IoT In-band Signal |  | 1915.77 | 0.2 |")]
@@ -79,6 +80,30 @@ public class LTE_BS_Rx_Tests_Tests
             "NBIoT_Depl=In-band", "NB_IoT_Power=-100", "InterfererLevel=-110", "MeanPower=-70" }, "Measurement");
         Assert.Contains("SMx> SOUR1:AWGN:CNR 10", output);
         Assert.Contains("C/N: 10 dB", output);
+    }
+
+    // Each interferer and NB-IoT carrier gets its own settings; layouts without a second NB-IoT carrier run through.
+    [Theory]
+    [InlineData("ReceiverTest=7.5a Adjacent Channel Selectivity;NB_IoT=true;Bandwidth=0.2;NBIoT_Depl=Standalone", "SMx> SOUR2:BB:EUTR:UL:UE1:NIOT:FRC:STAT ON")]
+    [InlineData("ReceiverTest=7.5b Narrow-Band Blocking;ETC=ETC7;NB_IoT=true;MultiCarrier=true;Bandwidth=0.2;NBIoT_Depl=Standalone;NarrowestBandwidth=5;secondInterferer=true;InterfererLevel=-49;AttInt=1;AttInt2=7", "SMx> SOUR2:POW -48")]
+    [InlineData("ReceiverTest=7.6a In-Band Blocking;ETC=ETC8;NB_IoT=true;MultiCarrier=true;Bandwidth=5;NBIoT_Depl=In-band;NarrowestBandwidth=5;secondInterferer=true;InterfererLevel=-49;AttInt=1;AttInt2=7", "SMx> SOUR2:POW -48")]
+    [InlineData("ReceiverTest=7.8 Receiver Intermodulation;MultiCarrier=true;ETC=ETC3;NarrowestBandwidth=5;secondInterferer=true;Narrowband=true", "SMx> SOUR3:BB:EUTR:UL:SUBF0:ALL0:PUSC:SET1:VRB 20")]
+    [InlineData("ReceiverTest=7.3 Dynamic Range;ETC=ETC8;NB_IoT=true;MultiCarrier=true;Bandwidth=5;NBIoT_Depl=In-band;NarrowestBandwidth=5;secondNBIoT=false", "-- Table: 7.3 Dynamic Range")]
+    [InlineData("ReceiverTest=7.4 In-Channel Selectivity;ETC=ETC8;NB_IoT=true;MultiCarrier=true;Bandwidth=5;NBIoT_Depl=In-band;NarrowestBandwidth=5;secondNBIoT=false", "-- Table: 7.4 In-Channel Selectivity")]
+    public void Interferers_and_NB_IoT_carriers_take_their_own_settings(string settings, string line)
+    {
+        string output = TestHost.Run(new LTE_BS_Rx_Tests(), settings.Split(';'), "Measurement");
+        Assert.Contains(line, output);
+        Assert.DoesNotContain("Exception was thrown", output);
+    }
+
+    [Fact]
+    public void Measurement_sends_the_same_numbers_with_a_decimal_comma_culture()
+    {
+        string output = RunWithDecimalComma(() => new LTE_BS_Rx_Tests(), new[] { "ReceiverTest=7.2 Reference Sensitivity Level", "Bandwidth=1.4" }, "Measurement");
+        Assert.Contains("SMx> SOUR1:BB:EUTR:UL:BW BW1_40", output);
+        RunWithDecimalComma(() => new LTE_BS_Rx_Tests(), new[] { "ReceiverTest=7.8 Receiver Intermodulation", "AttWant1=2.5", "AttCW=3.5",
+            "MultiCarrier=true", "ETC=ETC3", "secondInterferer=true", "NarrowestBandwidth=1.4" }, "Measurement");
     }
 
     [Fact]

@@ -87,6 +87,26 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     }
 
     [Fact]
+    public void Co_channel_option_2_offsets_the_interferer_path_by_the_generator_attenuation()
+    {
+        string output = Run("txtestList=6.2.8 Home BS Output Power for Co-Channel E-UTRA Channel Protection", "H628_opt2=true", "wantedAtt=3.5", "interferAtt=1.25");
+        Assert.Contains("SMx> SOUR1:POW:OFFS 1.25db", output);
+        Assert.DoesNotContain("SMx> SOUR1:POW:OFFS 3.5db", output);
+    }
+
+    [Fact]
+    public void Measurement_sends_the_same_numbers_with_a_decimal_comma_culture()
+    {
+        string[] settings = { "CF=1842.5", "wantedAtt=3.5", "interferAtt=1.25", "LevelWanted=-10.5" };
+        foreach (string test in new[] { "6.2.6 Home BS Output Power for Adjacent UTRA Channel Protection", "6.4    Transmit ON/OFF Power", "6.5.1 / 6.5.2 Frequency Error / EVM", "6.6.1 Occupied Bandwidth", "6.7    Transmitter Intermodulation" })
+            RunWithDecimalComma(() => new LTE_BS_Tx_Tests(), settings.Concat(new[] { "txtestList=" + test }).ToArray(), "Measurement");
+        string output = RunWithDecimalComma(() => new LTE_BS_Tx_Tests(), new[] { "txtestList=6.6.2 ACLR", "MultiCarrier=true", "MC1CF=1800.5", "MC2CF=1820.5" }, "Measurement");
+        Assert.Contains("FSx> SENS:FREQ:CENT:CC1 1800.5MHz", output);
+        // The analyser's answer "9999.0,..." is read as 9999 and reported in the culture's own format.
+        Assert.Contains("   Power Tx Channel 0 |  |  |  |  | 9999,00 | tsInfo", output);
+    }
+
+    [Fact]
     public void Time_alignment_simulation_uses_two_antennas_for_one_carrier_and_the_spacing_for_two()
     {
         string output = Run("txtestList=6.5.3 Time Alignment Error", "simulation=true", "nBandwidth=15");

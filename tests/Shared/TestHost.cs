@@ -2,6 +2,7 @@
 // runs it and gives back what it printed, the report and the instrument traffic.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,31 @@ static class TestHost
         bool ok = false;
         output = Capture(() => ok = Program.Run(test, testcases));
         return ok;
+    }
+
+    /// <summary>
+    /// Runs the testcases once in the invariant culture and once in one with a decimal comma (de-DE),
+    /// each on a new plug-in, and asserts that the instruments get the same commands; returns the second output.
+    /// </summary>
+    public static string RunWithDecimalComma(Func<CTestBase> plugin, string[] settings, params string[] testcases)
+    {
+        CultureInfo old = CultureInfo.CurrentCulture;
+        try
+        {
+            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            string invariant = Run(plugin(), settings, testcases);
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            string comma = Run(plugin(), settings, testcases);
+            Xunit.Assert.Equal(Traffic(invariant), Traffic(comma));
+            return comma;
+        }
+        finally { CultureInfo.CurrentCulture = old; }
+    }
+
+    /// <summary>The instrument trace lines of an output ("SMx> ...", "FSx< ...").</summary>
+    static string[] Traffic(string output)
+    {
+        return output.Split('\n').Where(l => System.Text.RegularExpressions.Regex.IsMatch(l, @"^\w+[<>] ")).ToArray();
     }
 
     /// <summary>Opens the property page as the host does and shows it.</summary>

@@ -95,6 +95,16 @@ public class WCDMA_BS_Rx_Tests_Tests
     }
 
     [Fact]
+    public void Measurement_sends_the_same_numbers_with_a_decimal_comma_culture()
+    {
+        foreach (string test in new[] { "7.4 Adjacent Channel Selectivity", "7.5 Blocking Characteristics", "7.6 Intermodulation Characteristics", "7.8 Verification of the internal BER calculation" })
+            RunWithDecimalComma(() => new WCDMA_BS_Rx_Tests(), new[] { "ReceiverTest=" + test, "Frequency=1932.50", "Att_Path1=2.5", "BER=0.05",
+                "Modulation=CW", "CWgenerator=true", "InterfererStart=1940.00", "InterfererStop=1941.00", "WaitTime=0" }, "Measurement");
+        string output = RunWithDecimalComma(() => new WCDMA_BS_Rx_Tests(), new[] { "ReceiverTest=7.3 Dynamic Range", "Power=-91.30", "InterfererLevel=-73.00" }, "Measurement");
+        Assert.Contains("SMx> SOURce1:BB:W3GPp:TS25141:AWGN:CNR -18.3 dB", output);
+    }
+
+    [Fact]
     public void Property_page_choices_and_their_defaults_reach_the_plugin()
     {
         WCDMA_BS_Rx_Tests test = new WCDMA_BS_Rx_Tests();
@@ -104,6 +114,9 @@ public class WCDMA_BS_Rx_Tests_Tests
         Find<ComboBox>(page, "cob_receiverTest").SelectedItem = "7.5 Blocking Characteristics";
         Find<ComboBox>(page, "cob_BSClass_Selected").SelectedItem = "Local Area BS";
         Find<ComboBox>(page, "cob_Modulation").SelectedItem = "CW";
+        // Back on blocking from another test, the CW interferer still comes from the external generator.
+        Find<ComboBox>(page, "cob_receiverTest").SelectedItem = "7.4 Adjacent Channel Selectivity";
+        Find<ComboBox>(page, "cob_receiverTest").SelectedItem = "7.5 Blocking Characteristics";
         Assert.NotNull(Find<PictureBox>(page, "pb_GeneralTestSetup").Image);
         Program.WriteBack(page);
         page.Close();

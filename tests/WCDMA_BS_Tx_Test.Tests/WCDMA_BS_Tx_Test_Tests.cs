@@ -51,6 +51,13 @@ public class WCDMA_BS_Tx_Test_Tests
     }
 
     [Fact]
+    public void Measurement_sends_the_same_numbers_with_a_decimal_comma_culture()
+    {
+        foreach (string test in new[] { "6.3 Frequency Error/ 6.4.4 Total Power Dynamic Range / 6.7.1 EVM", "6.5.1 Occupied bandwidth", "6.5.2.2 Adjacent Channel Leakage power ratio (ACLR)", "6.6   Transmit Intermodulation" })
+            RunWithDecimalComma(() => new WCDMA_BS_Tx_Test(), new[] { "txtestList=" + test, "CF=1932.4", "FSxAtt=12.5" }, "Measurement");
+    }
+
+    [Fact]
     public void Property_page_edits_reach_the_plugin()
     {
         WCDMA_BS_Tx_Test test = new WCDMA_BS_Tx_Test();
@@ -80,8 +87,10 @@ public class WCDMA_BS_Tx_Test_Tests
     [Fact]
     public void Intermodulation_reports_the_interferer_level_as_wanted_level_plus_CNR()
     {
-        string output = TestHost.Run(new WCDMA_BS_Tx_Test(), new[] { "txtestList=6.6   Transmit Intermodulation", "TotalLevel=-20.00", "CNR=-30.00", "ModulationOff=+10" }, "Measurement");
+        string output = TestHost.Run(new WCDMA_BS_Tx_Test(), new[] { "txtestList=6.6   Transmit Intermodulation", "TotalLevel=-20.00", "CNR=-30.00", "ModulationOff=+10", "FSxAtt=12.5" }, "Measurement");
         Assert.Contains("Interfeing Signal Power :-50 dBm", output);
+        // The analyser reset before the SEM sweep is followed by the attenuation offset again.
+        Assert.True(output.LastIndexOf("FSx> DISP:TRAC:Y:RLEV:OFFS 12.5") > output.LastIndexOf("FSx> *RST;*CLS;*OPC?"));
         Assert.Contains("-- Table: 6.6 TX Intermodulation ACLR", output);
         Assert.DoesNotContain("-- Table: 6.7", output);
     }
