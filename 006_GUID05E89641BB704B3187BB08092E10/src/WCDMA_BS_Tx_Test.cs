@@ -412,7 +412,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             double[] dRBW = new double[2] { -999, -999 };
             double[] dPow_MHz = new double[2] { -999, -999 };
 
-            bool bFailed;
+            bool bPassed;
             int iSize;
 
             // Slot counter shared by the slot loops of cases 3, 11 and 12. Case 12 resets it
@@ -869,7 +869,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         if (HomeBS) { Report.InfoLine("BS Standard: Home BS, " + PowerClass); }
                         else { Report.InfoLine("BS Standard: Normal BS, " + PowerClass); }
                         Txgeneral(CF, ScrCode);
-                        iSize = TxSEM(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
+                        iSize = TxSEM(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bPassed);
 
                         Report.Table("6.5.2.1 Spectrum Emission Mask", "", "");
                         Report.TableHeader("SEM (Range)", "", "Start (MHz)", "Stop (MHz)", "RBW (MHz)", "Level (dBm)", "Status");
@@ -884,7 +884,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                                                                 tcStatus.Passed);
                         }
 
-                        Report.TableRow("Over all", "", "-", "-", "-", bFailed.ToString(), tcStatus.Passed);
+                        Report.TableRow("Over all", "", "-", "-", "-", bPassed.ToString(), tcStatus.Passed);
                         Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
                         break;
 
@@ -901,7 +901,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         else { Report.InfoLine("BS Standard: Normal BS"); }
                         Report.InfoLine("Tx Cahnnel Count: " + ChannelCount);
                         Txgeneral(CF, ScrCode);
-                        iSize = TxACLR(out dPow_MHz, out bFailed);
+                        iSize = TxACLR(out dPow_MHz, out bPassed);
                         
                         Report.Table("6.5.2.2 Adjacent Channel Leakage power ratio (ACLR)", "", "");
                         Report.TableHeader("Power (Range)", "", " ", " ", " ", "Level (dBm)", "Status");
@@ -910,7 +910,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.TableRow("Power Adjacent Channel higher", "", "", "", "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                         Report.TableRow("Power Alternate Channel lower", "", "", "", "", dPow_MHz[3].ToString("0.00"), tcStatus.Passed);
                         Report.TableRow("Power Alternate Channel higher", "", "", "", "", dPow_MHz[4].ToString("0.00"), tcStatus.Passed);
-                        Report.TableRow("Over all", "", "-", "-", "-", bFailed.ToString(), tcStatus.Passed);
+                        Report.TableRow("Over all", "", "-", "-", "-", bPassed.ToString(), tcStatus.Passed);
                         break;
 
                     case 9: // 6.5.3 Spurious emissions
@@ -920,7 +920,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         Report.InfoLine("Scrambling Code:" + ScrCode);
                         Report.InfoLine("FSx Attenuation:" + FSxAtt + " dB");
 
-                        iSize = TxSpurEmissions(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
+                        iSize = TxSpurEmissions(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bPassed);
 
                         Report.Table("6.5.3 Spurious emissions", "", "");
                         Report.TableHeader("Test Item", "", "Start (MHz)", "Stop BW (MHz)", "RBW (MHz)", "dBm ", "Status");
@@ -936,7 +936,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                                                                tcStatus.Passed);
                         }
 
-                        Report.TableRow("Over all", "", "-", "-", "-", bFailed.ToString(), tcStatus.Passed);
+                        Report.TableRow("Over all", "", "-", "-", "-", bPassed.ToString(), tcStatus.Passed);
                         Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
                         break;
 
@@ -1076,7 +1076,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         // TxSpurEmissions sets no centre frequency of its own, so it is set here
                         // first.
                         SCPI.send_Command(iSessionHandleFSx, "SENS:FREQ:CENT " + CF.ToString(System.Globalization.CultureInfo.InvariantCulture) + "MHz");
-                        iSize = TxSpurEmissions(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
+                        iSize = TxSpurEmissions(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bPassed);
 
                         Report.Table("6.6 Tx Intermodulation Spurious Emissions", "", "");
                         Report.TableHeader("Test Item", "", "Start (MHz)", "Stop (MHz)", "RBW (MHz)", "Level (dBm) ", "Status");
@@ -1090,7 +1090,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                                                                tcStatus.Passed);
                         }
 
-                        Report.TableRow("Over all", "", "-", "-", "-", bFailed.ToString(), tcStatus.Passed);
+                        Report.TableRow("Over all", "", "-", "-", "-", bPassed.ToString(), tcStatus.Passed);
                         Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
                         // The spurious sweep left the analyzer in the SAN application. After *RST,
@@ -1103,7 +1103,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                         SCPI.send_Command(iSessionHandleFSx, "DISP:TRAC:Y:RLEV " + RefLevel + "dBm");
                         Txgeneral(CF, ScrCode);
 
-                        iSize = TxSEM(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bFailed);
+                        iSize = TxSEM(out dFreqStart, out dFreqStop, out dRBW, out dPow_MHz, out bPassed);
 
                         Report.Table("6.6 Tx Intermodulation Spectrum Emission Mask", "", "");
                         Report.TableHeader("SEM (Range)", "", "Start (MHz)", "Stop (MHz)", "RBW (MHz)", "Level (dBm)", "Status");
@@ -1117,7 +1117,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                                                                 tcStatus.Passed);
                         }
 
-                        Report.TableRow("Over all", "", "-", "-", "-", bFailed.ToString(), tcStatus.Passed);
+                        Report.TableRow("Over all", "", "-", "-", "-", bPassed.ToString(), tcStatus.Passed);
                         Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
                         switch (ModulationOffNR)
@@ -1131,28 +1131,28 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                 // distance: 2007.5 - 2000 gives 7.5 MHz. A window above CF is read
                                 // from the upper adjacent result, index 2. One below CF is read
                                 // from the lower result, index 1.
-                                iSize = ACLR_Intermod(dBW[0], Math.Abs(dMeasOffset[0] - CF), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[0], Math.Abs(dMeasOffset[0] - CF), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 2f1 - f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range higher", "", dMeasOffset[0].ToString(), dBW[0].ToString("0.00"), "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[1], Math.Abs(dMeasOffset[1] - CF), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[1], Math.Abs(dMeasOffset[1] - CF), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 2f2 - f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range lower", "", dMeasOffset[1].ToString(), dBW[1].ToString("0.00"), "", dPow_MHz[1].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[2], Math.Abs(dMeasOffset[2] - CF), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[2], Math.Abs(dMeasOffset[2] - CF), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 3f1 - 2f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range higher", "", dMeasOffset[2].ToString(), dBW[2].ToString("0.00"), "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[3], Math.Abs(dMeasOffset[3] - CF), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[3], Math.Abs(dMeasOffset[3] - CF), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 3f2 - 2f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
@@ -1165,28 +1165,28 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                                 // Mirror of the branch above. Here [1] and [5] lie below CF and
                                 // are reported from index 1; [3] and [7] lie above and are
                                 // reported from index 2.
-                                iSize = ACLR_Intermod(dBW[0], Math.Abs(CF - dMeasOffset[0]), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[0], Math.Abs(CF - dMeasOffset[0]), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 2f1 - f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range lower", "", dMeasOffset[0].ToString(), dBW[0].ToString("0.00"), "", dPow_MHz[1].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[1], Math.Abs(CF - dMeasOffset[1]), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[1], Math.Abs(CF - dMeasOffset[1]), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 2f2 - f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range higher", "", dMeasOffset[1].ToString(), dBW[1].ToString("0.00"), "", dPow_MHz[2].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[2], Math.Abs(CF - dMeasOffset[2]), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[2], Math.Abs(CF - dMeasOffset[2]), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 3f1 - 2f2", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
                                 Report.TableRow("Power Meas Range lower", "", dMeasOffset[2].ToString(), dBW[2].ToString("0.00"), "", dPow_MHz[1].ToString("0.00"), tcStatus.Passed);
                                 Report.InfoLine("FSx: " + ErrorCheck(iSessionHandleFSx));
 
-                                iSize = ACLR_Intermod(dBW[3], Math.Abs(CF - dMeasOffset[3]), out dPow_MHz, out bFailed);
+                                iSize = ACLR_Intermod(dBW[3], Math.Abs(CF - dMeasOffset[3]), out dPow_MHz, out bPassed);
                                 Report.Table("6.6 TX Intermodulation ACLR @ 3f2 - 2f1", "", "");
                                 Report.TableHeader("Power (Range)", "", "Meas Freq (MHz)", "Channel BW (MHz)", " ", "Level (dBm)", "Status");
                                 Report.TableRow("Power Tx Channel", "", "", "", "", dPow_MHz[0].ToString("0.00"), tcStatus.Passed);
@@ -1541,7 +1541,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
         /// the number of 11-field records read from the trace list.
         /// </summary>
         private int TxSEM(out double[] dFreqStart, out double[] dFreqStop, out double[] dRBW,
-                          out double[] dPowAbs, out bool bFailed)
+                          out double[] dPowAbs, out bool bPassed)
         {
             dFreqStart = new double[12];
             dFreqStop = new double[12];
@@ -1570,8 +1570,8 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
 
             //-------------- SEM Failed or Passed?
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "CALC:LIM:FAIL?", ref sAnswer, "0");
-            if (sAnswer != "0") { bFailed = false; }
-            else { bFailed = true; }
+            if (sAnswer != "0") { bPassed = false; }
+            else { bPassed = true; }
 
             //-------- Output Power during the measurement
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "TRAC2:DATA? LIST", ref sAnswer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
@@ -1603,7 +1603,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
         /// Runs the ACLR measurement with the BS standard, noise correction and transmit channel
         /// count taken from the properties. Returns the number of fields in the ACP reply.
         /// </summary>
-        private int TxACLR(out double[] dPow, out bool bFailed)
+        private int TxACLR(out double[] dPow, out bool bPassed)
         {
             dPow = new double[12];
             SCPI.send_Command(iSessionHandleFSx, "CONF:WCDP:MEAS ACLR");
@@ -1643,13 +1643,13 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
             //----------------- ACPR Limit check--------------------------
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "CALCulate:LIMit:ACPower:ACHannel:RESult?", ref sAnswer, "0");
 
-            if (sAnswer != "PASSED,PASSED") { bFailed = false; }
-            else { bFailed = true; }
+            if (sAnswer != "PASSED,PASSED") { bPassed = false; }
+            else { bPassed = true; }
 
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "CALCulate:LIMit:ACPower:ALTernate1:RESult?", ref sAnswer, "0");
-            if (sAnswer == "PASSED,PASSED" & bFailed) { bFailed = true; return iSize; }
+            if (sAnswer == "PASSED,PASSED" & bPassed) { bPassed = true; return iSize; }
 
-            bFailed = false;
+            bPassed = false;
             //-----------------------------------------
             return iSize;
         }
@@ -1659,7 +1659,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
         /// Returns the raw field count of the trace list. The analyzer stays in SAN afterwards.
         /// </summary>
         private int TxSpurEmissions(out double[] dFreqStart, out double[] dFreqStop, out double[] dRBW,
-                                out double[] dPow, out bool bFailed)
+                                out double[] dPow, out bool bPassed)
         {
             dFreqStart = new double[12];
             dFreqStop = new double[12];
@@ -1682,8 +1682,8 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
 
             //-------------- SpurEmission Failed or Passed?  --------------
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "CALC:LIM:FAIL?", ref sAnswer, "0");
-            if (sAnswer != "0") { bFailed = false; }
-            else { bFailed = true; }
+            if (sAnswer != "0") { bPassed = false; }
+            else { bPassed = true; }
 
             //-------- Output Power during the measurement --------
             SCPI.send_QueryAnswer_Demo(iSessionHandleFSx, "TRAC2:DATA? LIST", ref sAnswer, "9999.0,999.0,99999.0,99999.0,999999.0,9999999.0,99999999.0,9999999");
@@ -1710,7 +1710,7 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
         /// dSpacing MHz from the carrier, with a fixed absolute limit of -13 dBm on both sides.
         /// Returns the field count of the ACP reply.
         /// </summary>
-        private int ACLR_Intermod(double dMeasBW, double dSpacing, out double[] dPow, out bool bFailed)
+        private int ACLR_Intermod(double dMeasBW, double dSpacing, out double[] dPow, out bool bPassed)
         {
             dPow = new double[12];
             SCPI.send_Command(iSessionHandleFSx, "CONF:WCDP:MEAS ACLR");
@@ -1748,8 +1748,8 @@ namespace GUID_05E89641_BB70_4B31_87BB_08092E103DE0
                 dPow[2] = double.Parse(Split(sAnswer, ",", 2), System.Globalization.CultureInfo.InvariantCulture);
             }
 
-            if (sAnswer != "0") { bFailed = false; return iSize; }
-            else { bFailed = true; return iSize; }
+            if (sAnswer != "0") { bPassed = false; return iSize; }
+            else { bPassed = true; return iSize; }
         }
 
         private bool TxPCDE(out double dPow, out double dPCDE)
