@@ -50,10 +50,10 @@ namespace TransmitterTests
         protected override void Simulation()
         {          
             //Signal Generator
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             // Path 2 offset set here is sent again in RunTest. The path 1 offset set above is
             // replaced by wantedAtt once the waveform is built.
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
             Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:BB:EUTR:LINK DOWN");
 
             if (Program.Duplex == LTE_BS_Tx_Tests.Duplexing.TDD)
@@ -94,17 +94,17 @@ namespace TransmitterTests
             while (int.Parse(Answer) < 100);
 
             //Set Power Level to -10dbm.
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", -10) + "dbm");
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", -10) + "dbm");
             //Apply Wanted Signal Attenuation
-            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.wantedAtt) + "db");
+            Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.wantedAtt) + "db");
 
             // Invariant formatting keeps a decimal point in every Windows locale, e.g. 2140.5
             // rather than "2140,5", which the generator would not parse. Multi-carrier tunes to
             // MC_aggCF_SMx instead of Program.CF.
             if (Program.MultiCarrier)
-                Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:FREQ " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", MC_aggCF_SMx) + "MHz");
+                Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:FREQ " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", MC_aggCF_SMx) + "MHz");
             else
-                Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:FREQ " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
+                Program.SCPI.send_Command(this.SMW.SessionHandle, "SOUR1:FREQ " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
                 
             // RF is switched on only after level, offset and frequency are set, so nothing is
             // emitted at earlier settings.
@@ -149,21 +149,21 @@ namespace TransmitterTests
 
             // The offset is applied in path 2 baseband, and path 2 RF is tuned to Program.CF
             // below, so the interferer lands at CF + FrequencyOffset.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:BB:FOFF " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", FrequencyOffset) + " MHZ");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:BB:FOFF " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", FrequencyOffset) + " MHZ");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:MODE ADD");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID:RAT 1.0");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:DISP:MODE RFB");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:MODE CN");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:RMOD CARR");
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", BandwidthClass.Get_BW_AWGN(Program.BWNr)) + "MHz");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:BWID " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", BandwidthClass.Get_BW_AWGN(Program.BWNr)) + "MHz");
             // CNR is DL level minus AWGN level. With H626_DL = -40 and H626_AWGN = -50, CNR is 10
             // dB. The carrier is the power reference, so it stays at H626_DL and the noise
             // follows.
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:CNR " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", -(Program.H626_AWGN - Program.H626_DL)));
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:CARR " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.H626_DL) + "dBm");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:CNR " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", -(Program.H626_AWGN - Program.H626_DL)));
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:POW:CARR " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.H626_DL) + "dBm");
             Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:AWGN:STAT ON");
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
-            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:freq " + string.Format((IFormatProvider)NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:POW:OFFS " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.interferAtt));
+            Program.SCPI.send_Command(SMW.SessionHandle, "SOUR2:freq " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", Program.CF) + "MHz");
             // *OPC? makes sure the interferer is on before the demodulation below starts.
             Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "OUTP2:STAT ON;*OPC?", ref Answer, "Demo 1");
 
