@@ -2028,7 +2028,7 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
 			this.Name = "TxWindow";
 			this.Opacity = 0.9;
 			this.Text = "LTE BS Tx Tests";
-			this.Load += new System.EventHandler(this.RxWindow_Load);
+			this.Load += new System.EventHandler(this.TxWindow_Load);
 			this.gB_IpPara.ResumeLayout(false);
 			this.gB_IpPara.PerformLayout();
 			this.gB_Bandwidth.ResumeLayout(false);

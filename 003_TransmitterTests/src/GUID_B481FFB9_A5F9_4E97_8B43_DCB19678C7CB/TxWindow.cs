@@ -280,7 +280,7 @@ namespace GUID_B481FFB9_A5F9_4E97_8B43_DCB19678C7CB
         /// Shows the description of the preselected test before any change.
         /// coB_Tx_Tests.SelectedIndex must already be a valid index here: -1 (no selection) throws.
         /// </summary>
-        private void RxWindow_Load(object sender, EventArgs e)
+        private void TxWindow_Load(object sender, EventArgs e)
         {
             tB_Comment_Box.Text = Comments[coB_Tx_Tests.SelectedIndex];
             CheckIt();
