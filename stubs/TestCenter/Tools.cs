@@ -27,7 +27,7 @@ namespace VelreFen.TestCenter
 
         public void DeviceClear(int handle) { Console.WriteLine(Name(handle) + "> (device clear)"); }
 
-        public void send_Command(int handle, string command, params int[] options) { Console.WriteLine(Name(handle) + "> " + command); }
+        public void send_Command(int handle, string command) { Console.WriteLine(Name(handle) + "> " + command); }
 
         /// <summary>Answers the two queries the plug-ins send this way: *OPC? with 1 and *STB? with 0.</summary>
         public void send_QueryAnswer(int handle, string query, ref string answer)

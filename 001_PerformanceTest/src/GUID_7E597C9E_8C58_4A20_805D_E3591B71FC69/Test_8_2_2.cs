@@ -47,29 +47,29 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             // The CNR sent differs from the SNR printed in the report, which omits both
             // corrections.
             base.SignalNoiseRatio = (this.SNR[base.Program.BandwidthNumber, base.Program.T822_TestNumber] + this.SNR_Correction_Factor[base.Program.BandwidthNumber]) + 3.01;
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:CMOD:STAT ON", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:CMOD:STAT ON");
             // Entity 1 is shown on RF A and entity 2 on RF B. Any other entity leaves the display
             // mode as it was.
             switch (Entity)
             {
                 case 1:
-                    base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:DISP:MODE RFA", new int[0]);
+                    base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:DISP:MODE RFA");
                     break;
 
                 case 2:
-                    base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:DISP:MODE RFB", new int[0]);
+                    base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:DISP:MODE RFB");
                     break;
             }
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:MODE ADD", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:BWID ", numArray[base.Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture), "MHz" }), new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:BWID:RAT 1.5", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:MODE CN", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:MODE ADD");
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:BWID ", numArray[base.Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture), "MHz" }));
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:BWID:RAT 1.5");
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:MODE CN");
             // With the noise as reference, the noise level stays at NoisePower and the CNR below
             // sets the carrier relative to it.
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:RMOD NOIS", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:POW:NOIS ", base.NoisePower.ToString(CultureInfo.InvariantCulture), "dBm" }), new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:CNR ", base.SignalNoiseRatio.ToString(CultureInfo.InvariantCulture), "dB" }), new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:STAT ON", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:RMOD NOIS");
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:POW:NOIS ", base.NoisePower.ToString(CultureInfo.InvariantCulture), "dBm" }));
+            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:CNR ", base.SignalNoiseRatio.ToString(CultureInfo.InvariantCulture), "dB" }));
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:STAT ON");
             // *OPC? blocks until the instrument has finished the settings above, so the next block
             // starts from a settled state.
             base.Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref base.Answer, "Demo RUN");
@@ -84,14 +84,14 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             switch (base.Program.T822_TestNumber)
             {
                 case 0:
-                    base.Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FSIM:STAN MPLTEETU200", new int[0]);
+                    base.Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FSIM:STAN MPLTEETU200");
                     break;
 
                 case 1:
-                    base.Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FSIM:STAN MPLTEPDOPP", new int[0]);
+                    base.Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":FSIM:STAN MPLTEPDOPP");
                     break;
             }
-            base.Program.SCPI.send_Command(SessionHandle, "SOUR1:FSIM:STAT ON", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "SOUR1:FSIM:STAT ON");
             base.Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref base.Answer, "Demo RUN");
         }
 
@@ -101,23 +101,23 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         /// </summary>
         public override void ConfigureSignalRouting(int SessionHandle)
         {
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:MODE ADV", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO2X1X2", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:APPL", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:MODE ADV");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:FAD MIMO2X1X2");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:BAS:SOUR SEP");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:APPL");
             base.Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref base.Answer, "Demo RUN");
             // Streams 1 and 3 are summed on RF1 and streams 2 and 4 on RF2, while the I/Q and BBMM
             // outputs for those streams are turned off.
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE ADD", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE ADD", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR3:STAT ON", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR4:STAT ON", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT OFF", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT OFF", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:BBMM1:STR1:STAT OFF", new int[0]);
-            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:BBMM2:STR2:STAT OFF", new int[0]);
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:MODE ADD");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:MODE ADD");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR1:STAT ON");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF1:STR3:STAT ON");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR2:STAT ON");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:RF2:STR4:STAT ON");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO1:STR3:STAT OFF");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:IQO2:STR4:STAT OFF");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:BBMM1:STR1:STAT OFF");
+            base.Program.SCPI.send_Command(SessionHandle, "SCON:OUTP:MAPP:BBMM2:STR2:STAT OFF");
             base.Program.SCPI.send_QueryAnswer_Demo(SessionHandle, "*OPC?", ref base.Answer, "Demo RUN");
         }
 
