@@ -42,7 +42,7 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         {
             // Noise bandwidth in MHz, indexed by BandwidthNumber; for example, index 2 sends 4.5
             // MHz.
-            double[] numArray = new double[] { 1.08, 2.7, 4.5, 9.0, 13.5, 18.0, 0.0, 0.18 };
+            double[] AWGN_Bandwidth = new double[] { 1.08, 2.7, 4.5, 9.0, 13.5, 18.0, 0.0, 0.18 };
             base.NoisePower = AWGN_Power_Level[base.Program.BandwidthNumber];
             // The CNR sent differs from the SNR printed in the report, which omits both
             // corrections.
@@ -61,14 +61,14 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
                     break;
             }
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:MODE ADD");
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:BWID ", numArray[base.Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture), "MHz" }));
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:BWID " + AWGN_Bandwidth[base.Program.BandwidthNumber].ToString(CultureInfo.InvariantCulture) + "MHz");
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:BWID:RAT 1.5");
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:MODE CN");
             // With the noise as reference, the noise level stays at NoisePower and the CNR below
             // sets the carrier relative to it.
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:RMOD NOIS");
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:POW:NOIS ", base.NoisePower.ToString(CultureInfo.InvariantCulture), "dBm" }));
-            base.Program.SCPI.send_Command(SessionHandle, string.Concat(new object[] { "ENT", Entity, ":SOUR1:AWGN:CNR ", base.SignalNoiseRatio.ToString(CultureInfo.InvariantCulture), "dB" }));
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:POW:NOIS " + base.NoisePower.ToString(CultureInfo.InvariantCulture) + "dBm");
+            base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:CNR " + base.SignalNoiseRatio.ToString(CultureInfo.InvariantCulture) + "dB");
             base.Program.SCPI.send_Command(SessionHandle, "ENT" + Entity + ":SOUR1:AWGN:STAT ON");
             // *OPC? blocks until the instrument has finished the settings above, so the next block
             // starts from a settled state.
@@ -124,24 +124,16 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         protected override void ReportMethod()
         {
             base.ReportMethod();
-            string[] data = new string[] { "******* Performance Tests *******" };
-            base.Program.Report.InfoLine(data);
-            string[] strArray1 = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray1);
-            string[] strArray2 = new string[] { this.TestName };
-            base.Program.Report.InfoLine(strArray2);
-            string[] strArray3 = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray3);
-            string[] strArray4 = new string[] { "Bandwidth: " + base.Program.Bandwidth + " MHz" };
-            base.Program.Report.InfoLine(strArray4);
-            string[] strArray5 = new string[] { "Duplex Mode: " + base.Program.DuplexMode };
-            base.Program.Report.InfoLine(strArray5);
+            base.Program.Report.InfoLine("******* Performance Tests *******");
+            base.Program.Report.InfoLine("\n");
+            base.Program.Report.InfoLine(this.TestName);
+            base.Program.Report.InfoLine("\n");
+            base.Program.Report.InfoLine("Bandwidth: " + base.Program.Bandwidth + " MHz");
+            base.Program.Report.InfoLine("Duplex Mode: " + base.Program.DuplexMode);
             if (base.Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
             {
-                string[] strArray6 = new string[] { "UL/DL Configuration: " + base.Program.TDDConfiguration };
-                base.Program.Report.InfoLine(strArray6);
-                string[] strArray7 = new string[] { "Special Subframe Configuration: " + base.Program.SpecialSubframe };
-                base.Program.Report.InfoLine(strArray7);
+                base.Program.Report.InfoLine("UL/DL Configuration: " + base.Program.TDDConfiguration);
+                base.Program.Report.InfoLine("Special Subframe Configuration: " + base.Program.SpecialSubframe);
             }
             // These labels must match the profiles chosen in ConfigureFading for the same test
             // number.
@@ -149,40 +141,29 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
             {
                 case 0:
                 {
-                    string[] strArray8 = new string[] { "Fading: ETU200Hz (Scenario 1)" };
-                    base.Program.Report.InfoLine(strArray8);
+                    base.Program.Report.InfoLine("Fading: ETU200Hz (Scenario 1)");
                     break;
                 }
                 case 1:
                 {
-                    string[] strArray9 = new string[] { "Fading: Pure Doppler (Scenario 2)" };
-                    base.Program.Report.InfoLine(strArray9);
+                    base.Program.Report.InfoLine("Fading: Pure Doppler (Scenario 2)");
                     break;
                 }
             }
-            string[] strArray10 = new string[] { "FRC: " + this.FRC_Report[base.Program.BandwidthNumber, base.Program.T822_TestNumber] };
-            base.Program.Report.InfoLine(strArray10);
-            string[] objArray1 = new string[] { string.Concat("AWGN: ", AWGN_Power_Level[base.Program.BandwidthNumber], " dBm") };
-            base.Program.Report.InfoLine(objArray1);
+            base.Program.Report.InfoLine("FRC: " + this.FRC_Report[base.Program.BandwidthNumber, base.Program.T822_TestNumber]);
+            base.Program.Report.InfoLine(string.Concat("AWGN: ", AWGN_Power_Level[base.Program.BandwidthNumber], " dBm"));
             // Prints the uncorrected table value; the correction is printed on the next line.
-            string[] objArray2 = new string[] { string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T822_TestNumber], " dB") };
-            base.Program.Report.InfoLine(objArray2);
-            string[] objArray3 = new string[] { string.Concat("SNR Correction: ", this.SNR_Correction_Factor[base.Program.BandwidthNumber], " dB") };
-            base.Program.Report.InfoLine(objArray3);
+            base.Program.Report.InfoLine(string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T822_TestNumber], " dB"));
+            base.Program.Report.InfoLine(string.Concat("SNR Correction: ", this.SNR_Correction_Factor[base.Program.BandwidthNumber], " dB"));
             if (base.Program.T822_SRS)
             {
-                string[] strArray11 = new string[] { "\n" };
-                base.Program.Report.InfoLine(strArray11);
-                string[] strArray12 = new string[] { "Souding Reference Signal (SRS) enabled!" };
-                base.Program.Report.InfoLine(strArray12);
+                base.Program.Report.InfoLine("\n");
+                base.Program.Report.InfoLine("Souding Reference Signal (SRS) enabled!");
             }
-            string[] strArray13 = new string[] { "Finished!" };
-            base.Program.Report.InfoLine(strArray13);
-            string[] strArray14 = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray14);
+            base.Program.Report.InfoLine("Finished!");
+            base.Program.Report.InfoLine("\n");
             // Appends the generator event queue collected by the base class, in upper case.
-            string[] strArray15 = new string[] { "R&S SMx: " + base.EventQueue.ToUpper() };
-            base.Program.Report.InfoLine(strArray15);
+            base.Program.Report.InfoLine("R&S SMx: " + base.EventQueue.ToUpper());
         }
 
         /// <summary>

@@ -61,43 +61,27 @@ namespace GUID_7E597C9E_8C58_4A20_805D_E3591B71FC69
         protected override void ReportMethod()
         {
             base.ReportMethod();
-            string[] data = new string[] { "******* Performance Tests *******" };
-            base.Program.Report.InfoLine(data);
-            string[] strArray = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray);
-            string[] strArray2 = new string[] { this.TestName };
-            base.Program.Report.InfoLine(strArray2);
-            string[] strArray3 = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray3);
-            string[] strArray4 = new string[] { "Bandwidth: " + base.Program.Bandwidth + " MHz" };
-            base.Program.Report.InfoLine(strArray4);
-            string[] strArray5 = new string[] { "Duplex Mode: " + base.Program.DuplexMode };
-            base.Program.Report.InfoLine(strArray5);
+            base.Program.Report.InfoLine("******* Performance Tests *******");
+            base.Program.Report.InfoLine("\n");
+            base.Program.Report.InfoLine(this.TestName);
+            base.Program.Report.InfoLine("\n");
+            base.Program.Report.InfoLine("Bandwidth: " + base.Program.Bandwidth + " MHz");
+            base.Program.Report.InfoLine("Duplex Mode: " + base.Program.DuplexMode);
             if (base.Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.TDD)
             {
-                string[] strArray6 = new string[] { "UL/DL Configuration: " + base.Program.TDDConfiguration };
-                base.Program.Report.InfoLine(strArray6);
-                string[] strArray7 = new string[] { "Special Subframe Configuration: " + base.Program.SpecialSubframe };
-                base.Program.Report.InfoLine(strArray7);
+                base.Program.Report.InfoLine("UL/DL Configuration: " + base.Program.TDDConfiguration);
+                base.Program.Report.InfoLine("Special Subframe Configuration: " + base.Program.SpecialSubframe);
             }
             // The fading label comes from program settings, not from the test number.
-            string[] strArray8 = new string[] { string.Concat(new object[] { "Fading: ", base.Program.PropagationCondition, base.Program.PropagationFrequency, "Hz ", base.Program.FadingProfile }) };
-            base.Program.Report.InfoLine(strArray8);
-            string[] strArray9 = new string[] { "FRC: " + this.FRC_Report[base.Program.BandwidthNumber, base.Program.T823_TestNumber] };
-            base.Program.Report.InfoLine(strArray9);
-            string[] objArray1 = new string[] { string.Concat("AWGN: ", AWGN_Power_Level[base.Program.BandwidthNumber], " dBm") };
-            base.Program.Report.InfoLine(objArray1);
-            string[] objArray2 = new string[] { string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T823_TestNumber], " dB") };
-            base.Program.Report.InfoLine(objArray2);
-            string[] objArray3 = new string[] { string.Concat("SNR Correction: ", SNR_Correction_Factor[base.Program.BandwidthNumber], " dB") };
+            base.Program.Report.InfoLine("Fading: " + base.Program.PropagationCondition + base.Program.PropagationFrequency + "Hz " + base.Program.FadingProfile);
+            base.Program.Report.InfoLine("FRC: " + this.FRC_Report[base.Program.BandwidthNumber, base.Program.T823_TestNumber]);
+            base.Program.Report.InfoLine(string.Concat("AWGN: ", AWGN_Power_Level[base.Program.BandwidthNumber], " dBm"));
+            base.Program.Report.InfoLine(string.Concat("SNR: ", this.SNR[base.Program.BandwidthNumber, base.Program.T823_TestNumber], " dB"));
             if (Corrected())
-                base.Program.Report.InfoLine(objArray3);
-            string[] strArray10 = new string[] { "Finished!" };
-            base.Program.Report.InfoLine(strArray10);
-            string[] strArray11 = new string[] { "\n" };
-            base.Program.Report.InfoLine(strArray11);
-            string[] strArray12 = new string[] { "R&S SMx: " + base.EventQueue.ToUpper() };
-            base.Program.Report.InfoLine(strArray12);
+                base.Program.Report.InfoLine(string.Concat("SNR Correction: ", SNR_Correction_Factor[base.Program.BandwidthNumber], " dB"));
+            base.Program.Report.InfoLine("Finished!");
+            base.Program.Report.InfoLine("\n");
+            base.Program.Report.InfoLine("R&S SMx: " + base.EventQueue.ToUpper());
         }
 
         /// <summary>
