@@ -40,6 +40,9 @@ public class LTE_BS_Rx_Tests_Tests
     [InlineData(new[] { "ETC=ETC1", "RT", "MultiCarrier=true", "NarrowestBandwidth=5" }, "Multi-Carrier ETC1")]
     [InlineData(new[] { "ETC=ETC1", "RT", "MultiCarrier=true", "NarrowestBandwidth=1.4", "Support5MHzCarrier=true" }, "   LTE Signal at lower Edge |  | 1912.5 | 5 |")]
     [InlineData(new[] { "ETC=ETC3", "RT", "MultiCarrier=true", "NarrowestBandwidth=5", "fillCarriers=true", "MCBandwidth=40" }, "   LTE Signal adjacent to Carrier at higher Edge |  | 1932.5 | 5 |")]
+    // Carrier offsets are stored in MHz and sent to the generator in Hz, on one baseband and on two.
+    [InlineData(new[] { "ETC=ETC3", "RT", "MultiCarrier=true", "NarrowestBandwidth=5", "MCBandwidth=40" }, "SMx> SOUR1:BB:EUTR:UL:CA:CELL1:DFR -17500000")]
+    [InlineData(new[] { "ETC=ETC3", "RT", "MultiCarrier=true", "NarrowestBandwidth=5", "fillCarriers=true", "MCBandwidth=200" }, "SMx> SOUR2:BB:EUTR:UL:CA:CELL1:DFR 5000000")]
     [InlineData(new[] { "NB_IoT=true", "Bandwidth=0.2", "NBIoT_Depl=Standalone" }, "   NB-IoT Wanted Signal |  | 1920 | 0.2 |")]
     [InlineData(new[] { "NB_IoT=true", "Bandwidth=10", "NBIoT_Depl=In-band" }, "   NB-IoT In-band Signal |  | 1915.77 | 0.2 |")]
     [InlineData(new[] { "NB_IoT=true", "Bandwidth=10", "NBIoT_Depl=Guard Band" }, "   NB-IoT Guard Band Signal |  | 1915.77 | 0.2 |")]

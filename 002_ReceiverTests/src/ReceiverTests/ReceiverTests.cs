@@ -418,11 +418,11 @@ namespace ReceiverTests
         {
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:STAT ON");
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:BW " + BandwidthClass.SCPI_BW(Carriers[0].Bandwidth));
-            // DFR takes the stored offset as is, without the 10^6 scaling used for FOFF.
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:DFR " + Carriers[0].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
+            // DFR is sent in Hz, so the stored offset in MHz is scaled by 10^6 as for FOFF.
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL0:DFR " + (Carriers[0].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:BW " + BandwidthClass.SCPI_BW(Carriers[1].Bandwidth));
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[1].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + (Carriers[1].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:STAT ON");
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL1:FRC:STAT ON");       // Don't use FRC for cell 0
@@ -431,14 +431,14 @@ namespace ReceiverTests
             if (Program.fillCarriers)
             {
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:BW " + BandwidthClass.SCPI_BW(Carriers[0].Bandwidth));
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:DFR " + Carriers[2].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:DFR " + (Carriers[2].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL2:STAT ON");
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL2:FRC:STAT ON");
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL2:FRC:TYPE " + getFRC(Carriers[0].Bandwidth));
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:BW " + BandwidthClass.SCPI_BW(Carriers[1].Bandwidth));
-                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:DFR " + Carriers[3].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
+                Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:DFR " + (Carriers[3].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL3:STAT ON");
 
                 Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL3:FRC:STAT ON");
@@ -460,7 +460,7 @@ namespace ReceiverTests
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:BW " + BandwidthClass.SCPI_BW(Carriers[Index].Bandwidth));
 
-            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + Carriers[Index+2].FrequencyOffset.ToString(CultureInfo.InvariantCulture));
+            Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:DFR " + (Carriers[Index+2].FrequencyOffset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:CA:CELL1:STAT ON");
 
             Program.SCPI.send_Command(SessionHandle, "SOUR" + Channel + ":BB:EUTR:UL:UE1:CELL1:FRC:STAT ON");       // Don't use FRC for cell 0
