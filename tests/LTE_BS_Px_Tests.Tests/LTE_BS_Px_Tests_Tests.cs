@@ -194,6 +194,10 @@ public class LTE_BS_Px_Tests_Tests
     [InlineData("PerformanceTests=8.5.3 Performance Requirements for NPRACH;T853_PreambleFormat=1", "SMx> SOUR1:BB:EUTR:TRIG:EXT1:TDEL 267 us")]
     // 8.3.5 in FDD sends the 4-bit pattern, so the 4-bit SNR applies even with the 16-bit option set: -3.1 dB plus -16.99 dB.
     [InlineData("PerformanceTests=8.3.5 ACK missed Detection for PUCCH Format 3;DuplexMode=FDD;T835_16Bit=true;Bandwidth=10", "SMx> SOUR1:AWGN:CNR -20.09dB")]
+    // 8.2.4 in TDD keeps the single-antenna UE of the FDD run.
+    [InlineData("PerformanceTests=8.2.4 High Speed Train Conditions;DuplexMode=TDD", "SMx> SOUR1:BB:EUTR:UL:UE1:CONS:PUCC 1")]
+    // 8.2.1 with a second carrier: its offset in MHz goes to the generator in Hz.
+    [InlineData("PerformanceTests=8.2.1 PUSCH in Multipath Fading Conditions (Single Antenna Port);T821_2CC=true;T821_2CC_Offset=10", "SMx> SOUR1:BB:EUTR:UL:CA:CELL0:DFR 10000000")]
     public void Measurement_sends_the_values_the_settings_ask_for(string settings, string traffic)
     {
         Assert.Contains(traffic, Measure(settings.Split(';')));

@@ -164,7 +164,7 @@ namespace PerformanceTest
 			{
 				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:STAT ON");
 				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:BW " + Bandwidth.SCPI_BW(Program.T821_2CC_BW));
-				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + Program.T821_2CC_Offset.ToString(CultureInfo.InvariantCulture));
+				Program.SCPI.send_Command(SMW.SessionHandle, "SOUR" + 1 + ":BB:EUTR:UL:CA:CELL0:DFR " + (Program.T821_2CC_Offset * Math.Pow(10, 6)).ToString(CultureInfo.InvariantCulture));
 				Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "R&S RUN Demo Mode");
 			}
 			///////////////////////////////////////////////

@@ -90,7 +90,7 @@ namespace PerformanceTest
             if (Program.eDuplexMode == LTE_BS_Px_Tests.E_DuplexMode.FDD)
                 UE.Configure(Release: "LADV", ID: 0, Mode: "STD", PUCCH: 1, PUSCH: Program.NumberRXAntennas);    // FDD TX1-RX2
             else
-                UE.Configure(Release: "LADV", ID: 0, Mode: "STD", PUCCH: 4, PUSCH: Program.NumberRXAntennas);   // TDD
+                UE.Configure(Release: "LADV", ID: 0, Mode: "STD", PUCCH: 1, PUSCH: Program.NumberRXAntennas);   // TDD
 
             UE.ConfigureFeedback(Mode: Program.eFeedbackMode, RVSequence: "0,2,3,1,0,2,3,1", Transmissions: 4, UserDelay: Program.AddUserDelay);    // Configures HARQ feedback
 
