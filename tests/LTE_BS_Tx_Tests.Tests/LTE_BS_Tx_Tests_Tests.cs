@@ -43,7 +43,7 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     [InlineData("6.4    Transmit ON/OFF Power", "-- Table: 6.4 Transmit ON / OFF", "FSx> CONF:LTE:DL:BW BW5_00")]
     [InlineData("6.5.1 / 6.5.2 Frequency Error / EVM", "-- Table: *************** 6.5.1 Frequency Error / 6.5.2 EVM", "   EVM | % | 1842.5 | 5 | E-TM1.1 | -999.00 | PASS")]
     [InlineData("6.5.3 Time Alignment Error", "-- Table: 6.5.3 Time Alignment Error", "FSx> CONF:DL:MIMO:CONF TX2")]
-    [InlineData("6.5.4 DL RS Power", "-- Table: 6.5.4 Reference Symbol Power", "   RS Power | dBm | 1842.5 | 5 |")]
+    [InlineData("6.5.4 DL RS Power", "-- Table: 6.5.4 Reference Symbol Power", "   RS Power | dBm | 1842.5 | 5 | E-TM1.1 | -999.00 | tsInfo")]
     [InlineData("6.6.1 Occupied Bandwidth", "-- Table: 6.6.1 Occupied Bandwidth", "FSx> FREQ:SPAN 10MHz")]
     [InlineData("6.6.2 ACLR", "-- Table: 6.6.2 ACLR", "FSx> POW:ACH:AACH EUTRA")]
     [InlineData("6.6.3 Operating Band Unwanted Emissions (SEM)", "-- Table: 6.6.3 Operating Band Spurious Emissions (SEM)", "FSx> POW:SEM:CAT A")]
@@ -84,6 +84,9 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
         Assert.Contains("FSx> SENS:FREQ:CENT  1812.5MHz", output);
         Assert.Contains("FSx> POW:ACH:BWID 35MHz", output);
         Assert.Contains("FSx> FREQ:SPAN 70 MHZ", output);
+
+        output = Run(carriers.Concat(new[] { "txtestList=6.4    Transmit ON/OFF Power", "DuplexMode=TDD", "simulation=true" }).ToArray());
+        Assert.Contains("SMx> SOUR1:BB:EUTR:DL:CA:CELL0:DFR -12.5 MHZ", output);
     }
 
     [Fact]
@@ -115,7 +118,7 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
         Assert.DoesNotContain("CA:CELL1", output);
 
         output = Run("txtestList=6.5.3 Time Alignment Error", "simulation=true", "MultiCarrier=true", "MC2CF=2130");
-        Assert.Contains("SMx> SOUR1:BB:EUTRA:DL:CA:CELL1:DFR 20", output);
+        Assert.Contains("SMx> SOUR1:BB:EUTRA:DL:CA:CELL1:DFR 20 MHZ", output);
         Assert.Contains("FSx> SENS:FREQ:CENT:CC2 2130MHz", output);
         Assert.DoesNotContain("MIMO2X2", output);
     }
@@ -213,6 +216,15 @@ public class LTE_BS_Tx_Tests_Tests : IDisposable
     {
         Assert.Contains("FSx> POW:ACH:AACH " + scpi + "\n", Run("txtestList=6.6.2 ACLR", "sACLRNeigh=" + neighbour).Replace("\r", ""));
         Assert.Contains("FSx> POW:ACH:UAAC " + scpi + "\n", Run("txtestList=6.6.2 ACLR", "sACLRNeigh=" + neighbour, "MultiCarrier=true").Replace("\r", ""));
+    }
+
+    // The analyser's demo answer is an occupied bandwidth of 10 MHz.
+    [Theory]
+    [InlineData("5", "Failed")]
+    [InlineData("10", "tcstatus_Passed")]
+    public void Occupied_bandwidth_passes_only_within_the_channel_bandwidth(string bandwidth, string status)
+    {
+        Assert.Contains("   OBW |  | 2110 | " + bandwidth + " | E-TM1.1 | 10.00 | " + status, Run("txtestList=6.6.1 Occupied Bandwidth", "nBandwidth=" + bandwidth));
     }
 
     [Fact]

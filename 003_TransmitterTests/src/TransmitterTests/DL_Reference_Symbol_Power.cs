@@ -94,15 +94,15 @@ namespace TransmitterTests
             Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", " ", "Status");
             // The RS power row shows dRSTP, the last out value of the demodulation call, rounded
             // to two decimals.
-            Program.Report.TableRow("RS Power", "dBm", Program.CF.ToString(), Program.nBandwidth,OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dRSTP.ToString("0.00"), tcStatus.Passed);
+            Program.Report.TableRow("RS Power", "dBm", Program.CF.ToString(), Program.nBandwidth,OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dRSTP.ToString("0.00"), tcStatus.tsInfo);
             Program.Report.Table("Additional Measurements", "", "");
             Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "", "Status");
-            // Every row is marked Passed without a limit comparison. All rows share the same CF,
-            // bandwidth and test model text.
-            Program.Report.TableRow("Output Power", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dPower.ToString("0.00"), tcStatus.Passed);
-            Program.Report.TableRow("OSTP", "dBm", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dOSTP.ToString("0.00"), tcStatus.Passed);
-            Program.Report.TableRow("Frequency Error", "Hz", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dFrequencyError.ToString("0.00"), tcStatus.Passed);
-            Program.Report.TableRow("EVM", "%", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dEVM.ToString("0.00"), tcStatus.Passed);
+            // No limit is compared here, so every row is marked as information. All rows share the
+            // same CF, bandwidth and test model text.
+            Program.Report.TableRow("Output Power", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dPower.ToString("0.00"), tcStatus.tsInfo);
+            Program.Report.TableRow("OSTP", "dBm", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dOSTP.ToString("0.00"), tcStatus.tsInfo);
+            Program.Report.TableRow("Frequency Error", "Hz", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dFrequencyError.ToString("0.00"), tcStatus.tsInfo);
+            Program.Report.TableRow("EVM", "%", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), dEVM.ToString("0.00"), tcStatus.tsInfo);
             Program.Report.InfoLine("FSx: " + ErrorCheck(FSW) + "!");
 
             

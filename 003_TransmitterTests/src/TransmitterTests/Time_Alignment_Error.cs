@@ -19,7 +19,7 @@ namespace TransmitterTests
         #region Variables
 
         /// <summary>
-        /// Result in nanoseconds. Holds -9.999999999e9 when the single-carrier fetch returns NAN.
+        /// Result in nanoseconds. Holds -9.999999999e9 when the fetch returns NAN.
         /// </summary>
         private double dTimeError;
         #endregion
@@ -147,7 +147,7 @@ namespace TransmitterTests
                 // Carrier aggregation adds CELL1 as a second carrier offset by MC_Spacing[0], so
                 // MC_Spacing must hold at least one entry.
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:STAT 1");
-                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:DFR " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", MC_Spacing[0]));
+                Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:DFR " + string.Format(NumberFormatInfo.InvariantInfo, "{0}", MC_Spacing[0]) + " MHZ");
                 Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTRA:DL:CA:CELL1:STAT 1");
                 Program.SCPI.send_QueryAnswer_Demo(SMW.SessionHandle, "*OPC?", ref Answer, "Demo: 1");
 
@@ -327,9 +327,10 @@ namespace TransmitterTests
 
             Program.SCPI.send_QueryAnswer_Demo(FSW.SessionHandle, "FETC:TAER:CC2:ANT1?", ref Answer, "-999.0");
 
-            // Converts seconds to nanoseconds, so 2.0E-9 gives 2 ns. Double.Parse throws on a
-            // reply that is not a number.
-            return Double.Parse(Answer, CultureInfo.InvariantCulture) * 1e9;
+            // Converts seconds to nanoseconds, so 2.0E-9 gives 2 ns. A "NAN" reply gives the same
+            // sentinel as the single-carrier path; Double.Parse throws on any other reply that is
+            // not a number.
+            return Answer != "NAN" ? Double.Parse(Answer, CultureInfo.InvariantCulture) * 1e9 : -9.999999999e9;
         }
 
         #endregion

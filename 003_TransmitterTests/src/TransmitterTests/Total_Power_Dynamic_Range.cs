@@ -68,7 +68,7 @@ namespace TransmitterTests
                 {
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":BB A");
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":BW " + SCPI_Report.SCPI_BW(Carriers[i].Bandwidth));
-                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":DFR " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", MCspacSMx[i]));
+                    Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":DFR " + String.Format(NumberFormatInfo.InvariantInfo, "{0}", MCspacSMx[i]) + " MHZ");
                     Program.SCPI.send_Command(SMW.SessionHandle, "SOUR1:BB:EUTR:DL:CA:CELL" + i.ToString() + ":STAT ON");
                 }
                 // Aggregation is switched on only after every cell is configured, and *OPC? waits
