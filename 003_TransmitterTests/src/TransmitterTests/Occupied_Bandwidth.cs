@@ -109,7 +109,7 @@ namespace TransmitterTests
 			Program.Report.TableHeader("Test Item", "", "Carrier Frequency (MHz)", "Carrier BW (MHz)", "Test Model", "MHz ", "Status");
 			// The row passes when the occupied bandwidth is within the channel bandwidth, or within
 			// the aggregated bandwidth in multi-carrier runs.
-			Program.Report.TableRow("OBW", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), this.dOccupiedBW.ToString("0.00"), this.dOccupiedBW <= (Program.MultiCarrier ? this.MC_aggBW : double.Parse(Program.nBandwidth, CultureInfo.InvariantCulture)) ? VelreFen.CMWrun.Report.tcStatus.tcstatus_Passed : VelreFen.CMWrun.Report.tcStatus.Failed);
+			Program.Report.TableRow("OBW", "", Program.CF.ToString(), Program.nBandwidth, OutputMessages.Measurement_Report.Measurement_ETM(Program.TMNr), this.dOccupiedBW.ToString("0.00"), this.dOccupiedBW <= (Program.MultiCarrier ? this.MC_aggBW : BandwidthClass.Get_BW(Program.BWNr)) ? VelreFen.CMWrun.Report.tcStatus.tcstatus_Passed : VelreFen.CMWrun.Report.tcStatus.Failed);
 			Program.Report.InfoLine(string.Concat("FSx: ", ErrorCheck(FSW), "!"));
 		}
 		
